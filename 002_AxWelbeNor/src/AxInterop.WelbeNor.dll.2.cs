@@ -1,9 +1,24 @@
 namespace AxWelbeNor {
     
     
-    [System.Windows.Forms.AxHost.ClsidAttribute("{c8b90124-d55e-416e-a861-0af0b4aaecf2}")]
-    [System.ComponentModel.DesignTimeVisible(true)]
     public partial class AxSYDAVIA_AgentMW : System.Windows.Forms.AxHost {
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SIGNOUT_RETEventHandler ae;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTINFOEventHandler af;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_ANSWERCALL_RETEventHandler ag;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_RELEASECALL_RETEventHandler ah;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_HOLDCALL_RETEventHandler ai;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_RETRIEVEHOLD_RETEventHandler aj;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CONNECTHOLD_RETEventHandler ak;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CALLAGENT_RETEventHandler al;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CALLOUT_RETEventHandler am;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CONFCALL_RETEventHandler an;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_JOINCONF_RETEventHandler ao;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SIGNLSTEPJOINCONF_RETEventHandler ap;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_TRANSFEROUT_RETEventHandler aq;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_TRANSFERAGENTGROUP_RETEventHandler ar;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_TRANSFERAGENT_RETEventHandler at;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQASSIST_RETEventHandler au;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SNATCHCALL_RETEventHandler av;
         
         /// <summary>
         /// Adds a handler without a lock: combine from a snapshot, then publish only if the field

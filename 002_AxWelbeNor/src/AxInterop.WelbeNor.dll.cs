@@ -2,6 +2,25 @@ namespace AxWelbeNor {
     
     
     public partial class AxSYDAVIA_AgentMW : System.Windows.Forms.AxHost {
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETIDLEAGENTCOUNTINQ_RETEventHandler l;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETCALLCOUNTINQ_RETEventHandler m;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CALLCHANGEINQ_NOTEEventHandler n;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_WATCHGROUPSTATUS_RETEventHandler o;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CONNECT_RETEventHandler p;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_NOTEEventHandler q;
+        private System.EventHandler r;
+        private System.EventHandler s;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETMISSCALL_RETEventHandler t;
+        private System.EventHandler u;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CLEARAUTOCALLOUT_RETEventHandler v;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_BATCHCALLOUTRESULT_NOTEEventHandler w;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_LOGIN_RETEventHandler x;
+        private System.EventHandler y;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SKILLINFOEventHandler z;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GROUPINFOEventHandler aa;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_QUEUEINFOEventHandler ab;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_LOGOUT_RETEventHandler ac;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SIGNIN_RETEventHandler ad;
         /// <summary>
         /// Each event below keeps its handlers in one delegate field and updates it without a lock,
         /// so any thread may subscribe or unsubscribe at any time. Because a delegate never changes

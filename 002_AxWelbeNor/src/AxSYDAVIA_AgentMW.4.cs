@@ -2,6 +2,23 @@ namespace AxWelbeNor
 {
     public partial class AxSYDAVIA_AgentMW : System.Windows.Forms.AxHost
     {
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CCSRECORD_NOTEEventHandler ce;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GET_CCSRECORD_RETEventHandler cf;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_BEGINMUTE_RETEventHandler cg;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_ENDMUTE_RETEventHandler ch;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETBUSY_RETEventHandler ci;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETIDLE_RETEventHandler cj;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTREST_RETEventHandler ck;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTACW_RETEventHandler cl;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTSTATUSINFO_RETEventHandler cm;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEINSERT_RETEventHandler cn;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_MONITORAGENT_RETEventHandler co;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCERELEASE_RETEventHandler cp;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCELOGOUT_RETEventHandler cq;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEIDLE_RETEventHandler cr;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_RETEventHandler cs;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBLOCK_RETEventHandler ct;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_APPROVEREST_RETEventHandler cu;
         /// <summary>
         /// Each event below keeps its handlers in its own field, this one in ce, and never takes a
         /// lock. A handler list is an immutable delegate, so every add or remove builds a new list

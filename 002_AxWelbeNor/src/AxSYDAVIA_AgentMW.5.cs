@@ -3,6 +3,17 @@ using System.Threading;
 using System.Windows.Forms;
 namespace AxWelbeNor {
     public partial class AxSYDAVIA_AgentMW : System.Windows.Forms.AxHost {
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_MONITORAGENTDESKTOP_RETEventHandler cv;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SENDMSGTOAGENT_RETEventHandler cw;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SENDMSGTOGROUP_RETEventHandler cx;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETONHOOKTRANSFERWORKNO_RETEventHandler cy;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEINSERT_NOTEEventHandler cz;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEIDLE_NOTEEventHandler da;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCELOGOUT_NOTEEventHandler db;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCERELEASE_NOTEEventHandler dc;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBLOCK_NOTEEventHandler dd;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTREST_NOTEEventHandler de;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_STARTREST_NOTEEventHandler df;
         /// <summary>
         /// Adds a handler without a lock: Delegate.Combine builds a new delegate and
         /// CompareExchange publishes it only if the field still holds the value it was built from.
@@ -21,22 +32,6 @@ namespace AxWelbeNor {
                 // CompareExchange returns what the field held before the call; equality with
                 // previous means this thread's write won.
                 current = Interlocked.CompareExchange(ref field, combined, previous);
-            } while (current != previous);
-        }
-        /// <summary>
-        /// Mirror of CombineEventHandler: the removal is retried until it is applied to the value
-        /// actually in the field, so a concurrent add or remove is never overwritten.
-        /// </summary>
-        private static void RemoveEventHandler<T>(ref T field, T value) where T : class {
-            T current = field;
-            T previous;
-            do {
-                previous = current;
-                // Delegate.Remove returns null when the last handler goes, leaving the field empty
-                // again. It removes only the last matching occurrence, and removing a handler that
-                // was never added leaves the list unchanged.
-                T remaining = (T)(object)Delegate.Remove((Delegate)(object)previous, (Delegate)(object)value);
-                current = Interlocked.CompareExchange(ref field, remaining, previous);
             } while (current != previous);
         }
         /// <summary>

@@ -6,8 +6,6 @@ namespace AxWelbeNor
     using System.Windows.Forms.Design;
     
     
-    [System.Windows.Forms.AxHost.ClsidAttribute("{c8b90124-d55e-416e-a861-0af0b4aaecf2}")]
-    [System.ComponentModel.DesignTimeVisible(true)]
     public partial class AxSYDAVIA_AgentMW : System.Windows.Forms.AxHost
     {
         
@@ -642,9 +640,9 @@ namespace AxWelbeNor
         {
 			// The null test keeps a callback with no subscribers from raising a
 			// NullReferenceException back into the control's call.
-			if (this.OnSYDAVIA_EVENT_NOTAGREEREST_NOTEEvent != null)
+			if (this.SYDAVIA_EVENT_NOTAGREEREST_NOTE != null)
 			{
-				this.OnSYDAVIA_EVENT_NOTAGREEREST_NOTEEvent(sender, e);
+				this.SYDAVIA_EVENT_NOTAGREEREST_NOTE(sender, e);
 			}
         }
         
@@ -654,25 +652,25 @@ namespace AxWelbeNor
         /// </summary>
         internal void RaiseOnSYDAVIA_EVENT_RESTTIMEOUT_NOTE(object sender, System.EventArgs e)
         {
-			if (this.OnSYDAVIA_EVENT_RESTTIMEOUT_NOTEEvent != null)
+			if (this.SYDAVIA_EVENT_RESTTIMEOUT_NOTE != null)
 			{
-				this.OnSYDAVIA_EVENT_RESTTIMEOUT_NOTEEvent(sender, e);
+				this.SYDAVIA_EVENT_RESTTIMEOUT_NOTE(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_ENDTEXTPROCESS_NOTE(object sender, System.EventArgs e)
         {
-			if (this.OnSYDAVIA_EVENT_ENDTEXTPROCESS_NOTEEvent != null)
+			if (this.SYDAVIA_EVENT_ENDTEXTPROCESS_NOTE != null)
 			{
-				this.OnSYDAVIA_EVENT_ENDTEXTPROCESS_NOTEEvent(sender, e);
+				this.SYDAVIA_EVENT_ENDTEXTPROCESS_NOTE(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_AGENTONLINE_NOTE(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTONLINE_NOTEEvent e)
         {
-			if (this.OnSYDAVIA_EVENT_AGENTONLINE_NOTEEvent != null)
+			if (this.SYDAVIA_EVENT_AGENTONLINE_NOTE != null)
 			{
-				this.OnSYDAVIA_EVENT_AGENTONLINE_NOTEEvent(sender, e);
+				this.SYDAVIA_EVENT_AGENTONLINE_NOTE(sender, e);
 			}
         }
         
@@ -682,81 +680,81 @@ namespace AxWelbeNor
         /// </summary>
         internal void RaiseOnSYDAVIA_EVENT_AGENT0FFLINE_NOTE(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENT0FFLINE_NOTEEvent e)
         {
-			if (this.OnSYDAVIA_EVENT_AGENT0FFLINE_NOTEEvent != null)
+			if (this.SYDAVIA_EVENT_AGENT0FFLINE_NOTE != null)
 			{
-				this.OnSYDAVIA_EVENT_AGENT0FFLINE_NOTEEvent(sender, e);
+				this.SYDAVIA_EVENT_AGENT0FFLINE_NOTE(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_AGENTSTATUSUPDATE_NOTE(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTSTATUSUPDATE_NOTEEvent e)
         {
-			if (this.OnSYDAVIA_EVENT_AGENTSTATUSUPDATE_NOTEEvent != null)
+			if (this.SYDAVIA_EVENT_AGENTSTATUSUPDATE_NOTE != null)
 			{
-				this.OnSYDAVIA_EVENT_AGENTSTATUSUPDATE_NOTEEvent(sender, e);
+				this.SYDAVIA_EVENT_AGENTSTATUSUPDATE_NOTE(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_SELFSTATUSUPDATE_NOTE(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_SELFSTATUSUPDATE_NOTEEvent e)
         {
-			if (this.OnSYDAVIA_EVENT_SELFSTATUSUPDATE_NOTEEvent != null)
+			if (this.SYDAVIA_EVENT_SELFSTATUSUPDATE_NOTE != null)
 			{
-				this.OnSYDAVIA_EVENT_SELFSTATUSUPDATE_NOTEEvent(sender, e);
+				this.SYDAVIA_EVENT_SELFSTATUSUPDATE_NOTE(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_RECVAGENTMSG_NOTE(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_RECVAGENTMSG_NOTEEvent e)
         {
-			if (this.OnSYDAVIA_EVENT_RECVAGENTMSG_NOTEEvent != null)
+			if (this.SYDAVIA_EVENT_RECVAGENTMSG_NOTE != null)
 			{
-				this.OnSYDAVIA_EVENT_RECVAGENTMSG_NOTEEvent(sender, e);
+				this.SYDAVIA_EVENT_RECVAGENTMSG_NOTE(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_RECVAGENTMSGTOGROUP_NOTE(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_RECVAGENTMSGTOGROUP_NOTEEvent e)
         {
-			if (this.OnSYDAVIA_EVENT_RECVAGENTMSGTOGROUP_NOTEEvent != null)
+			if (this.SYDAVIA_EVENT_RECVAGENTMSGTOGROUP_NOTE != null)
 			{
-				this.OnSYDAVIA_EVENT_RECVAGENTMSGTOGROUP_NOTEEvent(sender, e);
+				this.SYDAVIA_EVENT_RECVAGENTMSGTOGROUP_NOTE(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_GETSIGNINAGENTCOUNTINQUEUE_RET(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETSIGNINAGENTCOUNTINQUEUE_RETEvent e)
         {
-			if (this.OnSYDAVIA_EVENT_GETSIGNINAGENTCOUNTINQUEUE_RETEvent != null)
+			if (this.SYDAVIA_EVENT_GETSIGNINAGENTCOUNTINQUEUE_RET != null)
 			{
-				this.OnSYDAVIA_EVENT_GETSIGNINAGENTCOUNTINQUEUE_RETEvent(sender, e);
+				this.SYDAVIA_EVENT_GETSIGNINAGENTCOUNTINQUEUE_RET(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_GETIDLEAGENTCOUNTINQ_RET(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETIDLEAGENTCOUNTINQ_RETEvent e)
         {
-			if (this.OnSYDAVIA_EVENT_GETIDLEAGENTCOUNTINQ_RETEvent != null)
+			if (this.l != null)
 			{
-				this.OnSYDAVIA_EVENT_GETIDLEAGENTCOUNTINQ_RETEvent(sender, e);
+				this.l(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_GETCALLCOUNTINQ_RET(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETCALLCOUNTINQ_RETEvent e)
         {
-			if (this.OnSYDAVIA_EVENT_GETCALLCOUNTINQ_RETEvent != null)
+			if (this.m != null)
 			{
-				this.OnSYDAVIA_EVENT_GETCALLCOUNTINQ_RETEvent(sender, e);
+				this.m(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_CALLCHANGEINQ_NOTE(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_CALLCHANGEINQ_NOTEEvent e)
         {
-			if (this.OnSYDAVIA_EVENT_CALLCHANGEINQ_NOTEEvent != null)
+			if (this.n != null)
 			{
-				this.OnSYDAVIA_EVENT_CALLCHANGEINQ_NOTEEvent(sender, e);
+				this.n(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_WATCHGROUPSTATUS_RET(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_WATCHGROUPSTATUS_RETEvent e)
         {
-			if (this.OnSYDAVIA_EVENT_WATCHGROUPSTATUS_RETEvent != null)
+			if (this.o != null)
 			{
-				this.OnSYDAVIA_EVENT_WATCHGROUPSTATUS_RETEvent(sender, e);
+				this.o(sender, e);
 			}
         }
         
@@ -766,17 +764,17 @@ namespace AxWelbeNor
         /// </summary>
         internal void RaiseOnSYDAVIA_EVENT_CONNECT_RET(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_CONNECT_RETEvent e)
         {
-			if (this.OnSYDAVIA_EVENT_CONNECT_RETEvent != null)
+			if (this.p != null)
 			{
-				this.OnSYDAVIA_EVENT_CONNECT_RETEvent(sender, e);
+				this.p(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_FORCEBUSY_NOTE(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_NOTEEvent e)
         {
-			if (this.OnSYDAVIA_EVENT_FORCEBUSY_NOTEEvent != null)
+			if (this.q != null)
 			{
-				this.OnSYDAVIA_EVENT_FORCEBUSY_NOTEEvent(sender, e);
+				this.q(sender, e);
 			}
         }
         
@@ -785,57 +783,57 @@ namespace AxWelbeNor
         /// </summary>
         internal void RaiseOnSYDAVIA_EVENT_AGENTINFOSENDCOMPLETE_NOTE(object sender, System.EventArgs e)
         {
-			if (this.OnSYDAVIA_EVENT_AGENTINFOSENDCOMPLETE_NOTEEvent != null)
+			if (this.r != null)
 			{
-				this.OnSYDAVIA_EVENT_AGENTINFOSENDCOMPLETE_NOTEEvent(sender, e);
+				this.r(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_CALLINQSENDCOMPLETE_NOTE(object sender, System.EventArgs e)
         {
-			if (this.OnSYDAVIA_EVENT_CALLINQSENDCOMPLETE_NOTEEvent != null)
+			if (this.s != null)
 			{
-				this.OnSYDAVIA_EVENT_CALLINQSENDCOMPLETE_NOTEEvent(sender, e);
+				this.s(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_GETMISSCALL_RET(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETMISSCALL_RETEvent e)
         {
-			if (this.OnSYDAVIA_EVENT_GETMISSCALL_RETEvent != null)
+			if (this.t != null)
 			{
-				this.OnSYDAVIA_EVENT_GETMISSCALL_RETEvent(sender, e);
+				this.t(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_MISSCALLSENDCOMPLETE_NOTE(object sender, System.EventArgs e)
         {
-			if (this.OnSYDAVIA_EVENT_MISSCALLSENDCOMPLETE_NOTEEvent != null)
+			if (this.u != null)
 			{
-				this.OnSYDAVIA_EVENT_MISSCALLSENDCOMPLETE_NOTEEvent(sender, e);
+				this.u(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_CLEARAUTOCALLOUT_RET(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_CLEARAUTOCALLOUT_RETEvent e)
         {
-			if (this.OnSYDAVIA_EVENT_CLEARAUTOCALLOUT_RETEvent != null)
+			if (this.v != null)
 			{
-				this.OnSYDAVIA_EVENT_CLEARAUTOCALLOUT_RETEvent(sender, e);
+				this.v(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_BATCHCALLOUTRESULT_NOTE(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_BATCHCALLOUTRESULT_NOTEEvent e)
         {
-			if (this.OnSYDAVIA_EVENT_BATCHCALLOUTRESULT_NOTEEvent != null)
+			if (this.w != null)
 			{
-				this.OnSYDAVIA_EVENT_BATCHCALLOUTRESULT_NOTEEvent(sender, e);
+				this.w(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_LOGIN_RET(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_LOGIN_RETEvent e)
         {
-			if (this.OnSYDAVIA_EVENT_LOGIN_RETEvent != null)
+			if (this.x != null)
 			{
-				this.OnSYDAVIA_EVENT_LOGIN_RETEvent(sender, e);
+				this.x(sender, e);
 			}
         }
         
@@ -845,65 +843,65 @@ namespace AxWelbeNor
         /// </summary>
         internal void RaiseOnSYDAVIA_EVENT_DISCONNECT_NOTE(object sender, System.EventArgs e)
         {
-			if (this.OnSYDAVIA_EVENT_DISCONNECT_NOTEEvent != null)
+			if (this.y != null)
 			{
-				this.OnSYDAVIA_EVENT_DISCONNECT_NOTEEvent(sender, e);
+				this.y(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_SKILLINFO(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_SKILLINFOEvent e)
         {
-			if (this.OnSYDAVIA_EVENT_SKILLINFOEvent != null)
+			if (this.z != null)
 			{
-				this.OnSYDAVIA_EVENT_SKILLINFOEvent(sender, e);
+				this.z(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_GROUPINFO(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_GROUPINFOEvent e)
         {
-			if (this.OnSYDAVIA_EVENT_GROUPINFOEvent != null)
+			if (this.aa != null)
 			{
-				this.OnSYDAVIA_EVENT_GROUPINFOEvent(sender, e);
+				this.aa(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_QUEUEINFO(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_QUEUEINFOEvent e)
         {
-			if (this.OnSYDAVIA_EVENT_QUEUEINFOEvent != null)
+			if (this.ab != null)
 			{
-				this.OnSYDAVIA_EVENT_QUEUEINFOEvent(sender, e);
+				this.ab(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_LOGOUT_RET(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_LOGOUT_RETEvent e)
         {
-			if (this.OnSYDAVIA_EVENT_LOGOUT_RETEvent != null)
+			if (this.ac != null)
 			{
-				this.OnSYDAVIA_EVENT_LOGOUT_RETEvent(sender, e);
+				this.ac(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_SIGNIN_RET(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_SIGNIN_RETEvent e)
         {
-			if (this.OnSYDAVIA_EVENT_SIGNIN_RETEvent != null)
+			if (this.ad != null)
 			{
-				this.OnSYDAVIA_EVENT_SIGNIN_RETEvent(sender, e);
+				this.ad(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_SIGNOUT_RET(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_SIGNOUT_RETEvent e)
         {
-			if (this.OnSYDAVIA_EVENT_SIGNOUT_RETEvent != null)
+			if (this.ae != null)
 			{
-				this.OnSYDAVIA_EVENT_SIGNOUT_RETEvent(sender, e);
+				this.ae(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_AGENTINFO(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTINFOEvent e)
         {
-			if (this.OnSYDAVIA_EVENT_AGENTINFOEvent != null)
+			if (this.af != null)
 			{
-				this.OnSYDAVIA_EVENT_AGENTINFOEvent(sender, e);
+				this.af(sender, e);
 			}
         }
         
@@ -913,73 +911,73 @@ namespace AxWelbeNor
         /// </summary>
         internal void RaiseOnSYDAVIA_EVENT_ANSWERCALL_RET(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_ANSWERCALL_RETEvent e)
         {
-			if (this.OnSYDAVIA_EVENT_ANSWERCALL_RETEvent != null)
+			if (this.ag != null)
 			{
-				this.OnSYDAVIA_EVENT_ANSWERCALL_RETEvent(sender, e);
+				this.ag(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_RELEASECALL_RET(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_RELEASECALL_RETEvent e)
         {
-			if (this.OnSYDAVIA_EVENT_RELEASECALL_RETEvent != null)
+			if (this.ah != null)
 			{
-				this.OnSYDAVIA_EVENT_RELEASECALL_RETEvent(sender, e);
+				this.ah(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_HOLDCALL_RET(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_HOLDCALL_RETEvent e)
         {
-			if (this.OnSYDAVIA_EVENT_HOLDCALL_RETEvent != null)
+			if (this.ai != null)
 			{
-				this.OnSYDAVIA_EVENT_HOLDCALL_RETEvent(sender, e);
+				this.ai(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_RETRIEVEHOLD_RET(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_RETRIEVEHOLD_RETEvent e)
         {
-			if (this.OnSYDAVIA_EVENT_RETRIEVEHOLD_RETEvent != null)
+			if (this.aj != null)
 			{
-				this.OnSYDAVIA_EVENT_RETRIEVEHOLD_RETEvent(sender, e);
+				this.aj(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_CONNECTHOLD_RET(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_CONNECTHOLD_RETEvent e)
         {
-			if (this.OnSYDAVIA_EVENT_CONNECTHOLD_RETEvent != null)
+			if (this.ak != null)
 			{
-				this.OnSYDAVIA_EVENT_CONNECTHOLD_RETEvent(sender, e);
+				this.ak(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_CALLAGENT_RET(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_CALLAGENT_RETEvent e)
         {
-			if (this.OnSYDAVIA_EVENT_CALLAGENT_RETEvent != null)
+			if (this.al != null)
 			{
-				this.OnSYDAVIA_EVENT_CALLAGENT_RETEvent(sender, e);
+				this.al(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_CALLOUT_RET(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_CALLOUT_RETEvent e)
         {
-			if (this.OnSYDAVIA_EVENT_CALLOUT_RETEvent != null)
+			if (this.am != null)
 			{
-				this.OnSYDAVIA_EVENT_CALLOUT_RETEvent(sender, e);
+				this.am(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_CONFCALL_RET(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_CONFCALL_RETEvent e)
         {
-			if (this.OnSYDAVIA_EVENT_CONFCALL_RETEvent != null)
+			if (this.an != null)
 			{
-				this.OnSYDAVIA_EVENT_CONFCALL_RETEvent(sender, e);
+				this.an(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_JOINCONF_RET(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_JOINCONF_RETEvent e)
         {
-			if (this.OnSYDAVIA_EVENT_JOINCONF_RETEvent != null)
+			if (this.ao != null)
 			{
-				this.OnSYDAVIA_EVENT_JOINCONF_RETEvent(sender, e);
+				this.ao(sender, e);
 			}
         }
     }

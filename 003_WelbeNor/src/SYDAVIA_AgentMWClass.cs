@@ -485,5 +485,31 @@ namespace WelbeNor {
         [DispId(71)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         public virtual extern uint SYDAVIA_ClearAutoCallOut(uint nQueueID);
+        
+        public virtual extern event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_NOTAGREEREST_NOTEEventHandler SYDAVIA_EVENT_NOTAGREEREST_NOTE;
+        
+        public virtual extern event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_RESTTIMEOUT_NOTEEventHandler SYDAVIA_EVENT_RESTTIMEOUT_NOTE;
+        
+        public virtual extern event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_ENDTEXTPROCESS_NOTEEventHandler SYDAVIA_EVENT_ENDTEXTPROCESS_NOTE;
+        
+        public virtual extern event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTONLINE_NOTEEventHandler SYDAVIA_EVENT_AGENTONLINE_NOTE;
+        
+        public virtual extern event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENT0FFLINE_NOTEEventHandler SYDAVIA_EVENT_AGENT0FFLINE_NOTE;
+        
+        public virtual extern event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTSTATUSUPDATE_NOTEEventHandler SYDAVIA_EVENT_AGENTSTATUSUPDATE_NOTE;
+        
+        public virtual extern event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SELFSTATUSUPDATE_NOTEEventHandler SYDAVIA_EVENT_SELFSTATUSUPDATE_NOTE;
+        
+        public virtual extern event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_RECVAGENTMSG_NOTEEventHandler SYDAVIA_EVENT_RECVAGENTMSG_NOTE;
+        
+        public virtual extern event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_RECVAGENTMSGTOGROUP_NOTEEventHandler SYDAVIA_EVENT_RECVAGENTMSGTOGROUP_NOTE;
+        
+        public virtual extern event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETSIGNINAGENTCOUNTINQUEUE_RETEventHandler SYDAVIA_EVENT_GETSIGNINAGENTCOUNTINQUEUE_RET;
+        
+        public virtual extern event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETIDLEAGENTCOUNTINQ_RETEventHandler SYDAVIA_EVENT_GETIDLEAGENTCOUNTINQ_RET;
+        
+        public virtual extern event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETCALLCOUNTINQ_RETEventHandler SYDAVIA_EVENT_GETCALLCOUNTINQ_RET;
+        
+        public virtual extern event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CALLCHANGEINQ_NOTEEventHandler SYDAVIA_EVENT_CALLCHANGEINQ_NOTE;
     }
 }

@@ -1,0 +1,27 @@
+namespace WelbeNor {
+    using System.Runtime.InteropServices;
+    
+    
+    /// <summary>
+    /// Event view of the _DKFPC_AgentMWEvents source interface: a handler added here is advised on
+    /// the component's connection point by _DKFPC_AgentMWEvents_EventProvider.
+    /// </summary>
+    [ComEventInterface(typeof(_DKFPC_AgentMWEvents), typeof(_DKFPC_AgentMWEvents_EventProvider))]
+    [TypeLibType(16)]
+    [ComVisible(false)]
+    public interface _DKFPC_AgentMWEvents_Event {
+        event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_NOTAGREEREST_NOTEEventHandler SYDAVIA_EVENT_NOTAGREEREST_NOTE;
+        event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_RESTTIMEOUT_NOTEEventHandler SYDAVIA_EVENT_RESTTIMEOUT_NOTE;
+        event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_ENDTEXTPROCESS_NOTEEventHandler SYDAVIA_EVENT_ENDTEXTPROCESS_NOTE;
+        event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTONLINE_NOTEEventHandler SYDAVIA_EVENT_AGENTONLINE_NOTE;
+        event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENT0FFLINE_NOTEEventHandler SYDAVIA_EVENT_AGENT0FFLINE_NOTE;
+        event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTSTATUSUPDATE_NOTEEventHandler SYDAVIA_EVENT_AGENTSTATUSUPDATE_NOTE;
+        event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SELFSTATUSUPDATE_NOTEEventHandler SYDAVIA_EVENT_SELFSTATUSUPDATE_NOTE;
+        event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_RECVAGENTMSG_NOTEEventHandler SYDAVIA_EVENT_RECVAGENTMSG_NOTE;
+        event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_RECVAGENTMSGTOGROUP_NOTEEventHandler SYDAVIA_EVENT_RECVAGENTMSGTOGROUP_NOTE;
+        event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETSIGNINAGENTCOUNTINQUEUE_RETEventHandler SYDAVIA_EVENT_GETSIGNINAGENTCOUNTINQUEUE_RET;
+        event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETIDLEAGENTCOUNTINQ_RETEventHandler SYDAVIA_EVENT_GETIDLEAGENTCOUNTINQ_RET;
+        event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETCALLCOUNTINQ_RETEventHandler SYDAVIA_EVENT_GETCALLCOUNTINQ_RET;
+        event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CALLCHANGEINQ_NOTEEventHandler SYDAVIA_EVENT_CALLCHANGEINQ_NOTE;
+    }
+}
