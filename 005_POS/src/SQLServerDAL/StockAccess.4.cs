@@ -5,7 +5,6 @@ using System.Data;
 using System.Data.SqlClient;
 using SQLServerDAL.Public;
 using System.Linq;
-using POS.Model;
 
 namespace SQLServerDAL
 {

@@ -4,25 +4,11 @@ using System.Data;
 using SQLServerDAL.Public;
 using System.Data.SqlClient;
 using POS.BaseData;
-using Agsoft.DB;
 using Agsoft.DB.Common;
-using POS.BaseData.EntityData;
-
-using Agsoft.WinApp;
-using Agsoft.Common.Core;
-
-using Y3.Crm.Infrastructure.Toolkit;
-using Y3.Crm.Domain.Model.Branch.Service.Interface;
-using Y3.Crm.Domain.Service.Branch;
 namespace SQLServerDAL
 {
     public partial class StockAccess:SQLServerDAL.Public.DABase
     {
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
-
         /// <summary>
         /// 查询出货订单
         /// </summary>

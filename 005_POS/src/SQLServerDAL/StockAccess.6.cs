@@ -1,7 +1,5 @@
 using Agsoft.DB.Common;
 using POS.BaseData;
-using POS.BaseData.DTO;
-using POS.BaseData.PubDataAccess;
 using SQLServerDAL.Public;
 using System;
 using POS.DataAccess;
@@ -10,7 +8,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Security.Cryptography;
-using Agsoft.DB.Data;
 
 
 
@@ -154,7 +151,7 @@ namespace SQLServerDAL
                                 if (stateID > 20 && printSingle == 2)
                                 {
                                     //写日志记录
-                                    InsertWeblogAcs(8, "订单" + DescID + "状态错误，云仓发货的已取消，但该订单已确认到发货状态以后", DateTime.Now);
+                                    using (MsgAccess msgAccess = new MsgAccess()) msgAccess.InsertWeblogAcs(8, "订单" + DescID + "状态错误，云仓发货的已取消，但该订单已确认到发货状态以后");
                                 }
 
                                 if (Convert.ToInt32(drStockIO["PrintSingle"]) != 0)

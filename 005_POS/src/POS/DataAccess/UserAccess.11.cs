@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Data;
 using Agsoft.DB.Common;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
 using POS.BaseData;
 using static Dapper.SqlMapper;
 using System.Data.OleDb;

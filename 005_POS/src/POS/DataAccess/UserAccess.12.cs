@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using Agsoft.DB.Common;
 using POS.BaseData;
 using Agsoft.WinApp.Common;
-using Agsoft.SQL;
 namespace POS.DataAccess
 {
     public partial class UserAccess : IDisposable

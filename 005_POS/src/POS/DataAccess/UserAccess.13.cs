@@ -295,7 +295,7 @@ namespace POS.DataAccess
             System.Security.Cryptography.RandomNumberGenerator r = System.Security.Cryptography.RandomNumberGenerator.Create();
             for (int i = 1; i <= qtyMax; i++)
             {
-                if (!Obdabex.DB.Common.Ag_DBFunction.IfHaveDataInDb(DBSetting.SqlConnection1, "Select * From SWSMSUser2 Where SMSUserID=" + i.ToString(), true))
+                if (!Agsoft.DB.Common.Ag_DBFunction.IfHaveDataInDb(DBSetting.SqlConnection1, "Select * From SWSMSUser2 Where SMSUserID=" + i.ToString(), true))
                 {
                     dsCommand.SelectCommand.CommandText = "Insert SWSMSUser2(SMSUserID,UserID,Password)Select @SMSUserID,@UserID,@Password";
                     dsCommand.SelectCommand.Parameters.Clear();
@@ -585,7 +585,7 @@ update BaseBranchWX set WXName2=@WXName2 where WXName2=WXName and WXName=@WXName
         }
         public DataTable GetStockIOPic(int pkid)
         {
-            return Obdabex.DB.Common.Ag_DataTable.Get(dsCommand.SelectCommand.Connection, "Select PKIDALL,PKID,IsWL,WLImageName,Image From StockIOImages Where PKID=" + pkid.ToString(), "StockIOImages", true);
+            return Agsoft.DB.Common.Ag_DataTable.Get(dsCommand.SelectCommand.Connection, "Select PKIDALL,PKID,IsWL,WLImageName,Image From StockIOImages Where PKID=" + pkid.ToString(), "StockIOImages", true);
         }
         public byte[] GetStockIOPicBytes(object PKIDALL)
         {
@@ -641,7 +641,7 @@ update BaseBranchWX set WXName2=@WXName2 where WXName2=WXName and WXName=@WXName
         }
         public DataTable GetBranchPic(string strBranchID)
         {
-            return Obdabex.DB.Common.Ag_DataTable.Get(dsCommand.SelectCommand.Connection, "Select PKIDALL,BranchID,IsWL,WLImageName,Image From BaseBranchImages Where BranchID='" + EscapeSqlText(strBranchID) + "'", "StockIOImages", true);
+            return Agsoft.DB.Common.Ag_DataTable.Get(dsCommand.SelectCommand.Connection, "Select PKIDALL,BranchID,IsWL,WLImageName,Image From BaseBranchImages Where BranchID='" + EscapeSqlText(strBranchID) + "'", "StockIOImages", true);
         }
         public byte[] GetBranchPicBytes(object PKIDALL)
         {

@@ -2,7 +2,6 @@ using POS.BaseData;
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using Y3.Crm.Infrastructure.DbFactory.Dapper;
 
 namespace POS.DataAccess
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using System.Data;
-using Agsoft.DB;
 using Agsoft.DB.Common;
 
 namespace POS.DataAccess

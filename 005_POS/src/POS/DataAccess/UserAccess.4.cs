@@ -2,20 +2,8 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Web;
-using Y3.ORM;
-using Y3.BusinessFacede;
-using Y3.DBLink;
-using Obdabex.DB;
-using Obdabex.DB.Common;
-using Obdabex.DB.Sql;
-using Obdabex.Shared;
-using Obdabex.Shared.DBApplicationBlock;
-using POS.ObjectModel;
+using Agsoft.DB.Common;
 using POS.BaseData;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Converters;
-using Obdabex.Shared.SqlTrace.SqlTraceUtility.SqlTraceManager;
-using Obdabex.Shared.SqlTrace.SqlTraceEntity.Entities;
 using Dapper;
 
 namespace POS.DataAccess

@@ -3,7 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Security.Cryptography;
 using System.Text;
-using Obdabex.DB.Common;
+using Agsoft.DB.Common;
 
 namespace POS.DataAccess
 {

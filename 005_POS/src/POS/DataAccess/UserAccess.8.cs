@@ -156,7 +156,7 @@ namespace POS.DataAccess
             dsCommand.SelectCommand.Parameters.Clear();
             if (searchType == 0)
             {
-                string strUserPKID = Obdabex.DB.Common.Ag_DBFunction.Get_FirstFldFromDB(DBSetting.SqlConnection1,
+                string strUserPKID = Agsoft.DB.Common.Ag_DBFunction.Get_FirstFldFromDB(DBSetting.SqlConnection1,
                                                                               "Select UserPKID From SWBaseUser Where UserID=@strUser",
                                                                               true, new string[] { "@strUser" },
                                                                               new string[] { strUser });
@@ -180,11 +180,11 @@ namespace POS.DataAccess
                 // used as the leader key, and that leader's members are returned.
                 if (strZ == string.Empty)//电话员中单选时
                 {
-                    bool isCLManager = Obdabex.DB.Common.Ag_DBFunction.IfHaveDataInDb(DBSetting.SqlConnection1,
+                    bool isCLManager = Agsoft.DB.Common.Ag_DBFunction.IfHaveDataInDb(DBSetting.SqlConnection1,
                                                                             "Select * From SWRoleDetail Where GroupID=(Select GroupID From SWBaseUser Where UserID=@strUser) And ProgramID=143",
                                                                             true, new string[] { "@strUser" },
                                                                             new string[] { strUser });
-                    string strUserPKID = Obdabex.DB.Common.Ag_DBFunction.Get_FirstFldFromDB(DBSetting.SqlConnection1,
+                    string strUserPKID = Agsoft.DB.Common.Ag_DBFunction.Get_FirstFldFromDB(DBSetting.SqlConnection1,
                                                                   "Select UserPKID From SWBaseUser Where UserID=@strUser",
                                                                   true, new string[] { "@strUser" },
                                                                   new string[] { strUser });
@@ -257,7 +257,7 @@ namespace POS.DataAccess
             {
                 // The Value stored in PubStaticData is appended as a raw SQL condition, so it must
                 // be a valid boolean expression over alias A. An empty value adds nothing.
-                string strNBZX = Obdabex.DB.Common.Ag_DBFunction.Get_FirstFldFromDB(DBSetting.SqlConnection1,
+                string strNBZX = Agsoft.DB.Common.Ag_DBFunction.Get_FirstFldFromDB(DBSetting.SqlConnection1,
                                                                           "Select Value From PubStaticData Where ID=20100512",
                                                                           true, new string[] { }, new string[] { });
                 if (strNBZX.Trim() != string.Empty)
@@ -637,7 +637,7 @@ From
                         var have = null != haveResult && System.DBNull.Value != haveResult;
                         if (have)
                         {
-                            var clueUserId = Obdabex.DB.Common.Ag_DBFunction.Get_FirstFldFromDB(DBSetting.SqlConnection1,
+                            var clueUserId = Agsoft.DB.Common.Ag_DBFunction.Get_FirstFldFromDB(DBSetting.SqlConnection1,
                                                                       "Select UserPKID From SWBaseUser Where UserID=@strUserID",
                                                                       true, new string[] { "@strUserID" },
                                                                       new string[] { strUserID });

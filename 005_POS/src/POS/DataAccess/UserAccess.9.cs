@@ -6,8 +6,7 @@ using System.Linq;
 using System.Data;
 
 using System.Data.SqlClient;
-using Obdabex.DB.Common;
-using Obdabex.Strings.Extension;
+using Agsoft.DB.Common;
 using DRAVILOR.Crm.Infrastructure;
 using POS.BaseData;
 namespace POS.DataAccess
@@ -524,7 +523,7 @@ Delete A FROM [SWTelListTmp] A Where Exists (Select * From SWTelList B Where A.n
                 DataRow newdr = dt111.NewRow();
                 // Numbers are stored encrypted. Anything reading SWOutTel.Tel must decrypt it
                 // first.
-                newdr["Tel"] = Obdabex.WinApp.Common.Security.encrypt(dr["Tel"].ToString());
+                newdr["Tel"] = Agsoft.WinApp.Common.Security.encrypt(dr["Tel"].ToString());
                 newdr["IVRName"] = strIVRName;
                 dt111.Rows.Add(newdr);
 

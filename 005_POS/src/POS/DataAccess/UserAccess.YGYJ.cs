@@ -2,8 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
-using Agsoft.SQL;
-using Y3.Crm.Infrastructure;
+using DRAVILOR.Crm.Infrastructure;
 
 namespace POS.DataAccess
 {

@@ -1,6 +1,5 @@
 using Agsoft.DB.Common;
 using POS.BaseData;
-using POS.BaseData.PubDataAccess;
 using System;
 using System.Data;
 using System.Data.SqlClient;
