@@ -3,7 +3,7 @@ using Dapper;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using Y3.Crm.Infrastructure;
+using DRAVILOR.Crm.Infrastructure;
 namespace Model
 {
     /// <summary>
@@ -3043,7 +3043,7 @@ namespace Model
 
             using (SQLServerDAL.StockAccess stockDac = new SQLServerDAL.StockAccess())
             {
-                stockDac.InsertWeblogAcs(type, remark, thetime);
+                using (SQLServerDAL.MsgAccess msgAccess = new SQLServerDAL.MsgAccess()) msgAccess.InsertWeblogAcs(type, remark);
             }
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using Agsoft.DB.Common;
+using Dapper;
 using POS.BaseData;
 
 namespace POS.DataAccess
@@ -74,6 +75,17 @@ namespace POS.DataAccess
             Save(overwrite, "Delete DBO.StockIODD Where BranchID=@BranchID And PKID In (Select PKID1 From DBO.StockIOD Where BranchID=@BranchID And PKID=@PKID) " +
                 "Delete DBO.StockIOD Where BranchID=@BranchID And PKID=@PKID",
                 data.Tables[StockIOData.tbl_StockIOD], data.Tables[StockIOData.tbl_StockIODD]);
+        }
+
+        /// <summary>
+        /// Notes remarks on the document's state history (StockIOState) under the next batch, as a
+        /// stopped row: it records, and changes no state that the stock reports count.
+        /// </summary>
+        public void InsertStockIOState(string branchID, int pkId, int stateID, string remarks, string userPKID)
+        {
+            connection.Execute(@"Insert StockIOState(BranchID,PKID,BatchID,StateID,UserPKID,WorkDate,ChangeDate,Remarks,DataBaseNO,StopFlag)
+                Select @BranchID,@PKID,(Select IsNull(Max(BatchID),0)+1 From StockIOState Where PKID=@PKID),@StateID,@UserPKID,GetDate(),GetDate(),@Remarks,8,1",
+                new { BranchID = branchID, PKID = pkId, StateID = stateID, UserPKID = userPKID, Remarks = remarks });
         }
 
         private void Save(bool overwrite, string deleteSql, params DataTable[] tables)

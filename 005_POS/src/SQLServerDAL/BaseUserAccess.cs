@@ -1,0 +1,47 @@
+using System.Data;
+using System.Data.SqlClient;
+using Agsoft.DB.Common;
+using Dapper;
+using SQLServerDAL.Public;
+
+namespace SQLServerDAL
+{
+    /// <summary>
+    ///     用户与员工
+    /// </summary>
+    public class BaseUserAccess : DABase
+    {
+        public BaseUserAccess()
+        {
+        }
+
+        public BaseUserAccess(SqlTransaction sqlTran) : base(sqlTran)
+        {
+        }
+
+        /// <summary>
+        /// The user's right rightCode (a RoleTypeID, such as "ZAD"): the row of the user's role
+        /// group with its RoleValue, none when the group lacks the right. userName is the user's
+        /// login (BaseUser.UserID).
+        /// </summary>
+        public DataTable GetRightByAdminId(string userName, string rightCode)
+        {
+            DataTable table = new DataTable("BaseRoleDetail");
+            using (IDataReader reader = _sc.ExecuteReader(@"select B.RoleGroupPKID,B.RoleTypeID,B.RoleValue from BaseUser A
+                inner join BaseRoleDetail B on B.RoleGroupPKID=A.RoleGroupPKID and B.StopFlag=0
+                where A.UserID=@UserID and A.StopFlag=0 and B.RoleTypeID=@RoleTypeID", new { UserID = userName, RoleTypeID = rightCode }, _sqlTran))
+            {
+                table.Load(reader);
+            }
+            return table;
+        }
+
+        /// <summary>
+        /// The employees in service (the couriers and sales staff an order names).
+        /// </summary>
+        public DataTable GetEmployeeList()
+        {
+            return Ag_DataTable.Get(_sc, "select * from BaseEmployee where StopFlag=0 order by EmployeeID", "BaseEmployee");
+        }
+    }
+}
