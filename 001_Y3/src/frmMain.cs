@@ -7,7 +7,6 @@ using System.Diagnostics;//调用其他程序
 using System.Threading;//开启线程
 
 using AxWelbeNor;
-using Agsoft.WinApp;
 using Y3呼叫中心坐席.WebServces;
 using Agsoft.WinApp.Common;
 using POS.BusinessSystem;

@@ -19,7 +19,7 @@ namespace Y3呼叫中心坐席.WebServces
         /// </summary>
         public enum TelType
         {
-            InNotDone=0,InDone=1,Out=2,InAll=3,NoCreate=4,OutNoDone=5
+            InNotDone=0,InDone=1,Out=2,InAll=3,NoCreate=4,OutNoDone=5,InCome=7,OutAnswer=8,OutLose=9
         }
         public static string ProcessorId = "19320879";
         public static string DogError = "读取加密狗失败！";
