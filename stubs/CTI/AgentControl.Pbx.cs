@@ -31,7 +31,8 @@ namespace CTI
         readonly List<Call> calls = new List<Call>();
         readonly List<Agent> agents = new List<Agent>();
         readonly Dictionary<uint, uint> waiting = new Dictionary<uint, uint>();
-        ulong lastID;
+        // Call ids go on from the clock, so that they don't repeat after a restart, as a server's don't.
+        ulong lastID = (ulong)DateTime.Now.Ticks / 1000;
         uint tasks, lastAgentID;
 
         Call NewCall(string caller, string called, string ext, bool incoming)

@@ -147,12 +147,13 @@ namespace CTI
             return 0;
         }
 
-        // Filter bits: 0x0001 selects by work number, 0x0010 by extension; 0x0000 gives all.
+        // Filter bits: 0x0001 selects the calls of a work number (that rang an agent logged in), 0x0010
+        // those that rang an extension while no agent was logged in on it; 0x0000 gives all.
         public uint SYDAVIA_GetMissCall(uint nMissCallFilter, string pDstWorkNO, string pACDSplitName, string pCaller, string pCalled, string pExtNum, string pTime)
         {
             if (!loggedIn) return NotLoggedIn;
             foreach (var c in calls.Where(c => c.Missed && ((nMissCallFilter & 0x0001) == 0 || c.WorkNO == pDstWorkNO)
-                && ((nMissCallFilter & 0x0010) == 0 || c.Ext == pExtNum)))
+                && ((nMissCallFilter & 0x0010) == 0 || c.Ext == pExtNum && c.WorkNO == "")))
                 Raise(e => e.SYDAVIA_EVENT_GETMISSCALL_RET(c.WorkNO, "", c.Caller, c.Called, c.Ext, Text(c.Start)));
             Raise(e => e.SYDAVIA_EVENT_MISSCALLSENDCOMPLETE_NOTE());
             return 0;
@@ -203,12 +204,14 @@ namespace CTI
             return 0;
         }
 
-        // Sends the calls held that began in the time range (and after nID), then the count.
+        // Sends the calls held that began in the time range (and after nID), then the count. Times are
+        // to the second, as the records give them.
         public uint SYDAVIA_GetCCSRecord(uint CCS_CDR_Filter, ulong nID, string Caller, string Called, string ExtNum, string StartTime, string EndTime)
         {
             uint r = loggedIn ? 0 : NotLoggedIn;
-            DateTime from = DateTime.Parse(StartTime, CultureInfo.InvariantCulture), to = DateTime.Parse(EndTime, CultureInfo.InvariantCulture);
-            var found = r != 0 ? new List<Call>() : calls.Where(c => c.ID > nID && c.Start >= from && c.Start <= to).ToList();
+            string from = Text(DateTime.Parse(StartTime, CultureInfo.InvariantCulture)), to = Text(DateTime.Parse(EndTime, CultureInfo.InvariantCulture));
+            var found = r != 0 ? new List<Call>() : calls.Where(c => c.ID > nID && string.CompareOrdinal(Text(c.Start), from) >= 0
+                && string.CompareOrdinal(Text(c.Start), to) <= 0).ToList();
             foreach (var c in found)
                 Raise(e => e.SYDAVIA_EVENT_CCSRECORD_NOTE(c.ID, c.Caller, c.Called, Text(c.Start), c.TalkSeconds, c.Incoming ? 1u : 0u, c.Ext));
             Raise(e => e.SYDAVIA_EVENT_GET_CCSRECORD_RET((uint)found.Count, found.Select(c => c.ID).DefaultIfEmpty(nID).Max(), r));
