@@ -271,7 +271,7 @@ namespace Y3呼叫中心坐席.WebServces
             Ag_WinSub.ShowInfo("点击[确定]开始启动升级程序！");
             Process p = new Process();
             p.StartInfo.WorkingDirectory = Application.StartupPath;
-            p.StartInfo.FileName = "Update.exe";
+            p.StartInfo.FileName = Path.Combine(Application.StartupPath, "Update.exe");
             p.StartInfo.Arguments = Process.GetCurrentProcess().ProcessName + "/" + Application.ExecutablePath.Replace(Application.StartupPath + @"\", "");
             p.Start();
             Application.Exit();

@@ -21,13 +21,16 @@ namespace Y3呼叫中心坐席.mdi
             InitializeComponent();
         }
 
+        private string url;
+
         /// <summary>
-        /// Setting the address navigates to it, also on a window that is already open.
+        /// Setting the address navigates to it, also on a window that is already open. Without a
+        /// browser engine (under Mono) it stays the address that was set.
         /// </summary>
         public string webUrl
         {
-            get { return webBrowser1.Url == null ? null : webBrowser1.Url.ToString(); }
-            set { webBrowser1.Navigate(value); }
+            get { return webBrowser1.Url == null ? url : webBrowser1.Url.ToString(); }
+            set { url = value; webBrowser1.Navigate(value); }
         }
 
         private void frmIE_Load(object sender, EventArgs e)
