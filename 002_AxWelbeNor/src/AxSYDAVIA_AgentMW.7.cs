@@ -30,9 +30,7 @@ namespace AxWelbeNor
         {
             if (Environment.OSVersion.Platform == PlatformID.Win32NT) { base.CreateHandle(); return; }
             if (this.ocx != null) return;
-            // The program's .config file itself: under Mono, System.Web's first use (a web service call)
-            // swaps the configuration system that ConfigurationManager.AppSettings reads.
-            string server = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings["{c8b90124-d55e-416e-a861-0af0b4aaecf2}"].Value;
+            string server = ConfigurationManager.AppSettings["{c8b90124-d55e-416e-a861-0af0b4aaecf2}"];
             this.ocx = (WelbeNor._DKFPC_AgentMW)Activator.CreateInstance(Type.GetType(server, true));
             this.eventMulticaster = new AxSYDAVIA_AgentMWEventMulticaster(this);
             Guid events = typeof(WelbeNor._DKFPC_AgentMWEvents).GUID;
