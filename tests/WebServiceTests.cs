@@ -7,7 +7,6 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Threading;
-using System.Web.Services;
 using System.Web.Services.Protocols;
 using System.Windows.Forms;
 using Agsoft.WinApp.Common;
@@ -23,9 +22,8 @@ using static BackEnd.Tests.WebServiceTests;
 
 namespace BackEnd.Tests
 {
-    // The program's jobs on the back end's web service NService.asmx, through ABC and frmMain, against
-    // the stand-in stubs/NService started for the test run at the address tests/App.config gives. They
-    // begin behind the licence check: what ABC.GetSetting takes from the dongle is set here.
+    // The program's jobs on the web service NService.asmx through ABC and frmMain, against the stand-in
+    // stubs/NService at the address tests/App.config gives, begun behind the licence check.
     public class WebServiceTests : IDisposable
     {
         internal const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
@@ -42,9 +40,8 @@ namespace BackEnd.Tests
         {
             readonly string url = ABC.WebServiceURL, name = ABC.WebServiceName, processorId = ABC.ProcessorId;
 
-            // Mono: in an AppDomain other than the first, as the test runner's is, System.Web's start puts
-            // its configuration system in place of the domain's config file, and a web service call starts
-            // it. It is started here and the config file's put back; the program runs in the first domain.
+            // Mono: in an AppDomain other than the first (the test runner's), System.Web's start, which a web
+            // service call makes, replaces the config file's settings; it is made here and they are put back.
             static Licence()
             {
                 RuntimeHelpers.RunClassConstructor(Type.GetType("System.Web.HttpRuntime, System.Web, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a").TypeHandle);
@@ -106,7 +103,7 @@ namespace BackEnd.Tests
         }
 
         // The stand-in's own read of its call records (SWTelList); the proxy has none.
-        [WebServiceBinding(Name = "NServiceSoap", Namespace = "http://tempuri.org/")]
+        [System.Web.Services.WebServiceBinding]
         public class TelListReader : SoapHttpClientProtocol
         {
             [SoapDocumentMethod("http://tempuri.org/GetTelList", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]
@@ -190,7 +187,7 @@ namespace BackEnd.Tests
                 Assert.Equal(new[] { "点击[确定]开始启动升级程序！" }, boxes.Shown);
             }
             Assert.Equal("Y3 3.0.0.0", File.ReadAllText(Path.Combine(Application.StartupPath, "Update.Tmp")));
-            Assert.Contains(": Update.Tmp, 10 bytes", Pump(() => File.Exists(log) ? File.ReadAllText(log) : null));
+            Assert.Contains(": Update.Tmp, 10 bytes", Pump(() => File.Exists(log) && new FileInfo(log).Length > 0 ? File.ReadAllText(log) : null));
         }
     }
 
@@ -252,6 +249,13 @@ namespace BackEnd.Tests
             this.agent = agent;
         }
 
+        // As on the program's UI thread, its web service calls complete in Windows Forms' synchronization
+        // context, not in the test runner's, which would wait for them.
+        void OnTheUiThread()
+        {
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+        }
+
         void Click(string menuItem)
         {
             Field<ToolStripMenuItem>(agent.Main, menuItem).PerformClick();
@@ -268,6 +272,7 @@ namespace BackEnd.Tests
         [Fact]
         public void ShownMainWindowOpensTheCustomerPageWithTheUsersDmsKey()
         {
+            OnTheUiThread();
             var page = (frmIE)agent.Main.MdiChildren.Single(f => f.Text == "客户管理");
             string sku = ABC.GetDMSSku("8001", ABC.ProcessorId);
             Assert.NotEqual(UserAccess.Encrypt(""), sku);
@@ -277,6 +282,7 @@ namespace BackEnd.Tests
         [Fact]
         public void DialOutIsRecordedAsAnsweredAndGetsItsSecondsWhenReleased()
         {
+            OnTheUiThread();
             DateTime start = DateTime.Now;
             agent.Main.DialogTel("13812345678");
             DataRow dialled = Pump(() => Records(r => (string)r["Tel1"] == Tel1("13812345678") && (DateTime)r["WorkDate"] >= start).FirstOrDefault());
@@ -292,6 +298,7 @@ namespace BackEnd.Tests
         [Fact]
         public void IncomingCallIsRecordedOpensItsCustomerPageAndIsMarkedDoneThenFinished()
         {
+            OnTheUiThread();
             ulong id = agent.Pbx.IncomingCall("13987654321", "6010");
             DataRow call = Record(id);
             Assert.Equal((int)ABC.TelType.InNotDone, call["Type"]);
@@ -310,6 +317,7 @@ namespace BackEnd.Tests
         [Fact]
         public void MissedCallFetchedFromTheCtiServerIsRecorded()
         {
+            OnTheUiThread();
             ulong id = agent.Pbx.IncomingCall("13700001111", "6010");
             agent.Pbx.HangUp(id);
             Record(id);
@@ -324,6 +332,7 @@ namespace BackEnd.Tests
         [Fact]
         public void UploadedCallTaskIsStoredUnderItsIvrNameAndListed()
         {
+            OnTheUiThread();
             ABC.DelOutTelByPKID("外呼");
             Click("上传呼叫任务ToolStripMenuItem");
             var upload = agent.Main.MdiChildren.OfType<UpTel>().Single();
@@ -340,6 +349,7 @@ namespace BackEnd.Tests
         [Fact]
         public void CtiCallHistoryIsSavedToTheBackEnd()
         {
+            OnTheUiThread();
             ulong theirs = agent.Pbx.IncomingCall("13600002222", "6020");
             ulong mine = agent.Pbx.IncomingCall("13600001111", "6010");
             Talk(mine);

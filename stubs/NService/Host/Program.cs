@@ -29,7 +29,8 @@ namespace AgsoftDMSServices
             while (true)
             {
                 HttpListenerContext context = listener.GetContext();
-                ThreadPool.QueueUserWorkItem(_ => Serve(host, context));
+                // a thread of its own: ASP.NET holds requests back while the thread pool runs low
+                new Thread(() => Serve(host, context)) { IsBackground = true }.Start();
             }
         }
 
