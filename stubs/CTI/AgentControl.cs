@@ -10,7 +10,7 @@ using System.Globalization;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
-using System.Threading;
+using System.Windows.Forms;
 using WelbeNor;
 
 namespace CTI
@@ -24,7 +24,10 @@ namespace CTI
         static readonly string[,] Errors = { { "成功", "Success" }, { "未连接服务器", "Not connected to the server" },
             { "坐席未登录", "Agent not logged in" }, { "呼叫不存在", "No such call" }, { "号码无效", "Invalid number" } };
 
-        readonly SynchronizationContext ui = SynchronizationContext.Current ?? new SynchronizationContext();
+        // A window of the thread that creates the control carries its events, as a COM control's come on
+        // its apartment's thread (Mono's WindowsFormsSynchronizationContext posts to the first UI thread
+        // of the process, whichever thread asks).
+        readonly Control ui = new Control();
         readonly Dictionary<int, _DKFPC_AgentMWEvents> sinks = new Dictionary<int, _DKFPC_AgentMWEvents>();
         readonly List<string> vdns = new List<string>();
         int lastCookie;
@@ -32,10 +35,15 @@ namespace CTI
         uint status;
         string server, workNO = "", ext1 = "", ext2 = "";
 
+        public AgentControl()
+        {
+            IntPtr window = ui.Handle;
+        }
+
         // Posts one event to every sink; nothing is delivered once the control is stopped.
         void Raise(Action<_DKFPC_AgentMWEvents> e)
         {
-            ui.Post(_ => { if (started) foreach (var sink in sinks.Values.ToList()) e(sink); }, null);
+            ui.BeginInvoke((MethodInvoker)(() => { if (started) foreach (var sink in sinks.Values.ToList()) e(sink); }));
         }
 
         void SetStatus(uint s)
