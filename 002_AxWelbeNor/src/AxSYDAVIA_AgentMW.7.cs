@@ -15,7 +15,7 @@ namespace AxWelbeNor
         {
             base.EndInit();
             if (Environment.OSVersion.Platform == PlatformID.Win32NT || this.Parent == null) return;
-            IntPtr container = this.Parent.Handle;
+            _ = this.Parent.Handle;
             this.CreateHandle();
         }
 
