@@ -25,7 +25,7 @@ namespace CTI
         class Agent
         {
             public string WorkNO, Name, GroupName;
-            public uint ID, GroupID;
+            public uint GroupID;
         }
 
         readonly List<Call> calls = new List<Call>();
@@ -33,7 +33,7 @@ namespace CTI
         readonly Dictionary<uint, uint> waiting = new Dictionary<uint, uint>();
         // Call ids go on from the clock, so that they don't repeat after a restart, as a server's don't.
         ulong lastID = (ulong)DateTime.Now.Ticks / 1000;
-        uint tasks, lastAgentID;
+        uint tasks;
 
         Call NewCall(string caller, string called, string ext, bool incoming)
         {
@@ -107,7 +107,7 @@ namespace CTI
         /// </summary>
         public void AgentOnline(string workNO, string agentName, uint groupID, string groupName)
         {
-            agents.Add(new Agent { ID = ++lastAgentID, WorkNO = workNO, Name = agentName, GroupID = groupID, GroupName = groupName });
+            agents.Add(new Agent { WorkNO = workNO, Name = agentName, GroupID = groupID, GroupName = groupName });
             if (loggedIn) Raise(e => e.SYDAVIA_EVENT_AGENTONLINE_NOTE(workNO, agentName, "", groupID.ToString()));
         }
 
@@ -118,7 +118,7 @@ namespace CTI
         {
             var a = agents.Find(x => x.WorkNO == workNO);
             agents.Remove(a);
-            if (loggedIn) Raise(e => e.SYDAVIA_EVENT_AGENT0FFLINE_NOTE(a.ID, workNO));
+            if (loggedIn) Raise(e => e.SYDAVIA_EVENT_AGENT0FFLINE_NOTE(0, workNO));
         }
     }
 }

@@ -3,7 +3,7 @@
 // each outcome afterwards as the matching _DKFPC_AgentMWEvents event on the thread that created
 // it (the UI thread), to the sinks advised on its connection point. The calls it holds are the
 // ones that went through it; the PBX's side is started by the public methods in AgentControl.Pbx.cs.
-// No server is contacted: ConnectServer's address is only recorded.
+// No server is contacted: ConnectServer's address is not used.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -28,22 +28,20 @@ namespace CTI
         // its apartment's thread (Mono's WindowsFormsSynchronizationContext posts to the first UI thread
         // of the process, whichever thread asks).
         readonly Control ui = new Control();
-        readonly Dictionary<int, _DKFPC_AgentMWEvents> sinks = new Dictionary<int, _DKFPC_AgentMWEvents>();
-        readonly List<string> vdns = new List<string>();
-        int lastCookie;
+        readonly List<_DKFPC_AgentMWEvents> sinks = new List<_DKFPC_AgentMWEvents>();
         bool started, connected, loggedIn, busy;
         uint status;
-        string server, workNO = "", ext1 = "", ext2 = "";
+        string workNO = "", ext1 = "", ext2 = "";
 
         public AgentControl()
         {
-            IntPtr window = ui.Handle;
+            _ = ui.Handle;
         }
 
         // Posts one event to every sink; nothing is delivered once the control is stopped.
         void Raise(Action<_DKFPC_AgentMWEvents> e)
         {
-            ui.BeginInvoke((MethodInvoker)(() => { if (started) foreach (var sink in sinks.Values.ToList()) e(sink); }));
+            ui.BeginInvoke((MethodInvoker)(() => { if (started) foreach (var sink in sinks) e(sink); }));
         }
 
         void SetStatus(uint s)
@@ -65,7 +63,6 @@ namespace CTI
 
         public void SYDAVIA_ConnectServer(string pServerIP, int ServerPort, string pConnectPasswd)
         {
-            server = pServerIP + ":" + ServerPort;
             connected = true;
             Raise(e => e.SYDAVIA_EVENT_CONNECT_RET(0));
         }
@@ -80,8 +77,8 @@ namespace CTI
         public uint SYDAVIA_Login(string pVDNName, string WorkNO, string PassWord, string ExtensionNum1, string ExtensionNum2, string ComputerName)
         {
             uint r = connected ? 0 : NotConnected;
-            if (r == 0 && !vdns.Contains(pVDNName)) vdns.Add(pVDNName);
-            uint vdn = r == 0 ? (uint)vdns.IndexOf(pVDNName) + 1 : 0;
+            // the one VDN the server has
+            uint vdn = r == 0 ? 1u : 0;
             string name = agents.Find(a => a.WorkNO == WorkNO)?.Name ?? WorkNO;
             Raise(e => e.SYDAVIA_EVENT_LOGIN_RET(r, name, "", vdn, 0));
             if (r != 0) return r;
@@ -163,7 +160,6 @@ namespace CTI
             foreach (var c in calls.Where(c => c.Missed && ((nMissCallFilter & 0x0001) == 0 || c.WorkNO == pDstWorkNO)
                 && ((nMissCallFilter & 0x0010) == 0 || c.Ext == pExtNum && c.WorkNO == "")))
                 Raise(e => e.SYDAVIA_EVENT_GETMISSCALL_RET(c.WorkNO, "", c.Caller, c.Called, c.Ext, Text(c.Start)));
-            Raise(e => e.SYDAVIA_EVENT_MISSCALLSENDCOMPLETE_NOTE());
             return 0;
         }
 
@@ -238,27 +234,15 @@ namespace CTI
             ppCP = this;
         }
 
-        public void GetConnectionInterface(out Guid pIID)
-        {
-            pIID = typeof(_DKFPC_AgentMWEvents).GUID;
-        }
-
-        public void GetConnectionPointContainer(out IConnectionPointContainer ppCPC)
-        {
-            ppCPC = this;
-        }
-
         public void Advise(object pUnkSink, out int pdwCookie)
         {
-            pdwCookie = ++lastCookie;
-            sinks.Add(pdwCookie, (_DKFPC_AgentMWEvents)pUnkSink);
+            sinks.Add((_DKFPC_AgentMWEvents)pUnkSink);
+            pdwCookie = sinks.Count;
         }
 
-        public void Unadvise(int dwCookie)
-        {
-            sinks.Remove(dwCookie);
-        }
-
+        public void Unadvise(int dwCookie) => throw new NotSupportedException();
+        public void GetConnectionInterface(out Guid pIID) => throw new NotSupportedException();
+        public void GetConnectionPointContainer(out IConnectionPointContainer ppCPC) => throw new NotSupportedException();
         public void EnumConnectionPoints(out IEnumConnectionPoints ppEnum) => throw new NotSupportedException();
         public void EnumConnections(out IEnumConnections ppEnum) => throw new NotSupportedException();
     }
