@@ -7,7 +7,7 @@ namespace POS.BaseData
     {
         public BranchData()
         {
-            DataTable t = DataSetSchema.AddTable(this, "BaseBranch");
+            DataTable t = Tables.Add("BaseBranch");
             DataSetSchema.Add(t, typeof(string), "BranchID", "BranchDesc", "ClientID", "Class", "ProvinceID", "CityID", "AreaID",
                 "Custom1", "Custom2", "Custom3", "Custom4", "Desc1", "Desc11", "DefaultAccountID", "PreEmployeePKID", "CreateUserPKID",
                 "LXName", "LXTel", "LXTel2", "LXTel3", "LXAddress", "TYName", "TYTel", "TYAddress", "Remarks");
@@ -23,7 +23,7 @@ namespace POS.BaseData
     {
         public BranchAndBranchData()
         {
-            DataTable t = DataSetSchema.AddTable(this, "BaseBranchAndBranch");
+            DataTable t = Tables.Add("BaseBranchAndBranch");
             DataSetSchema.Add(t, typeof(string), "BranchID", "BranchID1");
             DataSetSchema.Add(t, typeof(int), "Type", "DatabaseNO");
             DataSetSchema.AddChangeColumns(t, false);
@@ -91,7 +91,7 @@ namespace POS.BaseData
     {
         public DBDefault()
         {
-            DataTable t = DataSetSchema.AddTable(this, "DBdefault");
+            DataTable t = Tables.Add("DBdefault");
             DataSetSchema.Add(t, typeof(string), "BranchID", "CashType", "ProgramVession", "RetailRemark1", "RetailRemark2", "OnlyStockPKID");
             DataSetSchema.Add(t, typeof(int), "DatabaseNO");
             DataSetSchema.Add(t, typeof(byte), "IsUpdateBal");

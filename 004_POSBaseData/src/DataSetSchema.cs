@@ -4,16 +4,11 @@ using System.Data;
 namespace POS.BaseData
 {
     /// <summary>
-    /// Builds the named tables of the base-data sets. A column that the database returns and
+    /// Adds the columns of the base-data sets' tables. A column that the database returns and
     /// a table does not declare is added by the fill.
     /// </summary>
     internal static class DataSetSchema
     {
-        public static DataTable AddTable(DataSet dataSet, string tableName)
-        {
-            return dataSet.Tables.Add(tableName);
-        }
-
         public static void Add(DataTable table, Type type, params string[] columnNames)
         {
             foreach (string name in columnNames)
@@ -42,7 +37,7 @@ namespace POS.BaseData
         /// </summary>
         public static DataTable AddBaseTable(DataSet dataSet, string tableName, params string[] textColumns)
         {
-            DataTable table = AddTable(dataSet, tableName);
+            DataTable table = dataSet.Tables.Add(tableName);
             Add(table, typeof(string), textColumns);
             AddChangeColumns(table, true);
             return table;

@@ -7,7 +7,7 @@ namespace POS.BaseData
     {
         public GoodsData()
         {
-            DataTable t = DataSetSchema.AddTable(this, "BaseGoods");
+            DataTable t = Tables.Add("BaseGoods");
             DataSetSchema.Add(t, typeof(string), "BrandID", "GoodsID", "BranchID", "GoodsDesc", "SizeCategoryID", "SessonID", "GoodsCategoryID", "SexualID");
             DataSetSchema.Add(t, typeof(decimal), "DefaultPrice", "Price", "AgentPrice", "BatchPrice", "InPrice");
             DataSetSchema.Add(t, typeof(byte), "SpeciallyFlag", "Flag1", "Flag2");
@@ -104,7 +104,7 @@ namespace POS.BaseData
     {
         public AdjustPriceData()
         {
-            DataTable t = DataSetSchema.AddTable(this, "AdjustPrice");
+            DataTable t = Tables.Add("AdjustPrice");
             DataSetSchema.Add(t, typeof(string), "BranchID", "ClientID", "BrandID", "GoodsID");
             DataSetSchema.Add(t, typeof(int), "DatabaseNO");
             DataSetSchema.Add(t, typeof(decimal), "DefaultPrice", "Price", "BatchPrice");
@@ -116,7 +116,7 @@ namespace POS.BaseData
     {
         public BalData()
         {
-            DataTable t = DataSetSchema.AddTable(this, "Bal");
+            DataTable t = Tables.Add("Bal");
             DataSetSchema.Add(t, typeof(string), "BranchID", "StockPKID", "WorkYYMM", "BrandID", "GoodsID", "ColorID", "SizeID");
             DataSetSchema.Add(t, typeof(int), "QtyBegin", "QtyUntilC", "QtyAfterC");
             DataSetSchema.Add(t, typeof(DateTime), "ChangeDate");
@@ -127,7 +127,7 @@ namespace POS.BaseData
     {
         public RetailData()
         {
-            DataTable t = DataSetSchema.AddTable(this, "Retail");
+            DataTable t = Tables.Add("Retail");
             DataSetSchema.Add(t, typeof(int), "PKID", "Qty");
             DataSetSchema.Add(t, typeof(string), "BranchID", "DescID", "StockPKID", "CashRegisterID", "EmployeePKID", "VIPID",
                 "ClientType", "ChangeClient", "Remarks", "UserPKID", "WorkTime");
@@ -135,7 +135,7 @@ namespace POS.BaseData
             DataSetSchema.Add(t, typeof(byte), "DoneFlag", "CheckFlag", "DelFlag");
             DataSetSchema.Add(t, typeof(DateTime), "WorkDate", "ChangeDate");
 
-            t = DataSetSchema.AddTable(this, "RetailD");
+            t = Tables.Add("RetailD");
             DataSetSchema.Add(t, typeof(int), "PKID", "BatchID", "ExtendPKID", "Qty");
             DataSetSchema.Add(t, typeof(string), "BranchID", "BrandID", "GoodsID", "ColorID", "SizeID", "EmployeePKID");
             DataSetSchema.Add(t, typeof(decimal), "DefaultPrice", "Price", "Discount", "Amount");

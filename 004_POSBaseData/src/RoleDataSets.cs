@@ -6,7 +6,7 @@ namespace POS.BaseData
     {
         public RoleTypeData()
         {
-            DataTable t = DataSetSchema.AddTable(this, "BaseRoleType");
+            DataTable t = Tables.Add("BaseRoleType");
             DataSetSchema.Add(t, typeof(string), "RoleTypeID", "RoleTypeDesc");
             DataSetSchema.AddChangeColumns(t, false);
         }
@@ -16,7 +16,7 @@ namespace POS.BaseData
     {
         public RoleBranchData()
         {
-            DataTable t = DataSetSchema.AddTable(this, "BaseRoleBranch");
+            DataTable t = Tables.Add("BaseRoleBranch");
             DataSetSchema.Add(t, typeof(string), "UserPKID1", "BranchID");
             DataSetSchema.Add(t, typeof(int), "DatabaseNO");
             DataSetSchema.AddChangeColumns(t, false);
@@ -27,7 +27,7 @@ namespace POS.BaseData
     {
         public RoleDetailData()
         {
-            DataTable t = DataSetSchema.AddTable(this, "BaseRoleDetail");
+            DataTable t = Tables.Add("BaseRoleDetail");
             DataSetSchema.Add(t, typeof(string), "RoleGroupPKID", "RoleTypeID", "RoleValue");
             DataSetSchema.AddChangeColumns(t, false);
         }
@@ -37,7 +37,7 @@ namespace POS.BaseData
     {
         public RoleGroupData()
         {
-            DataTable t = DataSetSchema.AddTable(this, "BaseRoleGroup");
+            DataTable t = Tables.Add("BaseRoleGroup");
             DataSetSchema.Add(t, typeof(string), "RoleGroupPKID", "RoleGroupID", "RoleGroupDesc");
             DataSetSchema.AddChangeColumns(t, false);
         }
