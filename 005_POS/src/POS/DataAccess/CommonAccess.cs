@@ -1,6 +1,7 @@
 using System;
 using System.Data.SqlClient;
 using Agsoft.DB.Common;
+using SQLServerDAL;
 
 namespace POS.DataAccess
 {
@@ -21,28 +22,19 @@ namespace POS.DataAccess
             结算日期 = 101,
         }
 
-        /// <summary>
-        /// The PKIDType of the document-key counter, the row StockAccess.GetMaxPkId uses too.
-        /// </summary>
-        private const int DocumentKey = 99;
-
         private readonly SqlConnection connection = new SqlConnection(DBSetting.ConnectString);
 
         /// <summary>
-        /// Takes the next document key of the branch and database: the counter goes up by one,
-        /// and a missing counter starts at 1.
+        /// Takes the next document key from StockAccess.GetMaxPkId's counter, the one Model.Stock's
+        /// documents take theirs from, so a web order and a document never share a key. The
+        /// counter is the head office's, under which all documents are written.
         /// </summary>
         public int GetPKID(object branchID, int databaseNO)
         {
-            string sql = @"Declare @New Table(PKID int)
-Update DBO.PubConstData Set PKID=PKID+1,WorkDate=GetDate() Output inserted.PKID Into @New
-    Where BranchID=@BranchID And DataBaseNO=@DataBaseNO And PKIDType=" + DocumentKey + @"
-If @@RowCount=0
-    Insert DBO.PubConstData(BranchID,DataBaseNO,PKIDType,WorkDate,PKID) Output inserted.PKID Into @New
-    Values(@BranchID,@DataBaseNO," + DocumentKey + @",GetDate(),1)
-Select Top 1 PKID From @New";
-            return Convert.ToInt32(Ag_DBFunction.Get_FirstFldFromDB(connection, sql, false,
-                new[] { "@BranchID", "@DataBaseNO" }, new[] { branchID.ToString(), databaseNO.ToString() }));
+            using (StockAccess stockAccess = new StockAccess())
+            {
+                return stockAccess.GetMaxPkId();
+            }
         }
 
         /// <summary>

@@ -2,8 +2,8 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using Agsoft.DB.Common;
-using Dapper;
 using POS.BaseData;
+using SQLServerDAL;
 
 namespace POS.DataAccess
 {
@@ -78,14 +78,16 @@ namespace POS.DataAccess
         }
 
         /// <summary>
-        /// Notes remarks on the document's state history (StockIOState) under the next batch, as a
-        /// stopped row: it records, and changes no state that the stock reports count.
+        /// Notes remarks on the document's state history, through StockAccess.SaveStockIOState:
+        /// a stopped row that records, and changes no state that the stock reports count. The
+        /// documents are all the head office's (BranchZB), as that method writes them.
         /// </summary>
         public void InsertStockIOState(string branchID, int pkId, int stateID, string remarks, string userPKID)
         {
-            connection.Execute(@"Insert StockIOState(BranchID,PKID,BatchID,StateID,UserPKID,WorkDate,ChangeDate,Remarks,DataBaseNO,StopFlag)
-                Select @BranchID,@PKID,(Select IsNull(Max(BatchID),0)+1 From StockIOState Where PKID=@PKID),@StateID,@UserPKID,GetDate(),GetDate(),@Remarks,8,1",
-                new { BranchID = branchID, PKID = pkId, StateID = stateID, UserPKID = userPKID, Remarks = remarks });
+            using (StockAccess stockAccess = new StockAccess())
+            {
+                stockAccess.SaveStockIOState(pkId, stateID, remarks, userPKID);
+            }
         }
 
         private void Save(bool overwrite, string deleteSql, params DataTable[] tables)

@@ -32,7 +32,10 @@ namespace POS.DataAccess
             {
                 if (barcodeNum < 0)
                 {
-                    barcodeNum = Convert.ToInt32(Ag_DBFunction.Get_FirstFldFromDB(DBSetting.SqlConnection1, "Select Value From PubStaticData Where ID=0"));
+                    using (UserAccess access = new UserAccess())
+                    {
+                        barcodeNum = Convert.ToInt32(access.GetPubStaticData(0));
+                    }
                 }
                 return barcodeNum;
             }
