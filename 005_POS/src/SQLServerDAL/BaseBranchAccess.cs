@@ -1,5 +1,4 @@
 using System.Data;
-using System.Data.SqlClient;
 using Agsoft.DB.Common;
 using SQLServerDAL.Public;
 
@@ -10,14 +9,6 @@ namespace SQLServerDAL
     /// </summary>
     public class BaseBranchAccess : DABase
     {
-        public BaseBranchAccess()
-        {
-        }
-
-        public BaseBranchAccess(SqlTransaction sqlTran) : base(sqlTran)
-        {
-        }
-
         /// <summary>
         /// The partners (往来单位) in use, the ones a document's ToBranchID names.
         /// </summary>

@@ -1,5 +1,4 @@
 using System.Data;
-using System.Data.SqlClient;
 using Agsoft.DB.Common;
 using Dapper;
 using SQLServerDAL.Public;
@@ -11,14 +10,6 @@ namespace SQLServerDAL
     /// </summary>
     public class BaseUserAccess : DABase
     {
-        public BaseUserAccess()
-        {
-        }
-
-        public BaseUserAccess(SqlTransaction sqlTran) : base(sqlTran)
-        {
-        }
-
         /// <summary>
         /// The user's right rightCode (a RoleTypeID, such as "ZAD"): the row of the user's role
         /// group with its RoleValue, none when the group lacks the right. userName is the user's
@@ -29,7 +20,7 @@ namespace SQLServerDAL
             DataTable table = new DataTable("BaseRoleDetail");
             using (IDataReader reader = _sc.ExecuteReader(@"select B.RoleGroupPKID,B.RoleTypeID,B.RoleValue from BaseUser A
                 inner join BaseRoleDetail B on B.RoleGroupPKID=A.RoleGroupPKID and B.StopFlag=0
-                where A.UserID=@UserID and A.StopFlag=0 and B.RoleTypeID=@RoleTypeID", new { UserID = userName, RoleTypeID = rightCode }, _sqlTran))
+                where A.UserID=@UserID and A.StopFlag=0 and B.RoleTypeID=@RoleTypeID", new { UserID = userName, RoleTypeID = rightCode }))
             {
                 table.Load(reader);
             }
