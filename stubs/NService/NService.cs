@@ -23,7 +23,7 @@ namespace AgsoftDMSServices
     public class NService : WebService
     {
         static readonly XElement Seed = XElement.Load(Path.Combine(HttpRuntime.AppDomainAppPath, "Users.xml"));
-        static readonly DataTable LoginUser = Table("SWLoginUser", "UserID", typeof(string), "DeleteTime", typeof(DateTime), "CPUID", typeof(string));
+        static readonly DataTable LoginUser = Table("SWLoginUser", "UserID", typeof(string), "DeleteTime", typeof(DateTime));
         static readonly DataTable TelList = Table("SWTelList", "Tel", typeof(string), "Type", typeof(int), "UserPKID", typeof(string),
             "IsNX", typeof(bool), "IsComputer", typeof(bool), "ZXNO", typeof(string), "WorkDate", typeof(DateTime), "nCallID", typeof(string),
             "BJTel", typeof(string), "ClueID", typeof(string), "Secs", typeof(int), "Tel1", typeof(string));
@@ -128,7 +128,7 @@ namespace AgsoftDMSServices
                 if (Seed.Elements("Computer").Any(c => (string)c.Attribute("CPUID") == strDogID))
                 {
                     if (!Rows(LoginUser).Any(r => (string)r["UserID"] == strUserID))
-                        LoginUser.Rows.Add(null, strUserID, DateTime.Now.AddMinutes(30), strDogID);
+                        LoginUser.Rows.Add(null, strUserID, DateTime.Now.AddMinutes(30));
                     DataRow newest = Rows(LoginUser).Where(r => (string)r["UserID"] == strUserID).OrderByDescending(r => (DateTime)r["DeleteTime"]).First();
                     key = (newest["PKID"] + "0000000000000000").Substring(0, 12);
                 }

@@ -90,7 +90,7 @@ namespace AgsoftDMSServices
     /// <summary>One request as ASP.NET reads it, with the body and headers HttpListener received.</summary>
     class Request : SimpleWorkerRequest
     {
-        readonly string verb, path, query;
+        readonly string verb, path;
         readonly string[] keys, values;
         readonly byte[] body;
         public int Status = 200;
@@ -103,21 +103,15 @@ namespace AgsoftDMSServices
         {
             this.verb = verb;
             this.path = path;
-            this.query = query;
             this.keys = keys;
             this.values = values;
             this.body = body;
         }
 
         public override string GetHttpVerbName() { return verb; }
-        public override string GetUriPath() { return path; }
+        // the whole path is the file's: SimpleWorkerRequest takes what follows the page's first folder as path info
         public override string GetFilePath() { return path; }
         public override string GetPathInfo() { return string.Empty; }
-        public override string GetRawUrl() { return query == string.Empty ? path : path + "?" + query; }
-        public override string GetFilePathTranslated()
-        {
-            return Path.Combine(HttpRuntime.AppDomainAppPath, path.Substring(HttpRuntime.AppDomainAppVirtualPath.Length).TrimStart('/'));
-        }
         public override string GetKnownRequestHeader(int index) { return GetUnknownRequestHeader(GetKnownRequestHeaderName(index)); }
         public override string GetUnknownRequestHeader(string name)
         {
