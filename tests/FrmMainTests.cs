@@ -23,26 +23,22 @@ namespace BackEnd.Tests
         // The program past the licence check: frmLogIn and the frmMain it made, given what 登录 sets
         // once the dongle (ABC.GetSetting), the user (ABC.CheckLogin) and the licence count pass, then
         // started as 登录 ends (MainStart), on extension 6010. Message boxes are closed and kept.
-        sealed class Agent : IDisposable
+        // WebServiceAgentTests logs in once with it for all its tests.
+        public sealed class Agent : IDisposable
         {
             readonly Licence licence = new Licence();
-            public readonly List<string> Boxes = new List<string>();
+            public readonly MessageBoxes Boxes = new MessageBoxes();
             public readonly frmLogIn Login = new frmLogIn();
             public readonly frmMain Main;
             public readonly AxSYDAVIA_AgentMW Control;
             public readonly AgentControl Pbx;
-            readonly System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 50 };
 
-            public Agent(bool start = true)
+            public Agent() : this(true)
             {
-                closer.Tick += (s, e) =>
-                {
-                    Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == "MessageBoxForm");
-                    if (box == null) return;
-                    Boxes.Add(Field<string>(box, "msgbox_text"));
-                    box.Close();
-                };
-                closer.Start();
+            }
+
+            internal Agent(bool start)
+            {
                 Main = Field<frmMain>(Login, "_frmMain");
                 Control = Field<AxSYDAVIA_AgentMW>(Main, "SYDAVIA_AgentMW");
                 Pbx = Field<AgentControl>(Control, "ocx");
@@ -73,22 +69,7 @@ namespace BackEnd.Tests
             public void Start()
             {
                 Main.MainStart("127.0.0.1", 12843);
-                Pump(() => Main.Visible);
-            }
-
-            // Lets the UI thread run until the condition holds (5 s at most), then a little more.
-            public void Pump(Func<bool> until = null)
-            {
-                for (int i = 0; i < 250 && until != null && !until(); i++)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(20);
-                }
-                for (int i = 0; i < 5; i++)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(5);
-                }
+                Assert.True(Pump(() => Main.Visible));
             }
 
             public T Get<T>(string field)
@@ -140,7 +121,7 @@ namespace BackEnd.Tests
                 Login.Dispose();
                 // the web service's late answers (a failed record shows a box) stay with this test
                 for (int i = 0; i < 15; i++) Pump();
-                closer.Dispose();
+                Boxes.Dispose();
                 licence.Dispose();
             }
         }
@@ -174,15 +155,15 @@ namespace BackEnd.Tests
                 DateTime idleSince = agent.Get<DateTime>("_DateTimeNow");
                 Thread.Sleep(20);
                 ulong id = agent.Pbx.IncomingCall("13911112222", "6010");
-                agent.Pump();
+                Pump();
                 Assert.Equal("正在振铃...", agent.Status);
                 Assert.True(agent.Get<DateTime>("_DateTimeNow") > idleSince);
                 agent.Pbx.Answer(id);
-                agent.Pump();
+                Pump();
                 Assert.Equal("通话中...【139********】", agent.Status);
                 Assert.Equal(Color.Red, agent.Get<Label>("lblTelMsg").BackColor);
                 agent.Pbx.HangUp(id);
-                agent.Pump();
+                Pump();
                 Assert.Equal("空闲[已签入]", agent.Status);
             }
         }
@@ -207,7 +188,7 @@ namespace BackEnd.Tests
                 agent.Control.SYDAVIA_EVENT_CCSRECORD_NOTE += (s, e) => callers.Add(e.sCalled + " from " + e.sCaller);
                 agent.Main.ShowHQLH();
                 Field<Button>(agent.Main.ActiveMdiChild, "btnGet").PerformClick();
-                agent.Pump(() => agent.Boxes.Count > 0);
+                Pump(() => agent.Boxes.Count > 0);
                 Assert.Equal(new[] { "13812345678 from 6010", "13800000001 from 075588889999", "13800000002 from 6010" }, callers);
             }
         }
@@ -219,7 +200,7 @@ namespace BackEnd.Tests
             {
                 agent.Main.DialogTel("13812345678");
                 Assert.Equal(new[] { "CALLOUT CALLING 0 0 13812345678 13812345678" }, agent.Calls);
-                agent.Pump();
+                Pump();
                 ulong dialled = agent.Get<IEnumerable>("m_CallInfoList").Cast<frmMain.SYDAVIA_CallInfo>().Single().CalledCallID;
                 Assert.Equal(new[] { "CALLOUT CALLING 0 " + dialled + " 13812345678 13812345678" }, agent.Calls);
 
@@ -227,11 +208,11 @@ namespace BackEnd.Tests
                 new AxSYDAVIA_AgentMWEventMulticaster(agent.Control).SYDAVIA_EVENT_CALLOUT_RET(0, 77, 78, 0, 8001);
                 ulong incoming = agent.Pbx.IncomingCall("13911112222", "6010");
                 agent.Pbx.Answer(dialled);
-                agent.Pump();
+                Pump();
                 Assert.Equal(new[] { "CALLOUT CALLING 0 77  8001", "INCOMINGCALL INCOMING " + incoming + " " + incoming + " 13911112222 0",
                     "CALLOUT TALKING " + dialled + " " + dialled + " 13812345678 0" }, agent.Calls);
                 agent.Pbx.Answer(incoming);
-                agent.Pump();
+                Pump();
                 Assert.Equal("INCOMINGCALL TALKING " + incoming + " " + incoming + " 13911112222 0", agent.Calls.Last());
             }
         }
@@ -242,16 +223,16 @@ namespace BackEnd.Tests
             using (var agent = new Agent())
             {
                 ulong first = agent.Pbx.IncomingCall("13911112222", "6010");
-                agent.Pump();
+                Pump();
                 Assert.Equal(first, agent.Get<ulong>("_nCallID"));
                 // the same call told again opens no second page; another call from the number does
                 new AxSYDAVIA_AgentMWEventMulticaster(agent.Control).SYDAVIA_EVENT_INCOMINGCALL_NOTE(first, 0, 0, "13911112222", "6010", "", "", 0, 0, 1);
-                agent.Pump();
+                Pump();
                 agent.Pbx.HangUp(first);
                 ulong second = agent.Pbx.IncomingCall("13911112222", "6010");
                 // a call to another extension is not this agent's
                 agent.Pbx.IncomingCall("13700000000", "6020");
-                agent.Pump();
+                Pump();
                 Assert.Equal(new[] { "客户来电【139********】 " + first, "客户来电【139********】 " + second },
                     agent.Popped.Select(f => f.Text + " " + f.Tag));
             }
@@ -280,10 +261,10 @@ namespace BackEnd.Tests
                 // a refused request leaves the button in the state it was asked to leave
                 var control = new AxSYDAVIA_AgentMWEventMulticaster(agent.Control);
                 control.SYDAVIA_EVENT_SETIDLE_RET(2);
-                agent.Pump();
+                Pump();
                 Assert.Equal("1", button.Tag);
                 control.SYDAVIA_EVENT_SETBUSY_RET(2);
-                agent.Pump();
+                Pump();
                 Assert.Equal("0", button.Tag);
                 Assert.Equal(new[] { "免打扰操作失败！错误代码：请先登录分机！", "取消免打扰失败！", "设置免打扰失败！" }, agent.Boxes);
             }
@@ -300,7 +281,7 @@ namespace BackEnd.Tests
                 agent.Start();
                 agent.Pbx.HangUp(agent.Pbx.IncomingCall("13900000003", "6010"));
                 agent.Pbx.HangUp(agent.Pbx.IncomingCall("13900000004", "6010"));
-                agent.Pump();
+                Pump();
                 foreach (Form page in agent.Popped) page.Close();
 
                 // this agent's: by work number and by extension
@@ -329,11 +310,11 @@ namespace BackEnd.Tests
             {
                 var button = agent.Get<Button>("btnTelWaitNums");
                 agent.Pbx.CallsWaiting(1, 3);
-                agent.Pump();
+                Pump();
                 Assert.Equal("来电等待[3]", button.Text);
                 Assert.Equal(Color.Red, button.ForeColor);
                 agent.Pbx.CallsWaiting(1, 0);
-                agent.Pump();
+                Pump();
                 Assert.Equal("来电等待", button.Text);
             }
         }
@@ -357,7 +338,7 @@ namespace BackEnd.Tests
 
                 ulong id = agent.Pbx.IncomingCall("13911112222", "6010");
                 agent.Pbx.Answer(id);
-                agent.Pump();
+                Pump();
                 agent.Click("btnStopPlay");
                 agent.Get<TextBox>("textBox1").Text = "6011";
                 agent.Click("button2");
@@ -381,7 +362,7 @@ namespace BackEnd.Tests
                 Form upload = agent.Main.ActiveMdiChild;
                 Field<TextBox>(upload, "txtTel").Text = "13800000011\r\n13800000012";
                 Field<Button>(upload, "btnSave").PerformClick();
-                agent.Pump(() => agent.Boxes.Count > 0);
+                Pump(() => agent.Boxes.Count > 0);
                 Assert.Equal(new[] { "上传了2个号码。" }, agent.Boxes);
 
                 var started = new List<string>();
@@ -390,7 +371,7 @@ namespace BackEnd.Tests
                 Form start = agent.Main.ActiveMdiChild;
                 Field<TextBox>(start, "txtTask").Text = agent.Main.strIVRName;
                 Field<Button>(start, "btnStart").PerformClick();
-                agent.Pump();
+                Pump();
                 Assert.Equal(new[] { "started 0" }, started);
             }
         }
@@ -408,11 +389,11 @@ namespace BackEnd.Tests
                 agent.Pbx.HangUp(agent.Pbx.IncomingCall("013900000001", "6010"));
                 agent.Pbx.HangUp(agent.Pbx.IncomingCall("01088886666", ""));
                 agent.Dial("13812345678");
-                agent.Pump();
+                Pump();
 
                 agent.Main.ShowHQLH();
                 Field<Button>(agent.Main.ActiveMdiChild, "btnGet").PerformClick();
-                agent.Pump(() => agent.Boxes.Count > 0);
+                Pump(() => agent.Boxes.Count > 0);
                 Assert.Equal(new[] { "保存通话历史成功，共4条。" }, agent.Boxes);
 
                 DataRow[] rows = agent.Main.TableCCS.Rows.Cast<DataRow>().ToArray();
@@ -437,7 +418,7 @@ namespace BackEnd.Tests
                 agent.Start();
                 agent.Pbx.AgentOnline("8004", "赵六", 1, "售后");
                 agent.Pbx.AgentOffline("8002");
-                agent.Pump();
+                Pump();
                 var groups = agent.Get<Dictionary<uint, frmMain.SYDAVIA_GroupInfo>>("m_GroupInfoList");
                 Assert.Equal(new[] { "1 售后: 8004 赵六", "2 销售: 8003 王五" }, groups.Values.Select(g => g.ID + " " + g.Name + ": "
                     + string.Join(", ", g.AgentList.Select(a => a.NO + " " + a.Name))));
@@ -450,7 +431,7 @@ namespace BackEnd.Tests
             using (var agent = new Agent())
             {
                 agent.Click("注销ToolStripMenuItem");
-                agent.Pump(() => agent.Boxes.Count > 0);
+                Pump(() => agent.Boxes.Count > 0);
                 Assert.False(agent.Main.Visible);
                 Assert.True(agent.Login.Visible);
                 // the login window logs in again at once, which stops at the licence dongle here
@@ -465,7 +446,7 @@ namespace BackEnd.Tests
                 Assert.True(agent.Main.IsDisposed);
                 Assert.True(agent.Login.IsDisposed);
                 agent.Pbx.CallsWaiting(1, 2);
-                agent.Pump();
+                Pump();
                 Assert.Empty(seen);
             }
         }

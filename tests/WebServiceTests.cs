@@ -11,7 +11,6 @@ using System.Web.Services.Protocols;
 using System.Windows.Forms;
 using Agsoft.WinApp.Common;
 using AxWelbeNor;
-using CTI;
 using POS.DataAccess;
 using POS.WinForm.Forms;
 using Xunit;
@@ -65,9 +64,8 @@ namespace BackEnd.Tests
         }
 
         // Closes each message box the program shows and keeps its text.
-        public sealed class MessageBoxes : IDisposable
+        public sealed class MessageBoxes : List<string>, IDisposable
         {
-            public readonly List<string> Shown = new List<string>();
             readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
 
             public MessageBoxes()
@@ -76,7 +74,7 @@ namespace BackEnd.Tests
                 {
                     foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
                     {
-                        Shown.Add((string)form.GetType().GetField("msgbox_text", Any).GetValue(form));
+                        Add(Field<string>(form, "msgbox_text"));
                         form.Close();
                     }
                 };
@@ -89,17 +87,26 @@ namespace BackEnd.Tests
             }
         }
 
-        // Lets the UI thread run until the condition holds (10 s at most).
-        internal static T Pump<T>(Func<T> until) where T : class
+        // Lets the UI thread run until the condition gives other than false or null (10 s at most), then a little more.
+        internal static T Pump<T>(Func<T> until)
         {
-            for (int i = 0; i < 500; i++)
+            T found;
+            for (int i = 0; Equals(found = until(), default(T)) && i < 500; i++)
             {
                 Application.DoEvents();
-                T found = until();
-                if (found != null) return found;
                 Thread.Sleep(20);
             }
-            return null;
+            Pump();
+            return found;
+        }
+
+        internal static void Pump()
+        {
+            for (int i = 0; i < 5; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(5);
+            }
         }
 
         // The stand-in's own read of its call records (SWTelList); the proxy has none.
@@ -183,7 +190,7 @@ namespace BackEnd.Tests
             using (var boxes = new MessageBoxes())
             {
                 ABC.LoadUpdate();
-                Assert.Equal(new[] { "点击[确定]开始启动升级程序！" }, boxes.Shown);
+                Assert.Equal(new[] { "点击[确定]开始启动升级程序！" }, boxes);
             }
             Assert.Equal("Y3 3.0.0.0", File.ReadAllText(Path.Combine(Application.StartupPath, "Update.Tmp")));
             Assert.Contains(": Update.Tmp, 10 bytes", Pump(() => File.Exists(log) && new FileInfo(log).Length > 0 ? File.ReadAllText(log) : null));
@@ -191,58 +198,11 @@ namespace BackEnd.Tests
     }
 
     // The jobs of the main window, logged in once for them all.
-    public class WebServiceAgentTests : IClassFixture<WebServiceAgentTests.Agent>
+    public class WebServiceAgentTests : IClassFixture<FrmMainTests.Agent>
     {
-        // The agent past the licence check as frmLogIn takes it on: the web service's login check, then
-        // frmMain handed the user and started on the CTI stand-in, whose login shows it.
-        public sealed class Agent : IDisposable
-        {
-            public readonly Licence Licence = new Licence();
-            public readonly MessageBoxes Boxes = new MessageBoxes();
-            public readonly frmLogIn Login = new frmLogIn();
-            public readonly frmMain Main;
-            public readonly AxSYDAVIA_AgentMW Control;
-            public readonly AgentControl Pbx;
+        readonly FrmMainTests.Agent agent;
 
-            public Agent()
-            {
-                Main = Field<frmMain>(Login, "_frmMain");
-                Control = Field<AxSYDAVIA_AgentMW>(Main, "SYDAVIA_AgentMW");
-                try
-                {
-                    Pbx = Field<AgentControl>(Control, "ocx");
-                    Login.Show();
-                    Login._pbxTel1 = Login._pbxUser = "6010";
-                    DateTime serverTime;
-                    bool isUp;
-                    int licences;
-                    Assert.True(ABC.CheckLogin("8001", Password, "6010", ClientVersion, ABC.ProcessorId, out isUp, out licences, out serverTime,
-                        out Main.isUpTel, out Main.isUpTelToCTI, out Main.isDownTel, out Main.strIVRName, out Main.isAllowDJ));
-                    Main._frmLogin = Login;
-                    Main.StrUserID = "8001";
-                    Main.StrPassword = Password;
-                    Main.MainStart("127.0.0.1", 12843);
-                    Assert.NotNull(Pump(() => Main.Visible ? Main : null));
-                }
-                catch
-                {
-                    Dispose();
-                    throw;
-                }
-            }
-
-            public void Dispose()
-            {
-                Main.Close();
-                Login.Dispose();
-                Boxes.Dispose();
-                Licence.Dispose();
-            }
-        }
-
-        readonly Agent agent;
-
-        public WebServiceAgentTests(Agent agent)
+        public WebServiceAgentTests(FrmMainTests.Agent agent)
         {
             this.agent = agent;
         }
@@ -252,11 +212,6 @@ namespace BackEnd.Tests
         void OnTheUiThread()
         {
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-        }
-
-        void Click(string menuItem)
-        {
-            Field<ToolStripMenuItem>(agent.Main, menuItem).PerformClick();
         }
 
         // The other side answers, talks a second and hangs up.
@@ -317,7 +272,7 @@ namespace BackEnd.Tests
             Record(id);
             // the CTI server gives no call id for it: the program numbers it by the time
             ulong now = (ulong)DateTime.Now.Ticks;
-            Click("未接来电WToolStripMenuItem");
+            agent.Click("未接来电WToolStripMenuItem");
             DataRow missed = Pump(() => Records(r => (string)r["Tel1"] == Tel1("13700001111") && ulong.Parse((string)r["nCallID"]) > now).FirstOrDefault());
             Assert.Equal((int)ABC.TelType.InNotDone, missed["Type"]);
             Assert.Equal("6010", missed["ZXNO"]);
@@ -328,11 +283,11 @@ namespace BackEnd.Tests
         {
             OnTheUiThread();
             ABC.DelOutTelByPKID("外呼");
-            Click("上传呼叫任务ToolStripMenuItem");
+            agent.Click("上传呼叫任务ToolStripMenuItem");
             var upload = agent.Main.MdiChildren.OfType<UpTel>().Single();
             Field<TextBox>(upload, "txtTel").Text = "13800000001\r\n13800000002";
             Field<Button>(upload, "btnSave").PerformClick();
-            Assert.Contains("上传了2个号码。", agent.Boxes.Shown);
+            Assert.Contains("上传了2个号码。", agent.Boxes);
 
             int total;
             DataSet list = ABC.GetCallTelList("外呼", out total);
@@ -358,7 +313,7 @@ namespace BackEnd.Tests
             DataRow other = Record(theirs);
             Assert.Equal((int)ABC.TelType.InNotDone, other["Type"]);
             Assert.Equal("E0002", other["UserPKID"]);
-            Assert.Contains(agent.Boxes.Shown, text => text.StartsWith("保存通话历史成功"));
+            Assert.Contains(agent.Boxes, text => text.StartsWith("保存通话历史成功"));
         }
     }
 }
