@@ -326,11 +326,11 @@ namespace Y3呼叫中心坐席
 				}
 				else if( rbCTI4.Checked )
 				{
-					_serverIP="cti-platform2.example";
+					_serverIP="cti-platform2.example";_portID=12843;
 				}
 				else if( rbCTI5.Checked )
 				{
-					_serverIP="cti-platform2-backup.example";
+					_serverIP="cti-platform2-backup.example";_portID=12843;
 				}
 				else
 				{
@@ -379,7 +379,7 @@ namespace Y3呼叫中心坐席
 				else if (rbCTI5.Checked || rbCTI4.Checked)
 					_frmMain._systemManagerURL = "http://crm-portal.example:58760/contactcenter/";
 				else
-					_frmMain._systemManagerURL="http://"+txtCTI.Text+":58760/contactcenter/";
+					_frmMain._systemManagerURL="http://"+_serverIP+":58760/contactcenter/";
 				
 				_frmMain._frmLogin = this;
 				// 开始登录
@@ -395,8 +395,7 @@ namespace Y3呼叫中心坐席
 					return;
 				}
 				SetMessage("正在登录，听到确认铃声后请摘机...");
-				// rbCTI4 and rbCTI5 never set _portID, so the +3 applies to whatever it holds. On
-				// a fresh form that is 12843, giving port 12846.
+				// rbCTI4 and rbCTI5 set _portID to 12843, so the +3 gives port 12846.
 				_frmMain.MainStart(this._serverIP,this._portID+(this.rbCTI4.Checked || this.rbCTI5.Checked? 3:0));
 			}
 			catch( Exception ex )
@@ -468,15 +467,19 @@ namespace Y3呼叫中心坐席
 			}
 			else
 			{
-				// Hide is marshalled to the form's thread with Invoke.
-				this.Invoke( new System.Windows.Forms.MethodInvoker(this.Hide), null );
-				this.txtUser.Enabled=this.txtPassword.Enabled=false;
+				// Hide and the control changes are marshalled to the form's thread with Invoke.
+				this.Invoke( new System.Windows.Forms.MethodInvoker(delegate { this.Hide(); this.txtUser.Enabled=this.txtPassword.Enabled=false; }), null );
 			}
 		}
 
 		public void OtherThreadShowForm()
 		{
 			// 从其他线程中，让这个form显示
+			if( this.InvokeRequired )
+			{
+				this.Invoke( new System.Windows.Forms.MethodInvoker(this.OtherThreadShowForm), null );
+				return;
+			}
 			if( !this.Visible )
 			{
 				this.Invoke( new System.Windows.Forms.MethodInvoker(this.Show), null );
