@@ -152,6 +152,13 @@ namespace BackEnd.Tests
             using (var agent = new Agent())
             {
                 Assert.True(agent.Get<System.Windows.Forms.Timer>("timer1").Enabled);
+                // a call without a caller number, answered before any number was dialled or popped
+                ulong blank = agent.Pbx.IncomingCall("", "6010");
+                agent.Pbx.Answer(blank);
+                Pump();
+                Assert.Equal("通话中...【***】", agent.Status);
+                agent.Pbx.HangUp(blank);
+                Pump();
                 DateTime idleSince = agent.Get<DateTime>("_DateTimeNow");
                 Thread.Sleep(20);
                 ulong id = agent.Pbx.IncomingCall("13911112222", "6010");

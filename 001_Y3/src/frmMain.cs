@@ -164,7 +164,7 @@ namespace Y3呼叫中心坐席
 
         private ulong _nCallID = 0;
         private DateTime _DateTimeNow = DateTime.Now;
-        private string _strTelTmp;
+        private string _strTelTmp = string.Empty;
 
         #region 公共方法
         public string StrUserID
