@@ -7760,14 +7760,14 @@ namespace POS.BaseData
                     // The URL is lowercased once so the "txt=ccdx" checks below are
                     // case-insensitive. The value is cached lowercased.
                     _sMSCustomSendURL = reader.GetValue("SMSCustomSendURL", typeof(string)).ToString().ToLower();
-                    // When SMSIsCCDX is on, "&amp;txt=ccdx" is appended unless the parameter is
+                    // When SMSIsCCDX is on, "&txt=ccdx" is appended unless the parameter is
                     // already present. When it is off, every form of that parameter is stripped.
                     // For example, "a?x=1&txt=ccdx" becomes "a?x=1".
                     if (SMSIsCCDX)
                     {
                         if (_sMSCustomSendURL.IndexOf("txt=ccdx") < 0)
                         {
-                            _sMSCustomSendURL += "&amp;txt=ccdx";
+                            _sMSCustomSendURL += "&txt=ccdx";
                         }
                     }
                     else
