@@ -401,7 +401,7 @@ namespace Model
 
                     using (SQLServerDAL.BaseUserAccess user = new SQLServerDAL.BaseUserAccess())
                     {
-                        DataTable dtFz = user.GetRightByAdminId(userName, "ZAD");
+                        DataTable dtFz = user.GetRightByAdminId(adminID, "ZAD");
                         if (dtFz.Rows.Count > 0)
                         {
                             isOrgCursion = Convert.ToInt32(dtFz.Rows[0]["RoleValue"]);

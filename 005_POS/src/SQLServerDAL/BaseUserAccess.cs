@@ -12,15 +12,15 @@ namespace SQLServerDAL
     {
         /// <summary>
         /// The user's right rightCode (a RoleTypeID, such as "ZAD"): the row of the user's role
-        /// group with its RoleValue, none when the group lacks the right. userName is the user's
-        /// login (BaseUser.UserID).
+        /// group with its RoleValue, none when the group lacks the right. adminId is the user's
+        /// key (BaseUser.UserPKID), as the licence check gives it.
         /// </summary>
-        public DataTable GetRightByAdminId(string userName, string rightCode)
+        public DataTable GetRightByAdminId(string adminId, string rightCode)
         {
             DataTable table = new DataTable("BaseRoleDetail");
             using (IDataReader reader = _sc.ExecuteReader(@"select B.RoleGroupPKID,B.RoleTypeID,B.RoleValue from BaseUser A
                 inner join BaseRoleDetail B on B.RoleGroupPKID=A.RoleGroupPKID and B.StopFlag=0
-                where A.UserID=@UserID and A.StopFlag=0 and B.RoleTypeID=@RoleTypeID", new { UserID = userName, RoleTypeID = rightCode }))
+                where A.UserPKID=@UserPKID and A.StopFlag=0 and B.RoleTypeID=@RoleTypeID", new { UserPKID = adminId, RoleTypeID = rightCode }))
             {
                 table.Load(reader);
             }
