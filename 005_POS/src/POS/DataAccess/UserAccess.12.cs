@@ -150,7 +150,8 @@ namespace POS.DataAccess
             }	
             // One StockIOD header row holds the total Qty and Amount of all lines and links the
             // master PKID to the detail PKID1.
-            dr=dtStockIOD.NewRow ();
+            bool isNewHeader=dtStockIOD.Rows.Count==0;
+            dr=isNewHeader?dtStockIOD.NewRow ():dtStockIOD.Rows[0];
             dr["BranchID"]="BranchZB";
             dr["PKID"]=SPKID;
             dr["PKID1"]=SpkidD;
@@ -158,7 +159,8 @@ namespace POS.DataAccess
             dr["UserPKID"]="BranchZB__9999";
             dr["Qty"]=iQty;
             dr["Amount"]=dAmount;
-            dtStockIOD.Rows.Add (dr);
+            if(isNewHeader)
+                dtStockIOD.Rows.Add (dr);
             using(StockIOAccess sioAccess1=new StockIOAccess())
             {
                 // The master is saved before the detail, so detail rows can refer to an existing
@@ -294,8 +296,9 @@ namespace POS.DataAccess
             this.dsCommand.SelectCommand.Parameters.Clear();
             this.dsCommand.SelectCommand.Parameters.Add("@SMSType",strType);
             this.dsCommand.SelectCommand.Parameters.Add("@UserName",strUserID);
-            // Passwords shorter than 3 characters are replaced with "000" before encryption.
-            this.dsCommand.SelectCommand.Parameters.Add("@Password",Security .encrypt(strPassword.Length<3?"000":strPassword));
+            // Types 7 and 8 are stored as given, as GetSMSTypeByBranchID reads them. Other passwords
+            // shorter than 3 characters are replaced with "000" before encryption.
+            this.dsCommand.SelectCommand.Parameters.Add("@Password",strType=="7" || strType=="8"?strPassword:Security .encrypt(strPassword.Length<3?"000":strPassword));
             if(this.dsCommand.SelectCommand.Connection.State != ConnectionState.Open)
                 this.dsCommand.SelectCommand.Connection.Open();
             this.dsCommand.SelectCommand.ExecuteNonQuery();
