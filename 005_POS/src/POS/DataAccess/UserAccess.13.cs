@@ -249,6 +249,7 @@ namespace POS.DataAccess
         public bool UpdateWXItemIsCreate(long pkid)
         {
             dsCommand.SelectCommand.CommandText = "Update SWWXInList Set IsDoneFlag=1 Where PKID=@PKID And IsDoneFlag=0";
+            dsCommand.SelectCommand.Parameters.Clear();
             dsCommand.SelectCommand.Parameters.Add("@PKID", pkid);
             if (dsCommand.SelectCommand.Connection.State != ConnectionState.Open)
             {
@@ -407,6 +408,7 @@ update BaseBranchWX set WXName2=@WXName2 where WXName2=WXName and WXName=@WXName
         public void InsertBranchWXContact(string strWX, int contactId, int staffId, string branchID, string merchantId)
         {
             dsCommand.SelectCommand.CommandText = "insert into BaseBranchWX(BranchID,WXName,ContactId,StaffId,MerchantId) VALUES(@BranchID,@StrWX,@ContactId,@StaffId,@MerchantId);";
+            dsCommand.SelectCommand.Parameters.Clear();
             dsCommand.SelectCommand.Parameters.Add("@ContactId", contactId);
             dsCommand.SelectCommand.Parameters.Add("@StrWX", strWX);
             dsCommand.SelectCommand.Parameters.Add("@StaffId", staffId);
@@ -423,6 +425,7 @@ update BaseBranchWX set WXName2=@WXName2 where WXName2=WXName and WXName=@WXName
         public void UpdateBranchWXContact(string strWX, int contactId, int staffId, string merchantId)
         {
             dsCommand.SelectCommand.CommandText = "update BaseBranchWX set ContactId=@ContactId,StaffId=@StaffId,MerchantId=@MerchantId where WXName=@StrWX;";
+            dsCommand.SelectCommand.Parameters.Clear();
             dsCommand.SelectCommand.Parameters.Add("@ContactId", contactId);
             dsCommand.SelectCommand.Parameters.Add("@StrWX", strWX);
             dsCommand.SelectCommand.Parameters.Add("@StaffId", staffId);
@@ -439,6 +442,7 @@ update BaseBranchWX set WXName2=@WXName2 where WXName2=WXName and WXName=@WXName
         public void UpdateBranchWXContactByWXYS(string strWXYS, int contactId, int staffId, string merchantId)
         {
             dsCommand.SelectCommand.CommandText = "update BaseBranchWX set ContactId=@ContactId,StaffId=@StaffId,MerchantId=@MerchantId where WXName2=@StrWXYS;";
+            dsCommand.SelectCommand.Parameters.Clear();
             dsCommand.SelectCommand.Parameters.Add("@ContactId", contactId);
             dsCommand.SelectCommand.Parameters.Add("@StrWXYS", strWXYS);
             dsCommand.SelectCommand.Parameters.Add("@StaffId", staffId);
@@ -455,6 +459,7 @@ update BaseBranchWX set WXName2=@WXName2 where WXName2=WXName and WXName=@WXName
         public void AddOrUpdateBranchWXContact(string strWX, int contactId, int staffId, string branchID, string merchantId)
         {
             dsCommand.SelectCommand.CommandText = "If exists(select 1 from BaseBranchWX where WXName=@StrWX AND (StaffId IS NULL OR StaffId=''))\r\nupdate BaseBranchWX set ContactId=@ContactId,StaffId=@StaffId,MerchantId=@MerchantId where WXName=@StrWX AND (StaffId IS NULL OR StaffId='');\r\nELSE\r\ninsert into BaseBranchWX(BranchID,WXName,ContactId,StaffId,MerchantId) VALUES(@BranchID,@StrWX,@ContactId,@StaffId,@MerchantId);";
+            dsCommand.SelectCommand.Parameters.Clear();
             dsCommand.SelectCommand.Parameters.Add("@ContactId", contactId);
             dsCommand.SelectCommand.Parameters.Add("@StrWX", strWX);
             dsCommand.SelectCommand.Parameters.Add("@StaffId", staffId);
