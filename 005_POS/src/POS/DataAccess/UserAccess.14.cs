@@ -244,7 +244,7 @@ Group By B.WXName";
             dsCommand.SelectCommand.CommandText = strSQL;
             dsCommand.SelectCommand.Parameters.Clear();
             dsCommand.SelectCommand.Parameters.Add("@DescID", SqlDbType.VarChar).Value = strDescID ?? string.Empty;
-            dsCommand.SelectCommand.Parameters.Add("@ChangeDate", SqlDbType.VarChar).Value = date.ToString("yyyy-MM-dd HH:mm:ss");
+            dsCommand.SelectCommand.Parameters.Add("@ChangeDate", SqlDbType.DateTime).Value = date;
             dsCommand.SelectCommand.Parameters.Add("@APPID", SqlDbType.VarChar).Value = strAPPID ?? string.Empty;
             if (dsCommand.SelectCommand.Connection.State != ConnectionState.Open)
             {
@@ -492,6 +492,7 @@ Group By B.WXName";
             }
 
             dsCommand.SelectCommand.CommandText = strSQL;
+            dsCommand.SelectCommand.Parameters.Clear();
             dsCommand.SelectCommand.Parameters.Add("@Tel", SqlDbType.VarChar).Value = strTel;
             dsCommand.SelectCommand.Parameters.Add("@Type", SqlDbType.Int).Value = (int)type;
             dsCommand.SelectCommand.Parameters.Add("@UserPKID", SqlDbType.VarChar).Value = strUserID;
