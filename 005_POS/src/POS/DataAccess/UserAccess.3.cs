@@ -792,9 +792,10 @@ namespace POS.DataAccess
                                             // the column is missing.
                                             dt1["DatabaseNO"] = isDatabaseNO ? dr["DatabaseNO"] : 1;
                                         }
-                                        // These columns are read without a presence check. The
-                                        // incoming BaseBranch table must have every one of them,
-                                        // or dr[...] throws ArgumentException.
+                                        // These columns, apart from IsAgentPrice, are read without
+                                        // a presence check. The incoming BaseBranch table must
+                                        // have every one of them, or dr[...] throws
+                                        // ArgumentException.
                                         dt1["IsOldClient"] = dr["IsOldClient"];
                                         dt1["TranfficDate"] = dr["TranfficDate"];
                                         dt1["CreateDate"] = dr["CreateDate"];
@@ -813,7 +814,7 @@ namespace POS.DataAccess
                                         dt1["DefaultAccountID"] = dr["DefaultAccountID"];
                                         dt1["IsUsePOS"] = dr["IsUsePOS"];
                                         dt1["IsHaveShow"] = dr["IsHaveShow"];
-                                        dt1["IsAgentPrice"] = dr["IsAgentPrice"];
+                                        dt1["IsAgentPrice"] = isAgentPrice ? dr["IsAgentPrice"] : 0;
                                         dt1["Custom1"] = dr["Custom1"];
                                         dt1["Custom2"] = dr["Custom2"];
                                         dt1["Custom3"] = dr["Custom3"];
