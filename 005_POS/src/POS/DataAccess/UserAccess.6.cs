@@ -24,11 +24,9 @@ namespace POS.DataAccess
             DateTime changeDate;
             using (DBSetting dbSetting = new DBSetting())
             {
-                // Rows are stamped with the database server's clock plus one minute. After the
-                // save, the local Max(ChangeDate) is at least this value. For example, with DbNow
-                // at 10:00 the rows get 10:01, and a later batch row dated 10:00:30 fails the
-                // "newer than max" test and is skipped.
-                changeDate = dbSetting.DbNow.AddMinutes(1);
+                // Rows are stamped with the database server's clock. After the save, the local
+                // Max(ChangeDate) is at least this value.
+                changeDate = dbSetting.DbNow;
             }
             if (ConnectionState.Open != dsCommand.SelectCommand.Connection.State)
             {
