@@ -421,7 +421,7 @@ SELECT [Tel]
             // Rows are deleted only once a matching nCallID exists in SWTelList, so a failed
             // insert leaves the staged rows to be retried on the next flush.
             dsCommand.SelectCommand.CommandText = @"
-Delete A FROM [SWTelListTmp] A Where Exists (Select * From SWTelList B Where A.nCallID=B.nCallID)";
+Delete A FROM [SWTelListTmp] A Where A.nCallID>0 And Exists (Select * From SWTelList B Where A.nCallID=B.nCallID)";
             dsCommand.SelectCommand.ExecuteNonQuery();
         }
 
