@@ -21,6 +21,7 @@ namespace SQLServerDAL.Public
         public DABase(SqlTransaction sqlTran)
         {
             if (sqlTran != null) _sc = sqlTran.Connection;
+            else _sc = new SqlConnection(PubConstant.ConnectionString);
             _sqlCommand = new SqlCommand();
             _sqlCommand.Connection = _sc;
             _sqlCommand.CommandTimeout = 60000;
