@@ -97,11 +97,13 @@ namespace SQLServerDAL.Public
             DES3.Padding = System.Security.Cryptography.PaddingMode.PKCS7;
             CryptoStream encStream = new CryptoStream(encMStream, DES3.CreateDecryptor(key, iv), CryptoStreamMode.Read);
             byte[] org = new byte[data.Length]; ;
+            MemoryStream orgMStream = new MemoryStream();
+            int n;
+            while ((n = encStream.Read(org, 0, org.Length)) > 0)
+                orgMStream.Write(org, 0, n);
 
-            encStream.Read(org, 0, org.Length);
 
-
-            return org;
+            return orgMStream.ToArray();
         }
 
     }
