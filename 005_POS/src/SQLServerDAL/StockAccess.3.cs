@@ -190,7 +190,7 @@ namespace SQLServerDAL
                     " Inner Join StockIODD C On B.BranchID=C.BranchID And B.PKID1=C.PKID" +
                     " Where A.IOCategoryFlag=2 and A.PKID in (select PKID from StockIOState D " +
                        " inner join BaseState E on E.StateID=D.StateID and E.StateDesc='发货'" +
-                       " where D.StopFlag=0 and D.Remarks='确认' and D.WorkDate>='" + monthStart.ToString("yyyy-MM-dd") + "' And D.WorkDate<'" + startTime.ToString("yyyy-MM-dd") + "')" +
+                       " where D.StopFlag=0 and D.WorkDate>='" + monthStart.ToString("yyyy-MM-dd") + "' And D.WorkDate<'" + startTime.ToString("yyyy-MM-dd") + "')" +
                     " Group By A.BranchID,A.StockPKID,C.BrandID,C.GoodsID" +
 
                     " union all" +
