@@ -18,42 +18,42 @@ namespace AxWelbeNor {
             // This check is needed because raising an event with no handlers attached would throw
             // a NullReferenceException. When nothing is subscribed, the notification is simply
             // dropped and nothing reports that it was lost.
-            if ((this.ap != null)) {
+            if ((this._SYDAVIA_EVENT_SIGNLSTEPJOINCONF_RET != null)) {
                 // Handlers run one after another on the calling thread, in the order they were
                 // attached. If one throws, the later handlers do not run and the exception goes
                 // back to the caller of this method. Every handler receives the same event object,
                 // so a field one handler changes is seen by the ones after it.
-                this.ap(sender, e);
+                this._SYDAVIA_EVENT_SIGNLSTEPJOINCONF_RET(sender, e);
             }
         }
         
         internal void RaiseOnSYDAVIA_EVENT_TRANSFEROUT_RET(object sender, _DKFPC_AgentMWEvents_SYDAVIA_EVENT_TRANSFEROUT_RETEvent e) {
-            if ((this.aq != null)) {
-                this.aq(sender, e);
+            if ((this._SYDAVIA_EVENT_TRANSFEROUT_RET != null)) {
+                this._SYDAVIA_EVENT_TRANSFEROUT_RET(sender, e);
             }
         }
         
         internal void RaiseOnSYDAVIA_EVENT_TRANSFERAGENTGROUP_RET(object sender, _DKFPC_AgentMWEvents_SYDAVIA_EVENT_TRANSFERAGENTGROUP_RETEvent e) {
-            if ((this.ar != null)) {
-                this.ar(sender, e);
+            if ((this._SYDAVIA_EVENT_TRANSFERAGENTGROUP_RET != null)) {
+                this._SYDAVIA_EVENT_TRANSFERAGENTGROUP_RET(sender, e);
             }
         }
         
         internal void RaiseOnSYDAVIA_EVENT_TRANSFERAGENT_RET(object sender, _DKFPC_AgentMWEvents_SYDAVIA_EVENT_TRANSFERAGENT_RETEvent e) {
-            if ((this.at != null)) {
-                this.at(sender, e);
+            if ((this._SYDAVIA_EVENT_TRANSFERAGENT_RET != null)) {
+                this._SYDAVIA_EVENT_TRANSFERAGENT_RET(sender, e);
             }
         }
         
         internal void RaiseOnSYDAVIA_EVENT_REQASSIST_RET(object sender, _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQASSIST_RETEvent e) {
-            if ((this.au != null)) {
-                this.au(sender, e);
+            if ((this._SYDAVIA_EVENT_REQASSIST_RET != null)) {
+                this._SYDAVIA_EVENT_REQASSIST_RET(sender, e);
             }
         }
         
         internal void RaiseOnSYDAVIA_EVENT_SNATCHCALL_RET(object sender, _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SNATCHCALL_RETEvent e) {
-            if ((this.av != null)) {
-                this.av(sender, e);
+            if ((this._SYDAVIA_EVENT_SNATCHCALL_RET != null)) {
+                this._SYDAVIA_EVENT_SNATCHCALL_RET(sender, e);
             }
         }
         
@@ -160,56 +160,56 @@ namespace AxWelbeNor {
         }
         
         internal void RaiseOnSYDAVIA_EVENT_SENDFAXCOMPLETED_NOTE(object sender, _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SENDFAXCOMPLETED_NOTEEvent e) {
-            if ((this.bn != null)) {
-                this.bn(sender, e);
+            if ((this._SYDAVIA_EVENT_SENDFAXCOMPLETED_NOTE != null)) {
+                this._SYDAVIA_EVENT_SENDFAXCOMPLETED_NOTE(sender, e);
             }
         }
         
         internal void RaiseOnSYDAVIA_EVENT_RECVFAXCOMPLETED_NOTE(object sender, _DKFPC_AgentMWEvents_SYDAVIA_EVENT_RECVFAXCOMPLETED_NOTEEvent e) {
-            if ((this.bo != null)) {
-                this.bo(sender, e);
+            if ((this._SYDAVIA_EVENT_RECVFAXCOMPLETED_NOTE != null)) {
+                this._SYDAVIA_EVENT_RECVFAXCOMPLETED_NOTE(sender, e);
             }
         }
         
         internal void RaiseOnSYDAVIA_EVENT_AGENTONHELD_NOTE(object sender, _DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTONHELD_NOTEEvent e) {
-            if ((this.bp != null)) {
-                this.bp(sender, e);
+            if ((this._SYDAVIA_EVENT_AGENTONHELD_NOTE != null)) {
+                this._SYDAVIA_EVENT_AGENTONHELD_NOTE(sender, e);
             }
         }
         
         internal void RaiseOnSYDAVIA_EVENT_AGENTRETRIEVED_NOTE(object sender, _DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTRETRIEVED_NOTEEvent e) {
-            if ((this.bq != null)) {
-                this.bq(sender, e);
+            if ((this._SYDAVIA_EVENT_AGENTRETRIEVED_NOTE != null)) {
+                this._SYDAVIA_EVENT_AGENTRETRIEVED_NOTE(sender, e);
             }
         }
         
         internal void RaiseOnSYDAVIA_EVENT_AGENTINTERCEPTED_NOTE(object sender, _DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTINTERCEPTED_NOTEEvent e) {
-            if ((this.br != null)) {
-                this.br(sender, e);
+            if ((this._SYDAVIA_EVENT_AGENTINTERCEPTED_NOTE != null)) {
+                this._SYDAVIA_EVENT_AGENTINTERCEPTED_NOTE(sender, e);
             }
         }
         
         internal void RaiseOnSYDAVIA_EVENT_CONFCALLCALLEDRESULT_NOTE(object sender, _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CONFCALLCALLEDRESULT_NOTEEvent e) {
-            if ((this.bs != null)) {
-                this.bs(sender, e);
+            if ((this._SYDAVIA_EVENT_CONFCALLCALLEDRESULT_NOTE != null)) {
+                this._SYDAVIA_EVENT_CONFCALLCALLEDRESULT_NOTE(sender, e);
             }
         }
         
         internal void RaiseOnSYDAVIA_EVENT_CONFCALLWORKNORESULT_NOTE(object sender, _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CONFCALLWORKNORESULT_NOTEEvent e) {
-            if ((this.bt != null)) {
-                this.bt(sender, e);
+            if ((this._SYDAVIA_EVENT_CONFCALLWORKNORESULT_NOTE != null)) {
+                this._SYDAVIA_EVENT_CONFCALLWORKNORESULT_NOTE(sender, e);
             }
         }
         
         internal void RaiseOnSYDAVIA_EVENT_CONNECTHOLD_NOTE(object sender, _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CONNECTHOLD_NOTEEvent e) {
-            if ((this.bu != null)) {
-                this.bu(sender, e);
+            if ((this._SYDAVIA_EVENT_CONNECTHOLD_NOTE != null)) {
+                this._SYDAVIA_EVENT_CONNECTHOLD_NOTE(sender, e);
             }
         }
         
         internal void RaiseOnSYDAVIA_EVENT_GETCALLINFOINQ_RET(object sender, _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETCALLINFOINQ_RETEvent e) {
-            if ((this.bv != null)) {
-                this.bv(sender, e);
+            if ((this._SYDAVIA_EVENT_GETCALLINFOINQ_RET != null)) {
+                this._SYDAVIA_EVENT_GETCALLINFOINQ_RET(sender, e);
             }
         }
         
@@ -219,20 +219,20 @@ namespace AxWelbeNor {
         /// subscribe to both.
         /// </summary>
         internal void RaiseOnSYDAVIA_EVENT_SENDDTMF_RET(object sender, _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SENDDTMF_RETEvent e) {
-            if ((this.bw != null)) {
-                this.bw(sender, e);
+            if ((this._SYDAVIA_EVENT_SENDDTMF_RET != null)) {
+                this._SYDAVIA_EVENT_SENDDTMF_RET(sender, e);
             }
         }
         
         internal void RaiseOnSYDAVIA_EVENT_SENDDTMFCOMPLETED_NOTE(object sender, _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SENDDTMFCOMPLETED_NOTEEvent e) {
-            if ((this.bx != null)) {
-                this.bx(sender, e);
+            if ((this._SYDAVIA_EVENT_SENDDTMFCOMPLETED_NOTE != null)) {
+                this._SYDAVIA_EVENT_SENDDTMFCOMPLETED_NOTE(sender, e);
             }
         }
         
         internal void RaiseOnSYDAVIA_EVENT_AUTOANSWERCALL_NOTE(object sender, _DKFPC_AgentMWEvents_SYDAVIA_EVENT_AUTOANSWERCALL_NOTEEvent e) {
-            if ((this.bz != null)) {
-                this.bz(sender, e);
+            if ((this._SYDAVIA_EVENT_AUTOANSWERCALL_NOTE != null)) {
+                this._SYDAVIA_EVENT_AUTOANSWERCALL_NOTE(sender, e);
             }
         }
         
@@ -241,62 +241,62 @@ namespace AxWelbeNor {
         /// and each needs its own handler.
         /// </summary>
         internal void RaiseOnSYDAVIA_EVENT_CALLOUTREQUEST_RET(object sender, _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CALLOUTREQUEST_RETEvent e) {
-            if ((this.ca != null)) {
-                this.ca(sender, e);
+            if ((this._SYDAVIA_EVENT_CALLOUTREQUEST_RET != null)) {
+                this._SYDAVIA_EVENT_CALLOUTREQUEST_RET(sender, e);
             }
         }
         
         internal void RaiseOnSYDAVIA_EVENT_AUTOCALLOUT_NOTE(object sender, _DKFPC_AgentMWEvents_SYDAVIA_EVENT_AUTOCALLOUT_NOTEEvent e) {
-            if ((this.cb != null)) {
-                this.cb(sender, e);
+            if ((this._SYDAVIA_EVENT_AUTOCALLOUT_NOTE != null)) {
+                this._SYDAVIA_EVENT_AUTOCALLOUT_NOTE(sender, e);
             }
         }
         
         internal void RaiseOnSYDAVIA_EVENT_CALLOUTREQUEST_NOTE(object sender, _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CALLOUTREQUEST_NOTEEvent e) {
-            if ((this.cc != null)) {
-                this.cc(sender, e);
+            if ((this._SYDAVIA_EVENT_CALLOUTREQUEST_NOTE != null)) {
+                this._SYDAVIA_EVENT_CALLOUTREQUEST_NOTE(sender, e);
             }
         }
         
         internal void RaiseOnSYDAVIA_EVENT_VDN_INFO(object sender, _DKFPC_AgentMWEvents_SYDAVIA_EVENT_VDN_INFOEvent e) {
-            if ((this.cd != null)) {
-                this.cd(sender, e);
+            if ((this._SYDAVIA_EVENT_VDN_INFO != null)) {
+                this._SYDAVIA_EVENT_VDN_INFO(sender, e);
             }
         }
         
         internal void RaiseOnSYDAVIA_EVENT_CCSRECORD_NOTE(object sender, _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CCSRECORD_NOTEEvent e) {
-            if ((this.ce != null)) {
-                this.ce(sender, e);
+            if ((this._SYDAVIA_EVENT_CCSRECORD_NOTE != null)) {
+                this._SYDAVIA_EVENT_CCSRECORD_NOTE(sender, e);
             }
         }
         
         internal void RaiseOnSYDAVIA_EVENT_GET_CCSRECORD_RET(object sender, _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GET_CCSRECORD_RETEvent e) {
-            if ((this.cf != null)) {
-                this.cf(sender, e);
+            if ((this._SYDAVIA_EVENT_GET_CCSRECORD_RET != null)) {
+                this._SYDAVIA_EVENT_GET_CCSRECORD_RET(sender, e);
             }
         }
         
         internal void RaiseOnSYDAVIA_EVENT_BEGINMUTE_RET(object sender, _DKFPC_AgentMWEvents_SYDAVIA_EVENT_BEGINMUTE_RETEvent e) {
-            if ((this.cg != null)) {
-                this.cg(sender, e);
+            if ((this._SYDAVIA_EVENT_BEGINMUTE_RET != null)) {
+                this._SYDAVIA_EVENT_BEGINMUTE_RET(sender, e);
             }
         }
         
         internal void RaiseOnSYDAVIA_EVENT_ENDMUTE_RET(object sender, _DKFPC_AgentMWEvents_SYDAVIA_EVENT_ENDMUTE_RETEvent e) {
-            if ((this.ch != null)) {
-                this.ch(sender, e);
+            if ((this._SYDAVIA_EVENT_ENDMUTE_RET != null)) {
+                this._SYDAVIA_EVENT_ENDMUTE_RET(sender, e);
             }
         }
         
         internal void RaiseOnSYDAVIA_EVENT_SETBUSY_RET(object sender, _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETBUSY_RETEvent e) {
-            if ((this.ci != null)) {
-                this.ci(sender, e);
+            if ((this._SYDAVIA_EVENT_SETBUSY_RET != null)) {
+                this._SYDAVIA_EVENT_SETBUSY_RET(sender, e);
             }
         }
         
         internal void RaiseOnSYDAVIA_EVENT_SETIDLE_RET(object sender, _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETIDLE_RETEvent e) {
-            if ((this.cj != null)) {
-                this.cj(sender, e);
+            if ((this._SYDAVIA_EVENT_SETIDLE_RET != null)) {
+                this._SYDAVIA_EVENT_SETIDLE_RET(sender, e);
             }
         }
         
@@ -305,20 +305,20 @@ namespace AxWelbeNor {
         /// methods and separate events.
         /// </summary>
         internal void RaiseOnSYDAVIA_EVENT_REQUESTREST_RET(object sender, _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTREST_RETEvent e) {
-            if ((this.ck != null)) {
-                this.ck(sender, e);
+            if ((this._SYDAVIA_EVENT_REQUESTREST_RET != null)) {
+                this._SYDAVIA_EVENT_REQUESTREST_RET(sender, e);
             }
         }
         
         internal void RaiseOnSYDAVIA_EVENT_REQUESTACW_RET(object sender, _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTACW_RETEvent e) {
-            if ((this.cl != null)) {
-                this.cl(sender, e);
+            if ((this._SYDAVIA_EVENT_REQUESTACW_RET != null)) {
+                this._SYDAVIA_EVENT_REQUESTACW_RET(sender, e);
             }
         }
         
         internal void RaiseOnSYDAVIA_EVENT_AGENTSTATUSINFO_RET(object sender, _DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTSTATUSINFO_RETEvent e) {
-            if ((this.cm != null)) {
-                this.cm(sender, e);
+            if ((this._SYDAVIA_EVENT_AGENTSTATUSINFO_RET != null)) {
+                this._SYDAVIA_EVENT_AGENTSTATUSINFO_RET(sender, e);
             }
         }
         
@@ -327,74 +327,74 @@ namespace AxWelbeNor {
         /// different argument type. Attaching to the _RET event does not deliver the _NOTE one.
         /// </summary>
         internal void RaiseOnSYDAVIA_EVENT_FORCEINSERT_RET(object sender, _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEINSERT_RETEvent e) {
-            if ((this.cn != null)) {
-                this.cn(sender, e);
+            if ((this._SYDAVIA_EVENT_FORCEINSERT_RET != null)) {
+                this._SYDAVIA_EVENT_FORCEINSERT_RET(sender, e);
             }
         }
         
         internal void RaiseOnSYDAVIA_EVENT_MONITORAGENT_RET(object sender, _DKFPC_AgentMWEvents_SYDAVIA_EVENT_MONITORAGENT_RETEvent e) {
-            if ((this.co != null)) {
-                this.co(sender, e);
+            if ((this._SYDAVIA_EVENT_MONITORAGENT_RET != null)) {
+                this._SYDAVIA_EVENT_MONITORAGENT_RET(sender, e);
             }
         }
         
         internal void RaiseOnSYDAVIA_EVENT_FORCERELEASE_RET(object sender, _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCERELEASE_RETEvent e) {
-            if ((this.cp != null)) {
-                this.cp(sender, e);
+            if ((this._SYDAVIA_EVENT_FORCERELEASE_RET != null)) {
+                this._SYDAVIA_EVENT_FORCERELEASE_RET(sender, e);
             }
         }
         
         internal void RaiseOnSYDAVIA_EVENT_FORCELOGOUT_RET(object sender, _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCELOGOUT_RETEvent e) {
-            if ((this.cq != null)) {
-                this.cq(sender, e);
+            if ((this._SYDAVIA_EVENT_FORCELOGOUT_RET != null)) {
+                this._SYDAVIA_EVENT_FORCELOGOUT_RET(sender, e);
             }
         }
         
         internal void RaiseOnSYDAVIA_EVENT_FORCEIDLE_RET(object sender, _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEIDLE_RETEvent e) {
-            if ((this.cr != null)) {
-                this.cr(sender, e);
+            if ((this._SYDAVIA_EVENT_FORCEIDLE_RET != null)) {
+                this._SYDAVIA_EVENT_FORCEIDLE_RET(sender, e);
             }
         }
         
         internal void RaiseOnSYDAVIA_EVENT_FORCEBUSY_RET(object sender, _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_RETEvent e) {
-            if ((this.cs != null)) {
-                this.cs(sender, e);
+            if ((this._SYDAVIA_EVENT_FORCEBUSY_RET != null)) {
+                this._SYDAVIA_EVENT_FORCEBUSY_RET(sender, e);
             }
         }
         
         internal void RaiseOnSYDAVIA_EVENT_FORCEBLOCK_RET(object sender, _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBLOCK_RETEvent e) {
-            if ((this.ct != null)) {
-                this.ct(sender, e);
+            if ((this._SYDAVIA_EVENT_FORCEBLOCK_RET != null)) {
+                this._SYDAVIA_EVENT_FORCEBLOCK_RET(sender, e);
             }
         }
         
         internal void RaiseOnSYDAVIA_EVENT_APPROVEREST_RET(object sender, _DKFPC_AgentMWEvents_SYDAVIA_EVENT_APPROVEREST_RETEvent e) {
-            if ((this.cu != null)) {
-                this.cu(sender, e);
+            if ((this._SYDAVIA_EVENT_APPROVEREST_RET != null)) {
+                this._SYDAVIA_EVENT_APPROVEREST_RET(sender, e);
             }
         }
         
         internal void RaiseOnSYDAVIA_EVENT_MONITORAGENTDESKTOP_RET(object sender, _DKFPC_AgentMWEvents_SYDAVIA_EVENT_MONITORAGENTDESKTOP_RETEvent e) {
-            if ((this.cv != null)) {
-                this.cv(sender, e);
+            if ((this._SYDAVIA_EVENT_MONITORAGENTDESKTOP_RET != null)) {
+                this._SYDAVIA_EVENT_MONITORAGENTDESKTOP_RET(sender, e);
             }
         }
         
         internal void RaiseOnSYDAVIA_EVENT_SENDMSGTOAGENT_RET(object sender, _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SENDMSGTOAGENT_RETEvent e) {
-            if ((this.cw != null)) {
-                this.cw(sender, e);
+            if ((this._SYDAVIA_EVENT_SENDMSGTOAGENT_RET != null)) {
+                this._SYDAVIA_EVENT_SENDMSGTOAGENT_RET(sender, e);
             }
         }
         
         internal void RaiseOnSYDAVIA_EVENT_SENDMSGTOGROUP_RET(object sender, _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SENDMSGTOGROUP_RETEvent e) {
-            if ((this.cx != null)) {
-                this.cx(sender, e);
+            if ((this._SYDAVIA_EVENT_SENDMSGTOGROUP_RET != null)) {
+                this._SYDAVIA_EVENT_SENDMSGTOGROUP_RET(sender, e);
             }
         }
         
         internal void RaiseOnSYDAVIA_EVENT_SETONHOOKTRANSFERWORKNO_RET(object sender, _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETONHOOKTRANSFERWORKNO_RETEvent e) {
-            if ((this.cy != null)) {
-                this.cy(sender, e);
+            if ((this._SYDAVIA_EVENT_SETONHOOKTRANSFERWORKNO_RET != null)) {
+                this._SYDAVIA_EVENT_SETONHOOKTRANSFERWORKNO_RET(sender, e);
             }
         }
         
@@ -403,44 +403,44 @@ namespace AxWelbeNor {
         /// own handler list.
         /// </summary>
         internal void RaiseOnSYDAVIA_EVENT_FORCEINSERT_NOTE(object sender, _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEINSERT_NOTEEvent e) {
-            if ((this.cz != null)) {
-                this.cz(sender, e);
+            if ((this._SYDAVIA_EVENT_FORCEINSERT_NOTE != null)) {
+                this._SYDAVIA_EVENT_FORCEINSERT_NOTE(sender, e);
             }
         }
         
         internal void RaiseOnSYDAVIA_EVENT_FORCEIDLE_NOTE(object sender, _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEIDLE_NOTEEvent e) {
-            if ((this.da != null)) {
-                this.da(sender, e);
+            if ((this._SYDAVIA_EVENT_FORCEIDLE_NOTE != null)) {
+                this._SYDAVIA_EVENT_FORCEIDLE_NOTE(sender, e);
             }
         }
         
         internal void RaiseOnSYDAVIA_EVENT_FORCELOGOUT_NOTE(object sender, _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCELOGOUT_NOTEEvent e) {
-            if ((this.db != null)) {
-                this.db(sender, e);
+            if ((this._SYDAVIA_EVENT_FORCELOGOUT_NOTE != null)) {
+                this._SYDAVIA_EVENT_FORCELOGOUT_NOTE(sender, e);
             }
         }
         
         internal void RaiseOnSYDAVIA_EVENT_FORCERELEASE_NOTE(object sender, _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCERELEASE_NOTEEvent e) {
-            if ((this.dc != null)) {
-                this.dc(sender, e);
+            if ((this._SYDAVIA_EVENT_FORCERELEASE_NOTE != null)) {
+                this._SYDAVIA_EVENT_FORCERELEASE_NOTE(sender, e);
             }
         }
         
         internal void RaiseOnSYDAVIA_EVENT_FORCEBLOCK_NOTE(object sender, _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBLOCK_NOTEEvent e) {
-            if ((this.dd != null)) {
-                this.dd(sender, e);
+            if ((this._SYDAVIA_EVENT_FORCEBLOCK_NOTE != null)) {
+                this._SYDAVIA_EVENT_FORCEBLOCK_NOTE(sender, e);
             }
         }
         
         internal void RaiseOnSYDAVIA_EVENT_REQUESTREST_NOTE(object sender, _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTREST_NOTEEvent e) {
-            if ((this.de != null)) {
-                this.de(sender, e);
+            if ((this._SYDAVIA_EVENT_REQUESTREST_NOTE != null)) {
+                this._SYDAVIA_EVENT_REQUESTREST_NOTE(sender, e);
             }
         }
         
         internal void RaiseOnSYDAVIA_EVENT_STARTREST_NOTE(object sender, _DKFPC_AgentMWEvents_SYDAVIA_EVENT_STARTREST_NOTEEvent e) {
-            if ((this.df != null)) {
-                this.df(sender, e);
+            if ((this._SYDAVIA_EVENT_STARTREST_NOTE != null)) {
+                this._SYDAVIA_EVENT_STARTREST_NOTE(sender, e);
             }
         }
     }

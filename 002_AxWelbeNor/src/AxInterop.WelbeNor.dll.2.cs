@@ -2,23 +2,23 @@ namespace AxWelbeNor {
     
     
     public partial class AxSYDAVIA_AgentMW : System.Windows.Forms.AxHost {
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SIGNOUT_RETEventHandler ae;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTINFOEventHandler af;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_ANSWERCALL_RETEventHandler ag;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_RELEASECALL_RETEventHandler ah;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_HOLDCALL_RETEventHandler ai;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_RETRIEVEHOLD_RETEventHandler aj;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CONNECTHOLD_RETEventHandler ak;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CALLAGENT_RETEventHandler al;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CALLOUT_RETEventHandler am;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CONFCALL_RETEventHandler an;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_JOINCONF_RETEventHandler ao;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SIGNLSTEPJOINCONF_RETEventHandler ap;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_TRANSFEROUT_RETEventHandler aq;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_TRANSFERAGENTGROUP_RETEventHandler ar;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_TRANSFERAGENT_RETEventHandler at;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQASSIST_RETEventHandler au;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SNATCHCALL_RETEventHandler av;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SIGNOUT_RETEventHandler _SYDAVIA_EVENT_SIGNOUT_RET;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTINFOEventHandler _SYDAVIA_EVENT_AGENTINFO;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_ANSWERCALL_RETEventHandler _SYDAVIA_EVENT_ANSWERCALL_RET;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_RELEASECALL_RETEventHandler _SYDAVIA_EVENT_RELEASECALL_RET;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_HOLDCALL_RETEventHandler _SYDAVIA_EVENT_HOLDCALL_RET;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_RETRIEVEHOLD_RETEventHandler _SYDAVIA_EVENT_RETRIEVEHOLD_RET;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CONNECTHOLD_RETEventHandler _SYDAVIA_EVENT_CONNECTHOLD_RET;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CALLAGENT_RETEventHandler _SYDAVIA_EVENT_CALLAGENT_RET;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CALLOUT_RETEventHandler _SYDAVIA_EVENT_CALLOUT_RET;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CONFCALL_RETEventHandler _SYDAVIA_EVENT_CONFCALL_RET;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_JOINCONF_RETEventHandler _SYDAVIA_EVENT_JOINCONF_RET;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SIGNLSTEPJOINCONF_RETEventHandler _SYDAVIA_EVENT_SIGNLSTEPJOINCONF_RET;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_TRANSFEROUT_RETEventHandler _SYDAVIA_EVENT_TRANSFEROUT_RET;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_TRANSFERAGENTGROUP_RETEventHandler _SYDAVIA_EVENT_TRANSFERAGENTGROUP_RET;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_TRANSFERAGENT_RETEventHandler _SYDAVIA_EVENT_TRANSFERAGENT_RET;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQASSIST_RETEventHandler _SYDAVIA_EVENT_REQASSIST_RET;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SNATCHCALL_RETEventHandler _SYDAVIA_EVENT_SNATCHCALL_RET;
         
         /// <summary>
         /// Adds a handler without a lock: combine from a snapshot, then publish only if the field
@@ -62,88 +62,88 @@ namespace AxWelbeNor {
         /// must use the same field, or unsubscribing silently does nothing.
         /// </summary>
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SIGNOUT_RETEventHandler SYDAVIA_EVENT_SIGNOUT_RET {
-            add { AddEventHandler(ref ae, value); }
-            remove { RemoveEventHandler(ref ae, value); }
+            add { AddEventHandler(ref _SYDAVIA_EVENT_SIGNOUT_RET, value); }
+            remove { RemoveEventHandler(ref _SYDAVIA_EVENT_SIGNOUT_RET, value); }
         }
 
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTINFOEventHandler SYDAVIA_EVENT_AGENTINFO {
-            add { AddEventHandler(ref af, value); }
-            remove { RemoveEventHandler(ref af, value); }
+            add { AddEventHandler(ref _SYDAVIA_EVENT_AGENTINFO, value); }
+            remove { RemoveEventHandler(ref _SYDAVIA_EVENT_AGENTINFO, value); }
         }
 
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_ANSWERCALL_RETEventHandler SYDAVIA_EVENT_ANSWERCALL_RET {
-            add { AddEventHandler(ref ag, value); }
-            remove { RemoveEventHandler(ref ag, value); }
+            add { AddEventHandler(ref _SYDAVIA_EVENT_ANSWERCALL_RET, value); }
+            remove { RemoveEventHandler(ref _SYDAVIA_EVENT_ANSWERCALL_RET, value); }
         }
 
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_RELEASECALL_RETEventHandler SYDAVIA_EVENT_RELEASECALL_RET {
-            add { AddEventHandler(ref ah, value); }
-            remove { RemoveEventHandler(ref ah, value); }
+            add { AddEventHandler(ref _SYDAVIA_EVENT_RELEASECALL_RET, value); }
+            remove { RemoveEventHandler(ref _SYDAVIA_EVENT_RELEASECALL_RET, value); }
         }
 
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_HOLDCALL_RETEventHandler SYDAVIA_EVENT_HOLDCALL_RET {
-            add { AddEventHandler(ref ai, value); }
-            remove { RemoveEventHandler(ref ai, value); }
+            add { AddEventHandler(ref _SYDAVIA_EVENT_HOLDCALL_RET, value); }
+            remove { RemoveEventHandler(ref _SYDAVIA_EVENT_HOLDCALL_RET, value); }
         }
 
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_RETRIEVEHOLD_RETEventHandler SYDAVIA_EVENT_RETRIEVEHOLD_RET {
-            add { AddEventHandler(ref aj, value); }
-            remove { RemoveEventHandler(ref aj, value); }
+            add { AddEventHandler(ref _SYDAVIA_EVENT_RETRIEVEHOLD_RET, value); }
+            remove { RemoveEventHandler(ref _SYDAVIA_EVENT_RETRIEVEHOLD_RET, value); }
         }
 
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CONNECTHOLD_RETEventHandler SYDAVIA_EVENT_CONNECTHOLD_RET {
-            add { AddEventHandler(ref ak, value); }
-            remove { RemoveEventHandler(ref ak, value); }
+            add { AddEventHandler(ref _SYDAVIA_EVENT_CONNECTHOLD_RET, value); }
+            remove { RemoveEventHandler(ref _SYDAVIA_EVENT_CONNECTHOLD_RET, value); }
         }
 
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CALLAGENT_RETEventHandler SYDAVIA_EVENT_CALLAGENT_RET {
-            add { AddEventHandler(ref al, value); }
-            remove { RemoveEventHandler(ref al, value); }
+            add { AddEventHandler(ref _SYDAVIA_EVENT_CALLAGENT_RET, value); }
+            remove { RemoveEventHandler(ref _SYDAVIA_EVENT_CALLAGENT_RET, value); }
         }
 
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CALLOUT_RETEventHandler SYDAVIA_EVENT_CALLOUT_RET {
-            add { AddEventHandler(ref am, value); }
-            remove { RemoveEventHandler(ref am, value); }
+            add { AddEventHandler(ref _SYDAVIA_EVENT_CALLOUT_RET, value); }
+            remove { RemoveEventHandler(ref _SYDAVIA_EVENT_CALLOUT_RET, value); }
         }
 
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CONFCALL_RETEventHandler SYDAVIA_EVENT_CONFCALL_RET {
-            add { AddEventHandler(ref an, value); }
-            remove { RemoveEventHandler(ref an, value); }
+            add { AddEventHandler(ref _SYDAVIA_EVENT_CONFCALL_RET, value); }
+            remove { RemoveEventHandler(ref _SYDAVIA_EVENT_CONFCALL_RET, value); }
         }
 
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_JOINCONF_RETEventHandler SYDAVIA_EVENT_JOINCONF_RET {
-            add { AddEventHandler(ref ao, value); }
-            remove { RemoveEventHandler(ref ao, value); }
+            add { AddEventHandler(ref _SYDAVIA_EVENT_JOINCONF_RET, value); }
+            remove { RemoveEventHandler(ref _SYDAVIA_EVENT_JOINCONF_RET, value); }
         }
 
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SIGNLSTEPJOINCONF_RETEventHandler SYDAVIA_EVENT_SIGNLSTEPJOINCONF_RET {
-            add { AddEventHandler(ref ap, value); }
-            remove { RemoveEventHandler(ref ap, value); }
+            add { AddEventHandler(ref _SYDAVIA_EVENT_SIGNLSTEPJOINCONF_RET, value); }
+            remove { RemoveEventHandler(ref _SYDAVIA_EVENT_SIGNLSTEPJOINCONF_RET, value); }
         }
 
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_TRANSFEROUT_RETEventHandler SYDAVIA_EVENT_TRANSFEROUT_RET {
-            add { AddEventHandler(ref aq, value); }
-            remove { RemoveEventHandler(ref aq, value); }
+            add { AddEventHandler(ref _SYDAVIA_EVENT_TRANSFEROUT_RET, value); }
+            remove { RemoveEventHandler(ref _SYDAVIA_EVENT_TRANSFEROUT_RET, value); }
         }
 
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_TRANSFERAGENTGROUP_RETEventHandler SYDAVIA_EVENT_TRANSFERAGENTGROUP_RET {
-            add { AddEventHandler(ref ar, value); }
-            remove { RemoveEventHandler(ref ar, value); }
+            add { AddEventHandler(ref _SYDAVIA_EVENT_TRANSFERAGENTGROUP_RET, value); }
+            remove { RemoveEventHandler(ref _SYDAVIA_EVENT_TRANSFERAGENTGROUP_RET, value); }
         }
 
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_TRANSFERAGENT_RETEventHandler SYDAVIA_EVENT_TRANSFERAGENT_RET {
-            add { AddEventHandler(ref at, value); }
-            remove { RemoveEventHandler(ref at, value); }
+            add { AddEventHandler(ref _SYDAVIA_EVENT_TRANSFERAGENT_RET, value); }
+            remove { RemoveEventHandler(ref _SYDAVIA_EVENT_TRANSFERAGENT_RET, value); }
         }
 
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQASSIST_RETEventHandler SYDAVIA_EVENT_REQASSIST_RET {
-            add { AddEventHandler(ref au, value); }
-            remove { RemoveEventHandler(ref au, value); }
+            add { AddEventHandler(ref _SYDAVIA_EVENT_REQASSIST_RET, value); }
+            remove { RemoveEventHandler(ref _SYDAVIA_EVENT_REQASSIST_RET, value); }
         }
 
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SNATCHCALL_RETEventHandler SYDAVIA_EVENT_SNATCHCALL_RET {
-            add { AddEventHandler(ref av, value); }
-            remove { RemoveEventHandler(ref av, value); }
+            add { AddEventHandler(ref _SYDAVIA_EVENT_SNATCHCALL_RET, value); }
+            remove { RemoveEventHandler(ref _SYDAVIA_EVENT_SNATCHCALL_RET, value); }
         }
     }
 }

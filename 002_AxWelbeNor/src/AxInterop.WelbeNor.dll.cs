@@ -2,25 +2,25 @@ namespace AxWelbeNor {
     
     
     public partial class AxSYDAVIA_AgentMW : System.Windows.Forms.AxHost {
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETIDLEAGENTCOUNTINQ_RETEventHandler l;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETCALLCOUNTINQ_RETEventHandler m;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CALLCHANGEINQ_NOTEEventHandler n;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_WATCHGROUPSTATUS_RETEventHandler o;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CONNECT_RETEventHandler p;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_NOTEEventHandler q;
-        private System.EventHandler r;
-        private System.EventHandler s;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETMISSCALL_RETEventHandler t;
-        private System.EventHandler u;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CLEARAUTOCALLOUT_RETEventHandler v;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_BATCHCALLOUTRESULT_NOTEEventHandler w;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_LOGIN_RETEventHandler x;
-        private System.EventHandler y;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SKILLINFOEventHandler z;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GROUPINFOEventHandler aa;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_QUEUEINFOEventHandler ab;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_LOGOUT_RETEventHandler ac;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SIGNIN_RETEventHandler ad;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETIDLEAGENTCOUNTINQ_RETEventHandler _SYDAVIA_EVENT_GETIDLEAGENTCOUNTINQ_RET;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETCALLCOUNTINQ_RETEventHandler _SYDAVIA_EVENT_GETCALLCOUNTINQ_RET;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CALLCHANGEINQ_NOTEEventHandler _SYDAVIA_EVENT_CALLCHANGEINQ_NOTE;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_WATCHGROUPSTATUS_RETEventHandler _SYDAVIA_EVENT_WATCHGROUPSTATUS_RET;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CONNECT_RETEventHandler _SYDAVIA_EVENT_CONNECT_RET;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_NOTEEventHandler _SYDAVIA_EVENT_FORCEBUSY_NOTE;
+        private System.EventHandler _SYDAVIA_EVENT_AGENTINFOSENDCOMPLETE_NOTE;
+        private System.EventHandler _SYDAVIA_EVENT_CALLINQSENDCOMPLETE_NOTE;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETMISSCALL_RETEventHandler _SYDAVIA_EVENT_GETMISSCALL_RET;
+        private System.EventHandler _SYDAVIA_EVENT_MISSCALLSENDCOMPLETE_NOTE;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CLEARAUTOCALLOUT_RETEventHandler _SYDAVIA_EVENT_CLEARAUTOCALLOUT_RET;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_BATCHCALLOUTRESULT_NOTEEventHandler _SYDAVIA_EVENT_BATCHCALLOUTRESULT_NOTE;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_LOGIN_RETEventHandler _SYDAVIA_EVENT_LOGIN_RET;
+        private System.EventHandler _SYDAVIA_EVENT_DISCONNECT_NOTE;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SKILLINFOEventHandler _SYDAVIA_EVENT_SKILLINFO;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GROUPINFOEventHandler _SYDAVIA_EVENT_GROUPINFO;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_QUEUEINFOEventHandler _SYDAVIA_EVENT_QUEUEINFO;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_LOGOUT_RETEventHandler _SYDAVIA_EVENT_LOGOUT_RET;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SIGNIN_RETEventHandler _SYDAVIA_EVENT_SIGNIN_RET;
         /// <summary>
         /// Each event below keeps its handlers in one delegate field and updates it without a lock,
         /// so any thread may subscribe or unsubscribe at any time. Because a delegate never changes
@@ -31,7 +31,7 @@ namespace AxWelbeNor {
             add {
                 // The field is read only once, before the loop. Each later attempt starts from the
                 // value CompareExchange returned, not from a fresh read.
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETIDLEAGENTCOUNTINQ_RETEventHandler current = this.l;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETIDLEAGENTCOUNTINQ_RETEventHandler current = this._SYDAVIA_EVENT_GETIDLEAGENTCOUNTINQ_RET;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETIDLEAGENTCOUNTINQ_RETEventHandler original;
                 do {
                     original = current;
@@ -45,14 +45,14 @@ namespace AxWelbeNor {
                     // it returns what the field held either way. If another thread changed the
                     // field after the read, the returned value differs and the next attempt builds
                     // on it, so neither change is lost.
-                    current = System.Threading.Interlocked.CompareExchange(ref this.l, updated, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref this._SYDAVIA_EVENT_GETIDLEAGENTCOUNTINQ_RET, updated, original);
                 }
                 while ((current != original));
             }
             // Removal follows the same read, build and exchange cycle as add, so a subscription
             // racing with it on another thread is kept.
             remove {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETIDLEAGENTCOUNTINQ_RETEventHandler current = this.l;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETIDLEAGENTCOUNTINQ_RETEventHandler current = this._SYDAVIA_EVENT_GETIDLEAGENTCOUNTINQ_RET;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETIDLEAGENTCOUNTINQ_RETEventHandler original;
                 do {
                     original = current;
@@ -64,7 +64,7 @@ namespace AxWelbeNor {
                     // If an add on another thread got in between the read and this exchange, the
                     // loop runs again on the newer list, so the removal does not drop that
                     // handler.
-                    current = System.Threading.Interlocked.CompareExchange(ref this.l, updated, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref this._SYDAVIA_EVENT_GETIDLEAGENTCOUNTINQ_RET, updated, original);
                 }
                 while ((current != original));
             }
@@ -76,24 +76,24 @@ namespace AxWelbeNor {
         /// </summary>
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETCALLCOUNTINQ_RETEventHandler SYDAVIA_EVENT_GETCALLCOUNTINQ_RET {
             add {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETCALLCOUNTINQ_RETEventHandler current = this.m;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETCALLCOUNTINQ_RETEventHandler current = this._SYDAVIA_EVENT_GETCALLCOUNTINQ_RET;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETCALLCOUNTINQ_RETEventHandler original;
                 do {
                     original = current;
                     // Combine throws when its two delegates have different types. Here both have
                     // this event's handler type, so that cannot happen.
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETCALLCOUNTINQ_RETEventHandler updated = ((_DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETCALLCOUNTINQ_RETEventHandler)(System.Delegate.Combine(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.m, updated, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref this._SYDAVIA_EVENT_GETCALLCOUNTINQ_RET, updated, original);
                 }
                 while ((current != original));
             }
             remove {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETCALLCOUNTINQ_RETEventHandler current = this.m;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETCALLCOUNTINQ_RETEventHandler current = this._SYDAVIA_EVENT_GETCALLCOUNTINQ_RET;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETCALLCOUNTINQ_RETEventHandler original;
                 do {
                     original = current;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETCALLCOUNTINQ_RETEventHandler updated = ((_DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETCALLCOUNTINQ_RETEventHandler)(System.Delegate.Remove(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.m, updated, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref this._SYDAVIA_EVENT_GETCALLCOUNTINQ_RET, updated, original);
                 }
                 while ((current != original));
             }
@@ -106,7 +106,7 @@ namespace AxWelbeNor {
         /// </summary>
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CALLCHANGEINQ_NOTEEventHandler SYDAVIA_EVENT_CALLCHANGEINQ_NOTE {
             add {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CALLCHANGEINQ_NOTEEventHandler current = this.n;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CALLCHANGEINQ_NOTEEventHandler current = this._SYDAVIA_EVENT_CALLCHANGEINQ_NOTE;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CALLCHANGEINQ_NOTEEventHandler original;
                 do {
                     original = current;
@@ -114,17 +114,17 @@ namespace AxWelbeNor {
                     // There is no retry limit. An attempt fails only because another thread's
                     // exchange succeeded, so some caller always makes progress and the loop ends
                     // once contention stops.
-                    current = System.Threading.Interlocked.CompareExchange(ref this.n, updated, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref this._SYDAVIA_EVENT_CALLCHANGEINQ_NOTE, updated, original);
                 }
                 while ((current != original));
             }
             remove {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CALLCHANGEINQ_NOTEEventHandler current = this.n;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CALLCHANGEINQ_NOTEEventHandler current = this._SYDAVIA_EVENT_CALLCHANGEINQ_NOTE;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CALLCHANGEINQ_NOTEEventHandler original;
                 do {
                     original = current;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CALLCHANGEINQ_NOTEEventHandler updated = ((_DKFPC_AgentMWEvents_SYDAVIA_EVENT_CALLCHANGEINQ_NOTEEventHandler)(System.Delegate.Remove(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.n, updated, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref this._SYDAVIA_EVENT_CALLCHANGEINQ_NOTE, updated, original);
                 }
                 while ((current != original));
             }
@@ -136,22 +136,22 @@ namespace AxWelbeNor {
         /// </summary>
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_WATCHGROUPSTATUS_RETEventHandler SYDAVIA_EVENT_WATCHGROUPSTATUS_RET {
             add {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_WATCHGROUPSTATUS_RETEventHandler current = this.o;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_WATCHGROUPSTATUS_RETEventHandler current = this._SYDAVIA_EVENT_WATCHGROUPSTATUS_RET;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_WATCHGROUPSTATUS_RETEventHandler original;
                 do {
                     original = current;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_WATCHGROUPSTATUS_RETEventHandler updated = ((_DKFPC_AgentMWEvents_SYDAVIA_EVENT_WATCHGROUPSTATUS_RETEventHandler)(System.Delegate.Combine(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.o, updated, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref this._SYDAVIA_EVENT_WATCHGROUPSTATUS_RET, updated, original);
                 }
                 while ((current != original));
             }
             remove {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_WATCHGROUPSTATUS_RETEventHandler current = this.o;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_WATCHGROUPSTATUS_RETEventHandler current = this._SYDAVIA_EVENT_WATCHGROUPSTATUS_RET;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_WATCHGROUPSTATUS_RETEventHandler original;
                 do {
                     original = current;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_WATCHGROUPSTATUS_RETEventHandler updated = ((_DKFPC_AgentMWEvents_SYDAVIA_EVENT_WATCHGROUPSTATUS_RETEventHandler)(System.Delegate.Remove(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.o, updated, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref this._SYDAVIA_EVENT_WATCHGROUPSTATUS_RET, updated, original);
                 }
                 while ((current != original));
             }
@@ -163,17 +163,17 @@ namespace AxWelbeNor {
         /// </summary>
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CONNECT_RETEventHandler SYDAVIA_EVENT_CONNECT_RET {
             add {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CONNECT_RETEventHandler current = this.p;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CONNECT_RETEventHandler current = this._SYDAVIA_EVENT_CONNECT_RET;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CONNECT_RETEventHandler original;
                 do {
                     original = current;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CONNECT_RETEventHandler updated = ((_DKFPC_AgentMWEvents_SYDAVIA_EVENT_CONNECT_RETEventHandler)(System.Delegate.Combine(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.p, updated, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref this._SYDAVIA_EVENT_CONNECT_RET, updated, original);
                 }
                 while ((current != original));
             }
             remove {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CONNECT_RETEventHandler current = this.p;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CONNECT_RETEventHandler current = this._SYDAVIA_EVENT_CONNECT_RET;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CONNECT_RETEventHandler original;
                 do {
                     original = current;
@@ -182,7 +182,7 @@ namespace AxWelbeNor {
                     // the earlier subscription, but a second lambda, even one with identical text,
                     // does not match the first.
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CONNECT_RETEventHandler updated = ((_DKFPC_AgentMWEvents_SYDAVIA_EVENT_CONNECT_RETEventHandler)(System.Delegate.Remove(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.p, updated, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref this._SYDAVIA_EVENT_CONNECT_RET, updated, original);
                 }
                 while ((current != original));
             }
@@ -195,22 +195,22 @@ namespace AxWelbeNor {
         /// </summary>
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_NOTEEventHandler SYDAVIA_EVENT_FORCEBUSY_NOTE {
             add {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_NOTEEventHandler current = this.q;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_NOTEEventHandler current = this._SYDAVIA_EVENT_FORCEBUSY_NOTE;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_NOTEEventHandler original;
                 do {
                     original = current;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_NOTEEventHandler updated = ((_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_NOTEEventHandler)(System.Delegate.Combine(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.q, updated, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref this._SYDAVIA_EVENT_FORCEBUSY_NOTE, updated, original);
                 }
                 while ((current != original));
             }
             remove {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_NOTEEventHandler current = this.q;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_NOTEEventHandler current = this._SYDAVIA_EVENT_FORCEBUSY_NOTE;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_NOTEEventHandler original;
                 do {
                     original = current;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_NOTEEventHandler updated = ((_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_NOTEEventHandler)(System.Delegate.Remove(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.q, updated, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref this._SYDAVIA_EVENT_FORCEBUSY_NOTE, updated, original);
                 }
                 while ((current != original));
             }
@@ -223,22 +223,22 @@ namespace AxWelbeNor {
         /// </summary>
         public event System.EventHandler SYDAVIA_EVENT_AGENTINFOSENDCOMPLETE_NOTE {
             add {
-                System.EventHandler current = this.r;
+                System.EventHandler current = this._SYDAVIA_EVENT_AGENTINFOSENDCOMPLETE_NOTE;
                 System.EventHandler original;
                 do {
                     original = current;
                     System.EventHandler updated = ((System.EventHandler)(System.Delegate.Combine(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.r, updated, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref this._SYDAVIA_EVENT_AGENTINFOSENDCOMPLETE_NOTE, updated, original);
                 }
                 while ((current != original));
             }
             remove {
-                System.EventHandler current = this.r;
+                System.EventHandler current = this._SYDAVIA_EVENT_AGENTINFOSENDCOMPLETE_NOTE;
                 System.EventHandler original;
                 do {
                     original = current;
                     System.EventHandler updated = ((System.EventHandler)(System.Delegate.Remove(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.r, updated, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref this._SYDAVIA_EVENT_AGENTINFOSENDCOMPLETE_NOTE, updated, original);
                 }
                 while ((current != original));
             }
@@ -250,22 +250,22 @@ namespace AxWelbeNor {
         /// </summary>
         public event System.EventHandler SYDAVIA_EVENT_CALLINQSENDCOMPLETE_NOTE {
             add {
-                System.EventHandler current = this.s;
+                System.EventHandler current = this._SYDAVIA_EVENT_CALLINQSENDCOMPLETE_NOTE;
                 System.EventHandler original;
                 do {
                     original = current;
                     System.EventHandler updated = ((System.EventHandler)(System.Delegate.Combine(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.s, updated, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref this._SYDAVIA_EVENT_CALLINQSENDCOMPLETE_NOTE, updated, original);
                 }
                 while ((current != original));
             }
             remove {
-                System.EventHandler current = this.s;
+                System.EventHandler current = this._SYDAVIA_EVENT_CALLINQSENDCOMPLETE_NOTE;
                 System.EventHandler original;
                 do {
                     original = current;
                     System.EventHandler updated = ((System.EventHandler)(System.Delegate.Remove(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.s, updated, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref this._SYDAVIA_EVENT_CALLINQSENDCOMPLETE_NOTE, updated, original);
                 }
                 while ((current != original));
             }
@@ -277,22 +277,22 @@ namespace AxWelbeNor {
         /// </summary>
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETMISSCALL_RETEventHandler SYDAVIA_EVENT_GETMISSCALL_RET {
             add {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETMISSCALL_RETEventHandler current = this.t;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETMISSCALL_RETEventHandler current = this._SYDAVIA_EVENT_GETMISSCALL_RET;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETMISSCALL_RETEventHandler original;
                 do {
                     original = current;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETMISSCALL_RETEventHandler updated = ((_DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETMISSCALL_RETEventHandler)(System.Delegate.Combine(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.t, updated, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref this._SYDAVIA_EVENT_GETMISSCALL_RET, updated, original);
                 }
                 while ((current != original));
             }
             remove {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETMISSCALL_RETEventHandler current = this.t;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETMISSCALL_RETEventHandler current = this._SYDAVIA_EVENT_GETMISSCALL_RET;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETMISSCALL_RETEventHandler original;
                 do {
                     original = current;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETMISSCALL_RETEventHandler updated = ((_DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETMISSCALL_RETEventHandler)(System.Delegate.Remove(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.t, updated, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref this._SYDAVIA_EVENT_GETMISSCALL_RET, updated, original);
                 }
                 while ((current != original));
             }
@@ -303,22 +303,22 @@ namespace AxWelbeNor {
         /// </summary>
         public event System.EventHandler SYDAVIA_EVENT_MISSCALLSENDCOMPLETE_NOTE {
             add {
-                System.EventHandler current = this.u;
+                System.EventHandler current = this._SYDAVIA_EVENT_MISSCALLSENDCOMPLETE_NOTE;
                 System.EventHandler original;
                 do {
                     original = current;
                     System.EventHandler updated = ((System.EventHandler)(System.Delegate.Combine(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.u, updated, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref this._SYDAVIA_EVENT_MISSCALLSENDCOMPLETE_NOTE, updated, original);
                 }
                 while ((current != original));
             }
             remove {
-                System.EventHandler current = this.u;
+                System.EventHandler current = this._SYDAVIA_EVENT_MISSCALLSENDCOMPLETE_NOTE;
                 System.EventHandler original;
                 do {
                     original = current;
                     System.EventHandler updated = ((System.EventHandler)(System.Delegate.Remove(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.u, updated, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref this._SYDAVIA_EVENT_MISSCALLSENDCOMPLETE_NOTE, updated, original);
                 }
                 while ((current != original));
             }
@@ -330,22 +330,22 @@ namespace AxWelbeNor {
         /// </summary>
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CLEARAUTOCALLOUT_RETEventHandler SYDAVIA_EVENT_CLEARAUTOCALLOUT_RET {
             add {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CLEARAUTOCALLOUT_RETEventHandler current = this.v;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CLEARAUTOCALLOUT_RETEventHandler current = this._SYDAVIA_EVENT_CLEARAUTOCALLOUT_RET;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CLEARAUTOCALLOUT_RETEventHandler original;
                 do {
                     original = current;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CLEARAUTOCALLOUT_RETEventHandler updated = ((_DKFPC_AgentMWEvents_SYDAVIA_EVENT_CLEARAUTOCALLOUT_RETEventHandler)(System.Delegate.Combine(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.v, updated, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref this._SYDAVIA_EVENT_CLEARAUTOCALLOUT_RET, updated, original);
                 }
                 while ((current != original));
             }
             remove {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CLEARAUTOCALLOUT_RETEventHandler current = this.v;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CLEARAUTOCALLOUT_RETEventHandler current = this._SYDAVIA_EVENT_CLEARAUTOCALLOUT_RET;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CLEARAUTOCALLOUT_RETEventHandler original;
                 do {
                     original = current;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CLEARAUTOCALLOUT_RETEventHandler updated = ((_DKFPC_AgentMWEvents_SYDAVIA_EVENT_CLEARAUTOCALLOUT_RETEventHandler)(System.Delegate.Remove(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.v, updated, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref this._SYDAVIA_EVENT_CLEARAUTOCALLOUT_RET, updated, original);
                 }
                 while ((current != original));
             }
@@ -357,22 +357,22 @@ namespace AxWelbeNor {
         /// </summary>
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_BATCHCALLOUTRESULT_NOTEEventHandler SYDAVIA_EVENT_BATCHCALLOUTRESULT_NOTE {
             add {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_BATCHCALLOUTRESULT_NOTEEventHandler current = this.w;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_BATCHCALLOUTRESULT_NOTEEventHandler current = this._SYDAVIA_EVENT_BATCHCALLOUTRESULT_NOTE;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_BATCHCALLOUTRESULT_NOTEEventHandler original;
                 do {
                     original = current;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_BATCHCALLOUTRESULT_NOTEEventHandler updated = ((_DKFPC_AgentMWEvents_SYDAVIA_EVENT_BATCHCALLOUTRESULT_NOTEEventHandler)(System.Delegate.Combine(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.w, updated, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref this._SYDAVIA_EVENT_BATCHCALLOUTRESULT_NOTE, updated, original);
                 }
                 while ((current != original));
             }
             remove {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_BATCHCALLOUTRESULT_NOTEEventHandler current = this.w;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_BATCHCALLOUTRESULT_NOTEEventHandler current = this._SYDAVIA_EVENT_BATCHCALLOUTRESULT_NOTE;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_BATCHCALLOUTRESULT_NOTEEventHandler original;
                 do {
                     original = current;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_BATCHCALLOUTRESULT_NOTEEventHandler updated = ((_DKFPC_AgentMWEvents_SYDAVIA_EVENT_BATCHCALLOUTRESULT_NOTEEventHandler)(System.Delegate.Remove(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.w, updated, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref this._SYDAVIA_EVENT_BATCHCALLOUTRESULT_NOTE, updated, original);
                 }
                 while ((current != original));
             }
@@ -384,22 +384,22 @@ namespace AxWelbeNor {
         /// </summary>
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_LOGIN_RETEventHandler SYDAVIA_EVENT_LOGIN_RET {
             add {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_LOGIN_RETEventHandler current = this.x;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_LOGIN_RETEventHandler current = this._SYDAVIA_EVENT_LOGIN_RET;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_LOGIN_RETEventHandler original;
                 do {
                     original = current;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_LOGIN_RETEventHandler updated = ((_DKFPC_AgentMWEvents_SYDAVIA_EVENT_LOGIN_RETEventHandler)(System.Delegate.Combine(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.x, updated, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref this._SYDAVIA_EVENT_LOGIN_RET, updated, original);
                 }
                 while ((current != original));
             }
             remove {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_LOGIN_RETEventHandler current = this.x;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_LOGIN_RETEventHandler current = this._SYDAVIA_EVENT_LOGIN_RET;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_LOGIN_RETEventHandler original;
                 do {
                     original = current;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_LOGIN_RETEventHandler updated = ((_DKFPC_AgentMWEvents_SYDAVIA_EVENT_LOGIN_RETEventHandler)(System.Delegate.Remove(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.x, updated, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref this._SYDAVIA_EVENT_LOGIN_RET, updated, original);
                 }
                 while ((current != original));
             }
@@ -411,22 +411,22 @@ namespace AxWelbeNor {
         /// </summary>
         public event System.EventHandler SYDAVIA_EVENT_DISCONNECT_NOTE {
             add {
-                System.EventHandler current = this.y;
+                System.EventHandler current = this._SYDAVIA_EVENT_DISCONNECT_NOTE;
                 System.EventHandler original;
                 do {
                     original = current;
                     System.EventHandler updated = ((System.EventHandler)(System.Delegate.Combine(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.y, updated, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref this._SYDAVIA_EVENT_DISCONNECT_NOTE, updated, original);
                 }
                 while ((current != original));
             }
             remove {
-                System.EventHandler current = this.y;
+                System.EventHandler current = this._SYDAVIA_EVENT_DISCONNECT_NOTE;
                 System.EventHandler original;
                 do {
                     original = current;
                     System.EventHandler updated = ((System.EventHandler)(System.Delegate.Remove(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.y, updated, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref this._SYDAVIA_EVENT_DISCONNECT_NOTE, updated, original);
                 }
                 while ((current != original));
             }
@@ -438,22 +438,22 @@ namespace AxWelbeNor {
         /// </summary>
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SKILLINFOEventHandler SYDAVIA_EVENT_SKILLINFO {
             add {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SKILLINFOEventHandler current = this.z;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SKILLINFOEventHandler current = this._SYDAVIA_EVENT_SKILLINFO;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SKILLINFOEventHandler original;
                 do {
                     original = current;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SKILLINFOEventHandler updated = ((_DKFPC_AgentMWEvents_SYDAVIA_EVENT_SKILLINFOEventHandler)(System.Delegate.Combine(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.z, updated, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref this._SYDAVIA_EVENT_SKILLINFO, updated, original);
                 }
                 while ((current != original));
             }
             remove {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SKILLINFOEventHandler current = this.z;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SKILLINFOEventHandler current = this._SYDAVIA_EVENT_SKILLINFO;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SKILLINFOEventHandler original;
                 do {
                     original = current;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SKILLINFOEventHandler updated = ((_DKFPC_AgentMWEvents_SYDAVIA_EVENT_SKILLINFOEventHandler)(System.Delegate.Remove(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.z, updated, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref this._SYDAVIA_EVENT_SKILLINFO, updated, original);
                 }
                 while ((current != original));
             }
@@ -466,22 +466,22 @@ namespace AxWelbeNor {
         /// </summary>
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GROUPINFOEventHandler SYDAVIA_EVENT_GROUPINFO {
             add {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GROUPINFOEventHandler current = this.aa;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GROUPINFOEventHandler current = this._SYDAVIA_EVENT_GROUPINFO;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GROUPINFOEventHandler original;
                 do {
                     original = current;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GROUPINFOEventHandler updated = ((_DKFPC_AgentMWEvents_SYDAVIA_EVENT_GROUPINFOEventHandler)(System.Delegate.Combine(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.aa, updated, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref this._SYDAVIA_EVENT_GROUPINFO, updated, original);
                 }
                 while ((current != original));
             }
             remove {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GROUPINFOEventHandler current = this.aa;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GROUPINFOEventHandler current = this._SYDAVIA_EVENT_GROUPINFO;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GROUPINFOEventHandler original;
                 do {
                     original = current;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GROUPINFOEventHandler updated = ((_DKFPC_AgentMWEvents_SYDAVIA_EVENT_GROUPINFOEventHandler)(System.Delegate.Remove(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.aa, updated, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref this._SYDAVIA_EVENT_GROUPINFO, updated, original);
                 }
                 while ((current != original));
             }
@@ -493,22 +493,22 @@ namespace AxWelbeNor {
         /// </summary>
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_QUEUEINFOEventHandler SYDAVIA_EVENT_QUEUEINFO {
             add {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_QUEUEINFOEventHandler current = this.ab;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_QUEUEINFOEventHandler current = this._SYDAVIA_EVENT_QUEUEINFO;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_QUEUEINFOEventHandler original;
                 do {
                     original = current;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_QUEUEINFOEventHandler updated = ((_DKFPC_AgentMWEvents_SYDAVIA_EVENT_QUEUEINFOEventHandler)(System.Delegate.Combine(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.ab, updated, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref this._SYDAVIA_EVENT_QUEUEINFO, updated, original);
                 }
                 while ((current != original));
             }
             remove {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_QUEUEINFOEventHandler current = this.ab;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_QUEUEINFOEventHandler current = this._SYDAVIA_EVENT_QUEUEINFO;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_QUEUEINFOEventHandler original;
                 do {
                     original = current;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_QUEUEINFOEventHandler updated = ((_DKFPC_AgentMWEvents_SYDAVIA_EVENT_QUEUEINFOEventHandler)(System.Delegate.Remove(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.ab, updated, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref this._SYDAVIA_EVENT_QUEUEINFO, updated, original);
                 }
                 while ((current != original));
             }
@@ -520,22 +520,22 @@ namespace AxWelbeNor {
         /// </summary>
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_LOGOUT_RETEventHandler SYDAVIA_EVENT_LOGOUT_RET {
             add {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_LOGOUT_RETEventHandler current = this.ac;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_LOGOUT_RETEventHandler current = this._SYDAVIA_EVENT_LOGOUT_RET;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_LOGOUT_RETEventHandler original;
                 do {
                     original = current;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_LOGOUT_RETEventHandler updated = ((_DKFPC_AgentMWEvents_SYDAVIA_EVENT_LOGOUT_RETEventHandler)(System.Delegate.Combine(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.ac, updated, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref this._SYDAVIA_EVENT_LOGOUT_RET, updated, original);
                 }
                 while ((current != original));
             }
             remove {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_LOGOUT_RETEventHandler current = this.ac;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_LOGOUT_RETEventHandler current = this._SYDAVIA_EVENT_LOGOUT_RET;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_LOGOUT_RETEventHandler original;
                 do {
                     original = current;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_LOGOUT_RETEventHandler updated = ((_DKFPC_AgentMWEvents_SYDAVIA_EVENT_LOGOUT_RETEventHandler)(System.Delegate.Remove(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.ac, updated, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref this._SYDAVIA_EVENT_LOGOUT_RET, updated, original);
                 }
                 while ((current != original));
             }
@@ -547,22 +547,22 @@ namespace AxWelbeNor {
         /// </summary>
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SIGNIN_RETEventHandler SYDAVIA_EVENT_SIGNIN_RET {
             add {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SIGNIN_RETEventHandler current = this.ad;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SIGNIN_RETEventHandler current = this._SYDAVIA_EVENT_SIGNIN_RET;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SIGNIN_RETEventHandler original;
                 do {
                     original = current;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SIGNIN_RETEventHandler updated = ((_DKFPC_AgentMWEvents_SYDAVIA_EVENT_SIGNIN_RETEventHandler)(System.Delegate.Combine(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.ad, updated, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref this._SYDAVIA_EVENT_SIGNIN_RET, updated, original);
                 }
                 while ((current != original));
             }
             remove {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SIGNIN_RETEventHandler current = this.ad;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SIGNIN_RETEventHandler current = this._SYDAVIA_EVENT_SIGNIN_RET;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SIGNIN_RETEventHandler original;
                 do {
                     original = current;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SIGNIN_RETEventHandler updated = ((_DKFPC_AgentMWEvents_SYDAVIA_EVENT_SIGNIN_RETEventHandler)(System.Delegate.Remove(original, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.ad, updated, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref this._SYDAVIA_EVENT_SIGNIN_RET, updated, original);
                 }
                 while ((current != original));
             }

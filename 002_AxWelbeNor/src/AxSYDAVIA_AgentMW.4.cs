@@ -2,25 +2,25 @@ namespace AxWelbeNor
 {
     public partial class AxSYDAVIA_AgentMW : System.Windows.Forms.AxHost
     {
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CCSRECORD_NOTEEventHandler ce;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GET_CCSRECORD_RETEventHandler cf;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_BEGINMUTE_RETEventHandler cg;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_ENDMUTE_RETEventHandler ch;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETBUSY_RETEventHandler ci;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETIDLE_RETEventHandler cj;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTREST_RETEventHandler ck;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTACW_RETEventHandler cl;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTSTATUSINFO_RETEventHandler cm;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEINSERT_RETEventHandler cn;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_MONITORAGENT_RETEventHandler co;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCERELEASE_RETEventHandler cp;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCELOGOUT_RETEventHandler cq;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEIDLE_RETEventHandler cr;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_RETEventHandler cs;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBLOCK_RETEventHandler ct;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_APPROVEREST_RETEventHandler cu;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CCSRECORD_NOTEEventHandler _SYDAVIA_EVENT_CCSRECORD_NOTE;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GET_CCSRECORD_RETEventHandler _SYDAVIA_EVENT_GET_CCSRECORD_RET;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_BEGINMUTE_RETEventHandler _SYDAVIA_EVENT_BEGINMUTE_RET;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_ENDMUTE_RETEventHandler _SYDAVIA_EVENT_ENDMUTE_RET;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETBUSY_RETEventHandler _SYDAVIA_EVENT_SETBUSY_RET;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETIDLE_RETEventHandler _SYDAVIA_EVENT_SETIDLE_RET;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTREST_RETEventHandler _SYDAVIA_EVENT_REQUESTREST_RET;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTACW_RETEventHandler _SYDAVIA_EVENT_REQUESTACW_RET;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTSTATUSINFO_RETEventHandler _SYDAVIA_EVENT_AGENTSTATUSINFO_RET;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEINSERT_RETEventHandler _SYDAVIA_EVENT_FORCEINSERT_RET;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_MONITORAGENT_RETEventHandler _SYDAVIA_EVENT_MONITORAGENT_RET;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCERELEASE_RETEventHandler _SYDAVIA_EVENT_FORCERELEASE_RET;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCELOGOUT_RETEventHandler _SYDAVIA_EVENT_FORCELOGOUT_RET;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEIDLE_RETEventHandler _SYDAVIA_EVENT_FORCEIDLE_RET;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_RETEventHandler _SYDAVIA_EVENT_FORCEBUSY_RET;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBLOCK_RETEventHandler _SYDAVIA_EVENT_FORCEBLOCK_RET;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_APPROVEREST_RETEventHandler _SYDAVIA_EVENT_APPROVEREST_RET;
         /// <summary>
-        /// Each event below keeps its handlers in its own field, this one in ce, and never takes a
+        /// Each event below keeps its handlers in its own field, this one in _SYDAVIA_EVENT_CCSRECORD_NOTE, and never takes a
         /// lock. A handler list is an immutable delegate, so every add or remove builds a new list
         /// and swaps it in as a single atomic step. A thread that reads the field always sees a
         /// whole list, either the old one or the new one.
@@ -31,7 +31,7 @@ namespace AxWelbeNor
             {
                 // This is only a starting snapshot. It can be out of date by the time the swap is
                 // tried, and the retry loop below handles that.
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CCSRECORD_NOTEEventHandler e = this.ce;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CCSRECORD_NOTEEventHandler e = this._SYDAVIA_EVENT_CCSRECORD_NOTE;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CCSRECORD_NOTEEventHandler a;
                 do
                 {
@@ -42,18 +42,18 @@ namespace AxWelbeNor
                     // already there. Adding the same handler twice puts it in the list twice, and
                     // it then runs twice.
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CCSRECORD_NOTEEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_CCSRECORD_NOTEEventHandler) System.Delegate.Combine(a, value);
-                    // CompareExchange writes b only if ce still holds the snapshot a, and it
-                    // always returns what ce held just before the call. If another thread changed
-                    // ce after the read, nothing is written. The returned value then becomes the
+                    // CompareExchange writes b only if _SYDAVIA_EVENT_CCSRECORD_NOTE still holds the snapshot a, and it
+                    // always returns what _SYDAVIA_EVENT_CCSRECORD_NOTE held just before the call. If another thread changed
+                    // _SYDAVIA_EVENT_CCSRECORD_NOTE after the read, nothing is written. The returned value then becomes the
                     // new snapshot and the loop tries again, so neither thread's change is lost.
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_CCSRECORD_NOTEEventHandler>(ref this.ce, b, a);
+                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_CCSRECORD_NOTEEventHandler>(ref this._SYDAVIA_EVENT_CCSRECORD_NOTE, b, a);
                 }while ((object)e != (object)a);
             }
             remove
             {
-                // The remove side re-reads ce rather than sharing anything with add. Each accessor
+                // The remove side re-reads _SYDAVIA_EVENT_CCSRECORD_NOTE rather than sharing anything with add. Each accessor
                 // call is self-contained.
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CCSRECORD_NOTEEventHandler e = this.ce;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CCSRECORD_NOTEEventHandler e = this._SYDAVIA_EVENT_CCSRECORD_NOTE;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CCSRECORD_NOTEEventHandler a;
                 do
                 {
@@ -61,24 +61,24 @@ namespace AxWelbeNor
                     // Remove takes out the last occurrence of value only. A handler added twice
                     // needs two removals. If value is not in the list, Remove returns a, so the
                     // swap succeeds without changing anything and no exception is raised. Removing
-                    // the only handler leaves ce null.
+                    // the only handler leaves _SYDAVIA_EVENT_CCSRECORD_NOTE null.
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CCSRECORD_NOTEEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_CCSRECORD_NOTEEventHandler) System.Delegate.Remove(a, value);
                     // This follows the same compare-and-retry rule as the add accessor, so an add
                     // and a remove that run at the same moment both take effect.
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_CCSRECORD_NOTEEventHandler>(ref this.ce, b, a);
+                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_CCSRECORD_NOTEEventHandler>(ref this._SYDAVIA_EVENT_CCSRECORD_NOTE, b, a);
                 }while ((object)e != (object)a);
             }
         }
         /// <summary>
         /// This uses the same lock-free add and remove as SYDAVIA_EVENT_CCSRECORD_NOTE, backed by
-        /// cf. Each event must point at its own field. Two events sharing one field would deliver
+        /// _SYDAVIA_EVENT_GET_CCSRECORD_RET. Each event must point at its own field. Two events sharing one field would deliver
         /// each other's handlers.
         /// </summary>
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GET_CCSRECORD_RETEventHandler SYDAVIA_EVENT_GET_CCSRECORD_RET
         {
             add
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GET_CCSRECORD_RETEventHandler e = this.cf;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GET_CCSRECORD_RETEventHandler e = this._SYDAVIA_EVENT_GET_CCSRECORD_RET;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GET_CCSRECORD_RETEventHandler a;
                 do
                 {
@@ -87,439 +87,439 @@ namespace AxWelbeNor
                     // The field named in the ref argument must be the same one read at the top of
                     // the accessor. If they differed, the comparison would never match and the
                     // loop would spin forever.
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_GET_CCSRECORD_RETEventHandler>(ref this.cf, b, a);
+                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_GET_CCSRECORD_RETEventHandler>(ref this._SYDAVIA_EVENT_GET_CCSRECORD_RET, b, a);
                 }while ((object)e != (object)a);
             }
             remove
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GET_CCSRECORD_RETEventHandler e = this.cf;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GET_CCSRECORD_RETEventHandler e = this._SYDAVIA_EVENT_GET_CCSRECORD_RET;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GET_CCSRECORD_RETEventHandler a;
                 do
                 {
                     a = e;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GET_CCSRECORD_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_GET_CCSRECORD_RETEventHandler) System.Delegate.Remove(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_GET_CCSRECORD_RETEventHandler>(ref this.cf, b, a);
+                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_GET_CCSRECORD_RETEventHandler>(ref this._SYDAVIA_EVENT_GET_CCSRECORD_RET, b, a);
                 }while ((object)e != (object)a);
             }
         }
         /// <summary>
-        /// This uses the same atomic add and remove, backed by cg.
+        /// This uses the same atomic add and remove, backed by _SYDAVIA_EVENT_BEGINMUTE_RET.
         /// </summary>
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_BEGINMUTE_RETEventHandler SYDAVIA_EVENT_BEGINMUTE_RET
         {
             add
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_BEGINMUTE_RETEventHandler e = this.cg;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_BEGINMUTE_RETEventHandler e = this._SYDAVIA_EVENT_BEGINMUTE_RET;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_BEGINMUTE_RETEventHandler a;
                 do
                 {
                     a = e;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_BEGINMUTE_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_BEGINMUTE_RETEventHandler) System.Delegate.Combine(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_BEGINMUTE_RETEventHandler>(ref this.cg, b, a);
+                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_BEGINMUTE_RETEventHandler>(ref this._SYDAVIA_EVENT_BEGINMUTE_RET, b, a);
                 }while ((object)e != (object)a);
             }
             remove
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_BEGINMUTE_RETEventHandler e = this.cg;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_BEGINMUTE_RETEventHandler e = this._SYDAVIA_EVENT_BEGINMUTE_RET;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_BEGINMUTE_RETEventHandler a;
                 do
                 {
                     a = e;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_BEGINMUTE_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_BEGINMUTE_RETEventHandler) System.Delegate.Remove(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_BEGINMUTE_RETEventHandler>(ref this.cg, b, a);
+                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_BEGINMUTE_RETEventHandler>(ref this._SYDAVIA_EVENT_BEGINMUTE_RET, b, a);
                 }while ((object)e != (object)a);
             }
         }
         /// <summary>
-        /// This uses the same atomic add and remove, backed by ch.
+        /// This uses the same atomic add and remove, backed by _SYDAVIA_EVENT_ENDMUTE_RET.
         /// </summary>
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_ENDMUTE_RETEventHandler SYDAVIA_EVENT_ENDMUTE_RET
         {
             add
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_ENDMUTE_RETEventHandler e = this.ch;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_ENDMUTE_RETEventHandler e = this._SYDAVIA_EVENT_ENDMUTE_RET;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_ENDMUTE_RETEventHandler a;
                 do
                 {
                     a = e;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_ENDMUTE_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_ENDMUTE_RETEventHandler) System.Delegate.Combine(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_ENDMUTE_RETEventHandler>(ref this.ch, b, a);
+                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_ENDMUTE_RETEventHandler>(ref this._SYDAVIA_EVENT_ENDMUTE_RET, b, a);
                 }while ((object)e != (object)a);
             }
             remove
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_ENDMUTE_RETEventHandler e = this.ch;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_ENDMUTE_RETEventHandler e = this._SYDAVIA_EVENT_ENDMUTE_RET;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_ENDMUTE_RETEventHandler a;
                 do
                 {
                     a = e;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_ENDMUTE_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_ENDMUTE_RETEventHandler) System.Delegate.Remove(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_ENDMUTE_RETEventHandler>(ref this.ch, b, a);
+                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_ENDMUTE_RETEventHandler>(ref this._SYDAVIA_EVENT_ENDMUTE_RET, b, a);
                 }while ((object)e != (object)a);
             }
         }
         /// <summary>
-        /// This uses the same atomic add and remove, backed by ci.
+        /// This uses the same atomic add and remove, backed by _SYDAVIA_EVENT_SETBUSY_RET.
         /// </summary>
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETBUSY_RETEventHandler SYDAVIA_EVENT_SETBUSY_RET
         {
             add
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETBUSY_RETEventHandler e = this.ci;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETBUSY_RETEventHandler e = this._SYDAVIA_EVENT_SETBUSY_RET;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETBUSY_RETEventHandler a;
                 do
                 {
                     a = e;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETBUSY_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETBUSY_RETEventHandler) System.Delegate.Combine(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETBUSY_RETEventHandler>(ref this.ci, b, a);
+                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETBUSY_RETEventHandler>(ref this._SYDAVIA_EVENT_SETBUSY_RET, b, a);
                 }while ((object)e != (object)a);
             }
             remove
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETBUSY_RETEventHandler e = this.ci;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETBUSY_RETEventHandler e = this._SYDAVIA_EVENT_SETBUSY_RET;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETBUSY_RETEventHandler a;
                 do
                 {
                     a = e;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETBUSY_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETBUSY_RETEventHandler) System.Delegate.Remove(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETBUSY_RETEventHandler>(ref this.ci, b, a);
+                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETBUSY_RETEventHandler>(ref this._SYDAVIA_EVENT_SETBUSY_RET, b, a);
                 }while ((object)e != (object)a);
             }
         }
         /// <summary>
-        /// This uses the same atomic add and remove, backed by cj.
+        /// This uses the same atomic add and remove, backed by _SYDAVIA_EVENT_SETIDLE_RET.
         /// </summary>
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETIDLE_RETEventHandler SYDAVIA_EVENT_SETIDLE_RET
         {
             add
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETIDLE_RETEventHandler e = this.cj;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETIDLE_RETEventHandler e = this._SYDAVIA_EVENT_SETIDLE_RET;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETIDLE_RETEventHandler a;
                 do
                 {
                     a = e;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETIDLE_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETIDLE_RETEventHandler) System.Delegate.Combine(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETIDLE_RETEventHandler>(ref this.cj, b, a);
+                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETIDLE_RETEventHandler>(ref this._SYDAVIA_EVENT_SETIDLE_RET, b, a);
                 }while ((object)e != (object)a);
             }
             remove
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETIDLE_RETEventHandler e = this.cj;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETIDLE_RETEventHandler e = this._SYDAVIA_EVENT_SETIDLE_RET;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETIDLE_RETEventHandler a;
                 do
                 {
                     a = e;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETIDLE_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETIDLE_RETEventHandler) System.Delegate.Remove(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETIDLE_RETEventHandler>(ref this.cj, b, a);
+                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETIDLE_RETEventHandler>(ref this._SYDAVIA_EVENT_SETIDLE_RET, b, a);
                 }while ((object)e != (object)a);
             }
         }
         /// <summary>
-        /// This uses the same atomic add and remove, backed by ck.
+        /// This uses the same atomic add and remove, backed by _SYDAVIA_EVENT_REQUESTREST_RET.
         /// </summary>
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTREST_RETEventHandler SYDAVIA_EVENT_REQUESTREST_RET
         {
             add
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTREST_RETEventHandler e = this.ck;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTREST_RETEventHandler e = this._SYDAVIA_EVENT_REQUESTREST_RET;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTREST_RETEventHandler a;
                 do
                 {
                     a = e;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTREST_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTREST_RETEventHandler) System.Delegate.Combine(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTREST_RETEventHandler>(ref this.ck, b, a);
+                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTREST_RETEventHandler>(ref this._SYDAVIA_EVENT_REQUESTREST_RET, b, a);
                 }while ((object)e != (object)a);
             }
             remove
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTREST_RETEventHandler e = this.ck;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTREST_RETEventHandler e = this._SYDAVIA_EVENT_REQUESTREST_RET;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTREST_RETEventHandler a;
                 do
                 {
                     a = e;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTREST_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTREST_RETEventHandler) System.Delegate.Remove(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTREST_RETEventHandler>(ref this.ck, b, a);
+                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTREST_RETEventHandler>(ref this._SYDAVIA_EVENT_REQUESTREST_RET, b, a);
                 }while ((object)e != (object)a);
             }
         }
         /// <summary>
-        /// This uses the same atomic add and remove, backed by cl.
+        /// This uses the same atomic add and remove, backed by _SYDAVIA_EVENT_REQUESTACW_RET.
         /// </summary>
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTACW_RETEventHandler SYDAVIA_EVENT_REQUESTACW_RET
         {
             add
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTACW_RETEventHandler e = this.cl;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTACW_RETEventHandler e = this._SYDAVIA_EVENT_REQUESTACW_RET;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTACW_RETEventHandler a;
                 do
                 {
                     a = e;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTACW_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTACW_RETEventHandler) System.Delegate.Combine(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTACW_RETEventHandler>(ref this.cl, b, a);
+                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTACW_RETEventHandler>(ref this._SYDAVIA_EVENT_REQUESTACW_RET, b, a);
                 }while ((object)e != (object)a);
             }
             remove
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTACW_RETEventHandler e = this.cl;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTACW_RETEventHandler e = this._SYDAVIA_EVENT_REQUESTACW_RET;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTACW_RETEventHandler a;
                 do
                 {
                     a = e;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTACW_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTACW_RETEventHandler) System.Delegate.Remove(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTACW_RETEventHandler>(ref this.cl, b, a);
+                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTACW_RETEventHandler>(ref this._SYDAVIA_EVENT_REQUESTACW_RET, b, a);
                 }while ((object)e != (object)a);
             }
         }
         /// <summary>
-        /// This uses the same atomic add and remove, backed by cm.
+        /// This uses the same atomic add and remove, backed by _SYDAVIA_EVENT_AGENTSTATUSINFO_RET.
         /// </summary>
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTSTATUSINFO_RETEventHandler SYDAVIA_EVENT_AGENTSTATUSINFO_RET
         {
             add
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTSTATUSINFO_RETEventHandler e = this.cm;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTSTATUSINFO_RETEventHandler e = this._SYDAVIA_EVENT_AGENTSTATUSINFO_RET;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTSTATUSINFO_RETEventHandler a;
                 do
                 {
                     a = e;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTSTATUSINFO_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTSTATUSINFO_RETEventHandler) System.Delegate.Combine(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTSTATUSINFO_RETEventHandler>(ref this.cm, b, a);
+                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTSTATUSINFO_RETEventHandler>(ref this._SYDAVIA_EVENT_AGENTSTATUSINFO_RET, b, a);
                 }while ((object)e != (object)a);
             }
             remove
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTSTATUSINFO_RETEventHandler e = this.cm;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTSTATUSINFO_RETEventHandler e = this._SYDAVIA_EVENT_AGENTSTATUSINFO_RET;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTSTATUSINFO_RETEventHandler a;
                 do
                 {
                     a = e;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTSTATUSINFO_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTSTATUSINFO_RETEventHandler) System.Delegate.Remove(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTSTATUSINFO_RETEventHandler>(ref this.cm, b, a);
+                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTSTATUSINFO_RETEventHandler>(ref this._SYDAVIA_EVENT_AGENTSTATUSINFO_RET, b, a);
                 }while ((object)e != (object)a);
             }
         }
         /// <summary>
-        /// This uses the same atomic add and remove, backed by cn.
+        /// This uses the same atomic add and remove, backed by _SYDAVIA_EVENT_FORCEINSERT_RET.
         /// </summary>
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEINSERT_RETEventHandler SYDAVIA_EVENT_FORCEINSERT_RET
         {
             add
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEINSERT_RETEventHandler e = this.cn;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEINSERT_RETEventHandler e = this._SYDAVIA_EVENT_FORCEINSERT_RET;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEINSERT_RETEventHandler a;
                 do
                 {
                     a = e;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEINSERT_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEINSERT_RETEventHandler) System.Delegate.Combine(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEINSERT_RETEventHandler>(ref this.cn, b, a);
+                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEINSERT_RETEventHandler>(ref this._SYDAVIA_EVENT_FORCEINSERT_RET, b, a);
                 }while ((object)e != (object)a);
             }
             remove
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEINSERT_RETEventHandler e = this.cn;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEINSERT_RETEventHandler e = this._SYDAVIA_EVENT_FORCEINSERT_RET;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEINSERT_RETEventHandler a;
                 do
                 {
                     a = e;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEINSERT_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEINSERT_RETEventHandler) System.Delegate.Remove(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEINSERT_RETEventHandler>(ref this.cn, b, a);
+                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEINSERT_RETEventHandler>(ref this._SYDAVIA_EVENT_FORCEINSERT_RET, b, a);
                 }while ((object)e != (object)a);
             }
         }
         /// <summary>
-        /// This uses the same atomic add and remove, backed by co.
+        /// This uses the same atomic add and remove, backed by _SYDAVIA_EVENT_MONITORAGENT_RET.
         /// </summary>
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_MONITORAGENT_RETEventHandler SYDAVIA_EVENT_MONITORAGENT_RET
         {
             add
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_MONITORAGENT_RETEventHandler e = this.co;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_MONITORAGENT_RETEventHandler e = this._SYDAVIA_EVENT_MONITORAGENT_RET;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_MONITORAGENT_RETEventHandler a;
                 do
                 {
                     a = e;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_MONITORAGENT_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_MONITORAGENT_RETEventHandler) System.Delegate.Combine(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_MONITORAGENT_RETEventHandler>(ref this.co, b, a);
+                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_MONITORAGENT_RETEventHandler>(ref this._SYDAVIA_EVENT_MONITORAGENT_RET, b, a);
                 }while ((object)e != (object)a);
             }
             remove
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_MONITORAGENT_RETEventHandler e = this.co;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_MONITORAGENT_RETEventHandler e = this._SYDAVIA_EVENT_MONITORAGENT_RET;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_MONITORAGENT_RETEventHandler a;
                 do
                 {
                     a = e;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_MONITORAGENT_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_MONITORAGENT_RETEventHandler) System.Delegate.Remove(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_MONITORAGENT_RETEventHandler>(ref this.co, b, a);
+                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_MONITORAGENT_RETEventHandler>(ref this._SYDAVIA_EVENT_MONITORAGENT_RET, b, a);
                 }while ((object)e != (object)a);
             }
         }
         /// <summary>
-        /// This uses the same atomic add and remove, backed by cp.
+        /// This uses the same atomic add and remove, backed by _SYDAVIA_EVENT_FORCERELEASE_RET.
         /// </summary>
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCERELEASE_RETEventHandler SYDAVIA_EVENT_FORCERELEASE_RET
         {
             add
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCERELEASE_RETEventHandler e = this.cp;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCERELEASE_RETEventHandler e = this._SYDAVIA_EVENT_FORCERELEASE_RET;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCERELEASE_RETEventHandler a;
                 do
                 {
                     a = e;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCERELEASE_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCERELEASE_RETEventHandler) System.Delegate.Combine(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCERELEASE_RETEventHandler>(ref this.cp, b, a);
+                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCERELEASE_RETEventHandler>(ref this._SYDAVIA_EVENT_FORCERELEASE_RET, b, a);
                 }while ((object)e != (object)a);
             }
             remove
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCERELEASE_RETEventHandler e = this.cp;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCERELEASE_RETEventHandler e = this._SYDAVIA_EVENT_FORCERELEASE_RET;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCERELEASE_RETEventHandler a;
                 do
                 {
                     a = e;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCERELEASE_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCERELEASE_RETEventHandler) System.Delegate.Remove(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCERELEASE_RETEventHandler>(ref this.cp, b, a);
+                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCERELEASE_RETEventHandler>(ref this._SYDAVIA_EVENT_FORCERELEASE_RET, b, a);
                 }while ((object)e != (object)a);
             }
         }
         /// <summary>
-        /// This uses the same atomic add and remove, backed by cq.
+        /// This uses the same atomic add and remove, backed by _SYDAVIA_EVENT_FORCELOGOUT_RET.
         /// </summary>
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCELOGOUT_RETEventHandler SYDAVIA_EVENT_FORCELOGOUT_RET
         {
             add
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCELOGOUT_RETEventHandler e = this.cq;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCELOGOUT_RETEventHandler e = this._SYDAVIA_EVENT_FORCELOGOUT_RET;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCELOGOUT_RETEventHandler a;
                 do
                 {
                     a = e;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCELOGOUT_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCELOGOUT_RETEventHandler) System.Delegate.Combine(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCELOGOUT_RETEventHandler>(ref this.cq, b, a);
+                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCELOGOUT_RETEventHandler>(ref this._SYDAVIA_EVENT_FORCELOGOUT_RET, b, a);
                 }while ((object)e != (object)a);
             }
             remove
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCELOGOUT_RETEventHandler e = this.cq;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCELOGOUT_RETEventHandler e = this._SYDAVIA_EVENT_FORCELOGOUT_RET;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCELOGOUT_RETEventHandler a;
                 do
                 {
                     a = e;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCELOGOUT_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCELOGOUT_RETEventHandler) System.Delegate.Remove(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCELOGOUT_RETEventHandler>(ref this.cq, b, a);
+                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCELOGOUT_RETEventHandler>(ref this._SYDAVIA_EVENT_FORCELOGOUT_RET, b, a);
                 }while ((object)e != (object)a);
             }
         }
         /// <summary>
-        /// This uses the same atomic add and remove, backed by cr.
+        /// This uses the same atomic add and remove, backed by _SYDAVIA_EVENT_FORCEIDLE_RET.
         /// </summary>
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEIDLE_RETEventHandler SYDAVIA_EVENT_FORCEIDLE_RET
         {
             add
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEIDLE_RETEventHandler e = this.cr;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEIDLE_RETEventHandler e = this._SYDAVIA_EVENT_FORCEIDLE_RET;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEIDLE_RETEventHandler a;
                 do
                 {
                     a = e;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEIDLE_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEIDLE_RETEventHandler) System.Delegate.Combine(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEIDLE_RETEventHandler>(ref this.cr, b, a);
+                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEIDLE_RETEventHandler>(ref this._SYDAVIA_EVENT_FORCEIDLE_RET, b, a);
                 }while ((object)e != (object)a);
             }
             remove
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEIDLE_RETEventHandler e = this.cr;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEIDLE_RETEventHandler e = this._SYDAVIA_EVENT_FORCEIDLE_RET;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEIDLE_RETEventHandler a;
                 do
                 {
                     a = e;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEIDLE_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEIDLE_RETEventHandler) System.Delegate.Remove(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEIDLE_RETEventHandler>(ref this.cr, b, a);
+                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEIDLE_RETEventHandler>(ref this._SYDAVIA_EVENT_FORCEIDLE_RET, b, a);
                 }while ((object)e != (object)a);
             }
         }
         /// <summary>
-        /// This uses the same atomic add and remove, backed by cs.
+        /// This uses the same atomic add and remove, backed by _SYDAVIA_EVENT_FORCEBUSY_RET.
         /// </summary>
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_RETEventHandler SYDAVIA_EVENT_FORCEBUSY_RET
         {
             add
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_RETEventHandler e = this.cs;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_RETEventHandler e = this._SYDAVIA_EVENT_FORCEBUSY_RET;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_RETEventHandler a;
                 do
                 {
                     a = e;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_RETEventHandler) System.Delegate.Combine(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_RETEventHandler>(ref this.cs, b, a);
+                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_RETEventHandler>(ref this._SYDAVIA_EVENT_FORCEBUSY_RET, b, a);
                 }while ((object)e != (object)a);
             }
             remove
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_RETEventHandler e = this.cs;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_RETEventHandler e = this._SYDAVIA_EVENT_FORCEBUSY_RET;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_RETEventHandler a;
                 do
                 {
                     a = e;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_RETEventHandler) System.Delegate.Remove(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_RETEventHandler>(ref this.cs, b, a);
+                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_RETEventHandler>(ref this._SYDAVIA_EVENT_FORCEBUSY_RET, b, a);
                 }while ((object)e != (object)a);
             }
         }
         /// <summary>
-        /// This uses the same atomic add and remove, backed by ct.
+        /// This uses the same atomic add and remove, backed by _SYDAVIA_EVENT_FORCEBLOCK_RET.
         /// </summary>
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBLOCK_RETEventHandler SYDAVIA_EVENT_FORCEBLOCK_RET
         {
             add
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBLOCK_RETEventHandler e = this.ct;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBLOCK_RETEventHandler e = this._SYDAVIA_EVENT_FORCEBLOCK_RET;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBLOCK_RETEventHandler a;
                 do
                 {
                     a = e;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBLOCK_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBLOCK_RETEventHandler) System.Delegate.Combine(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBLOCK_RETEventHandler>(ref this.ct, b, a);
+                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBLOCK_RETEventHandler>(ref this._SYDAVIA_EVENT_FORCEBLOCK_RET, b, a);
                 }while ((object)e != (object)a);
             }
             remove
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBLOCK_RETEventHandler e = this.ct;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBLOCK_RETEventHandler e = this._SYDAVIA_EVENT_FORCEBLOCK_RET;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBLOCK_RETEventHandler a;
                 do
                 {
                     a = e;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBLOCK_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBLOCK_RETEventHandler) System.Delegate.Remove(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBLOCK_RETEventHandler>(ref this.ct, b, a);
+                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBLOCK_RETEventHandler>(ref this._SYDAVIA_EVENT_FORCEBLOCK_RET, b, a);
                 }while ((object)e != (object)a);
             }
         }
         /// <summary>
-        /// This uses the same atomic add and remove, backed by cu. The loop finishes once a swap
-        /// goes through without another thread changing cu in between.
+        /// This uses the same atomic add and remove, backed by _SYDAVIA_EVENT_APPROVEREST_RET. The loop finishes once a swap
+        /// goes through without another thread changing _SYDAVIA_EVENT_APPROVEREST_RET in between.
         /// </summary>
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_APPROVEREST_RETEventHandler SYDAVIA_EVENT_APPROVEREST_RET
         {
             add
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_APPROVEREST_RETEventHandler e = this.cu;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_APPROVEREST_RETEventHandler e = this._SYDAVIA_EVENT_APPROVEREST_RET;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_APPROVEREST_RETEventHandler a;
                 do
                 {
                     a = e;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_APPROVEREST_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_APPROVEREST_RETEventHandler) System.Delegate.Combine(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_APPROVEREST_RETEventHandler>(ref this.cu, b, a);
+                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_APPROVEREST_RETEventHandler>(ref this._SYDAVIA_EVENT_APPROVEREST_RET, b, a);
                 }while ((object)e != (object)a);
             }
             remove
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_APPROVEREST_RETEventHandler e = this.cu;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_APPROVEREST_RETEventHandler e = this._SYDAVIA_EVENT_APPROVEREST_RET;
                 _DKFPC_AgentMWEvents_SYDAVIA_EVENT_APPROVEREST_RETEventHandler a;
                 do
                 {
                     a = e;
                     _DKFPC_AgentMWEvents_SYDAVIA_EVENT_APPROVEREST_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_APPROVEREST_RETEventHandler) System.Delegate.Remove(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_APPROVEREST_RETEventHandler>(ref this.cu, b, a);
+                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_APPROVEREST_RETEventHandler>(ref this._SYDAVIA_EVENT_APPROVEREST_RET, b, a);
                 }while ((object)e != (object)a);
             }
         }

@@ -3,17 +3,17 @@ using System.Threading;
 using System.Windows.Forms;
 namespace AxWelbeNor {
     public partial class AxSYDAVIA_AgentMW : System.Windows.Forms.AxHost {
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_MONITORAGENTDESKTOP_RETEventHandler cv;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SENDMSGTOAGENT_RETEventHandler cw;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SENDMSGTOGROUP_RETEventHandler cx;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETONHOOKTRANSFERWORKNO_RETEventHandler cy;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEINSERT_NOTEEventHandler cz;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEIDLE_NOTEEventHandler da;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCELOGOUT_NOTEEventHandler db;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCERELEASE_NOTEEventHandler dc;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBLOCK_NOTEEventHandler dd;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTREST_NOTEEventHandler de;
-        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_STARTREST_NOTEEventHandler df;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_MONITORAGENTDESKTOP_RETEventHandler _SYDAVIA_EVENT_MONITORAGENTDESKTOP_RET;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SENDMSGTOAGENT_RETEventHandler _SYDAVIA_EVENT_SENDMSGTOAGENT_RET;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SENDMSGTOGROUP_RETEventHandler _SYDAVIA_EVENT_SENDMSGTOGROUP_RET;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETONHOOKTRANSFERWORKNO_RETEventHandler _SYDAVIA_EVENT_SETONHOOKTRANSFERWORKNO_RET;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEINSERT_NOTEEventHandler _SYDAVIA_EVENT_FORCEINSERT_NOTE;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEIDLE_NOTEEventHandler _SYDAVIA_EVENT_FORCEIDLE_NOTE;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCELOGOUT_NOTEEventHandler _SYDAVIA_EVENT_FORCELOGOUT_NOTE;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCERELEASE_NOTEEventHandler _SYDAVIA_EVENT_FORCERELEASE_NOTE;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBLOCK_NOTEEventHandler _SYDAVIA_EVENT_FORCEBLOCK_NOTE;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTREST_NOTEEventHandler _SYDAVIA_EVENT_REQUESTREST_NOTE;
+        private _DKFPC_AgentMWEvents_SYDAVIA_EVENT_STARTREST_NOTEEventHandler _SYDAVIA_EVENT_STARTREST_NOTE;
         /// <summary>
         /// Adds a handler without a lock: Delegate.Combine builds a new delegate and
         /// CompareExchange publishes it only if the field still holds the value it was built from.
@@ -39,20 +39,20 @@ namespace AxWelbeNor {
         /// field, so subscribing from any thread needs no lock.
         /// </summary>
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_MONITORAGENTDESKTOP_RETEventHandler SYDAVIA_EVENT_MONITORAGENTDESKTOP_RET {
-            add { CombineEventHandler(ref cv, value); }
-            remove { RemoveEventHandler(ref cv, value); }
+            add { CombineEventHandler(ref _SYDAVIA_EVENT_MONITORAGENTDESKTOP_RET, value); }
+            remove { RemoveEventHandler(ref _SYDAVIA_EVENT_MONITORAGENTDESKTOP_RET, value); }
         }
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SENDMSGTOAGENT_RETEventHandler SYDAVIA_EVENT_SENDMSGTOAGENT_RET {
-            add { CombineEventHandler(ref cw, value); }
-            remove { RemoveEventHandler(ref cw, value); }
+            add { CombineEventHandler(ref _SYDAVIA_EVENT_SENDMSGTOAGENT_RET, value); }
+            remove { RemoveEventHandler(ref _SYDAVIA_EVENT_SENDMSGTOAGENT_RET, value); }
         }
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SENDMSGTOGROUP_RETEventHandler SYDAVIA_EVENT_SENDMSGTOGROUP_RET {
-            add { CombineEventHandler(ref cx, value); }
-            remove { RemoveEventHandler(ref cx, value); }
+            add { CombineEventHandler(ref _SYDAVIA_EVENT_SENDMSGTOGROUP_RET, value); }
+            remove { RemoveEventHandler(ref _SYDAVIA_EVENT_SENDMSGTOGROUP_RET, value); }
         }
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETONHOOKTRANSFERWORKNO_RETEventHandler SYDAVIA_EVENT_SETONHOOKTRANSFERWORKNO_RET {
-            add { CombineEventHandler(ref cy, value); }
-            remove { RemoveEventHandler(ref cy, value); }
+            add { CombineEventHandler(ref _SYDAVIA_EVENT_SETONHOOKTRANSFERWORKNO_RET, value); }
+            remove { RemoveEventHandler(ref _SYDAVIA_EVENT_SETONHOOKTRANSFERWORKNO_RET, value); }
         }
         /// <summary>
         /// The FORCE* and *REST events report supervisor actions applied to this agent. Handlers
@@ -60,32 +60,32 @@ namespace AxWelbeNor {
         /// one event.
         /// </summary>
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEINSERT_NOTEEventHandler SYDAVIA_EVENT_FORCEINSERT_NOTE {
-            add { CombineEventHandler(ref cz, value); }
-            remove { RemoveEventHandler(ref cz, value); }
+            add { CombineEventHandler(ref _SYDAVIA_EVENT_FORCEINSERT_NOTE, value); }
+            remove { RemoveEventHandler(ref _SYDAVIA_EVENT_FORCEINSERT_NOTE, value); }
         }
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEIDLE_NOTEEventHandler SYDAVIA_EVENT_FORCEIDLE_NOTE {
-            add { CombineEventHandler(ref da, value); }
-            remove { RemoveEventHandler(ref da, value); }
+            add { CombineEventHandler(ref _SYDAVIA_EVENT_FORCEIDLE_NOTE, value); }
+            remove { RemoveEventHandler(ref _SYDAVIA_EVENT_FORCEIDLE_NOTE, value); }
         }
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCELOGOUT_NOTEEventHandler SYDAVIA_EVENT_FORCELOGOUT_NOTE {
-            add { CombineEventHandler(ref db, value); }
-            remove { RemoveEventHandler(ref db, value); }
+            add { CombineEventHandler(ref _SYDAVIA_EVENT_FORCELOGOUT_NOTE, value); }
+            remove { RemoveEventHandler(ref _SYDAVIA_EVENT_FORCELOGOUT_NOTE, value); }
         }
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCERELEASE_NOTEEventHandler SYDAVIA_EVENT_FORCERELEASE_NOTE {
-            add { CombineEventHandler(ref dc, value); }
-            remove { RemoveEventHandler(ref dc, value); }
+            add { CombineEventHandler(ref _SYDAVIA_EVENT_FORCERELEASE_NOTE, value); }
+            remove { RemoveEventHandler(ref _SYDAVIA_EVENT_FORCERELEASE_NOTE, value); }
         }
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBLOCK_NOTEEventHandler SYDAVIA_EVENT_FORCEBLOCK_NOTE {
-            add { CombineEventHandler(ref dd, value); }
-            remove { RemoveEventHandler(ref dd, value); }
+            add { CombineEventHandler(ref _SYDAVIA_EVENT_FORCEBLOCK_NOTE, value); }
+            remove { RemoveEventHandler(ref _SYDAVIA_EVENT_FORCEBLOCK_NOTE, value); }
         }
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTREST_NOTEEventHandler SYDAVIA_EVENT_REQUESTREST_NOTE {
-            add { CombineEventHandler(ref de, value); }
-            remove { RemoveEventHandler(ref de, value); }
+            add { CombineEventHandler(ref _SYDAVIA_EVENT_REQUESTREST_NOTE, value); }
+            remove { RemoveEventHandler(ref _SYDAVIA_EVENT_REQUESTREST_NOTE, value); }
         }
         public event _DKFPC_AgentMWEvents_SYDAVIA_EVENT_STARTREST_NOTEEventHandler SYDAVIA_EVENT_STARTREST_NOTE {
-            add { CombineEventHandler(ref df, value); }
-            remove { RemoveEventHandler(ref df, value); }
+            add { CombineEventHandler(ref _SYDAVIA_EVENT_STARTREST_NOTE, value); }
+            remove { RemoveEventHandler(ref _SYDAVIA_EVENT_STARTREST_NOTE, value); }
         }
         /// <summary>
         /// Every wrapper below follows one rule: if the underlying control is not created yet (ocx

@@ -728,33 +728,33 @@ namespace AxWelbeNor
         
         internal void RaiseOnSYDAVIA_EVENT_GETIDLEAGENTCOUNTINQ_RET(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETIDLEAGENTCOUNTINQ_RETEvent e)
         {
-			if (this.l != null)
+			if (this._SYDAVIA_EVENT_GETIDLEAGENTCOUNTINQ_RET != null)
 			{
-				this.l(sender, e);
+				this._SYDAVIA_EVENT_GETIDLEAGENTCOUNTINQ_RET(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_GETCALLCOUNTINQ_RET(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETCALLCOUNTINQ_RETEvent e)
         {
-			if (this.m != null)
+			if (this._SYDAVIA_EVENT_GETCALLCOUNTINQ_RET != null)
 			{
-				this.m(sender, e);
+				this._SYDAVIA_EVENT_GETCALLCOUNTINQ_RET(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_CALLCHANGEINQ_NOTE(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_CALLCHANGEINQ_NOTEEvent e)
         {
-			if (this.n != null)
+			if (this._SYDAVIA_EVENT_CALLCHANGEINQ_NOTE != null)
 			{
-				this.n(sender, e);
+				this._SYDAVIA_EVENT_CALLCHANGEINQ_NOTE(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_WATCHGROUPSTATUS_RET(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_WATCHGROUPSTATUS_RETEvent e)
         {
-			if (this.o != null)
+			if (this._SYDAVIA_EVENT_WATCHGROUPSTATUS_RET != null)
 			{
-				this.o(sender, e);
+				this._SYDAVIA_EVENT_WATCHGROUPSTATUS_RET(sender, e);
 			}
         }
         
@@ -764,17 +764,17 @@ namespace AxWelbeNor
         /// </summary>
         internal void RaiseOnSYDAVIA_EVENT_CONNECT_RET(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_CONNECT_RETEvent e)
         {
-			if (this.p != null)
+			if (this._SYDAVIA_EVENT_CONNECT_RET != null)
 			{
-				this.p(sender, e);
+				this._SYDAVIA_EVENT_CONNECT_RET(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_FORCEBUSY_NOTE(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_NOTEEvent e)
         {
-			if (this.q != null)
+			if (this._SYDAVIA_EVENT_FORCEBUSY_NOTE != null)
 			{
-				this.q(sender, e);
+				this._SYDAVIA_EVENT_FORCEBUSY_NOTE(sender, e);
 			}
         }
         
@@ -783,57 +783,57 @@ namespace AxWelbeNor
         /// </summary>
         internal void RaiseOnSYDAVIA_EVENT_AGENTINFOSENDCOMPLETE_NOTE(object sender, System.EventArgs e)
         {
-			if (this.r != null)
+			if (this._SYDAVIA_EVENT_AGENTINFOSENDCOMPLETE_NOTE != null)
 			{
-				this.r(sender, e);
+				this._SYDAVIA_EVENT_AGENTINFOSENDCOMPLETE_NOTE(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_CALLINQSENDCOMPLETE_NOTE(object sender, System.EventArgs e)
         {
-			if (this.s != null)
+			if (this._SYDAVIA_EVENT_CALLINQSENDCOMPLETE_NOTE != null)
 			{
-				this.s(sender, e);
+				this._SYDAVIA_EVENT_CALLINQSENDCOMPLETE_NOTE(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_GETMISSCALL_RET(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_GETMISSCALL_RETEvent e)
         {
-			if (this.t != null)
+			if (this._SYDAVIA_EVENT_GETMISSCALL_RET != null)
 			{
-				this.t(sender, e);
+				this._SYDAVIA_EVENT_GETMISSCALL_RET(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_MISSCALLSENDCOMPLETE_NOTE(object sender, System.EventArgs e)
         {
-			if (this.u != null)
+			if (this._SYDAVIA_EVENT_MISSCALLSENDCOMPLETE_NOTE != null)
 			{
-				this.u(sender, e);
+				this._SYDAVIA_EVENT_MISSCALLSENDCOMPLETE_NOTE(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_CLEARAUTOCALLOUT_RET(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_CLEARAUTOCALLOUT_RETEvent e)
         {
-			if (this.v != null)
+			if (this._SYDAVIA_EVENT_CLEARAUTOCALLOUT_RET != null)
 			{
-				this.v(sender, e);
+				this._SYDAVIA_EVENT_CLEARAUTOCALLOUT_RET(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_BATCHCALLOUTRESULT_NOTE(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_BATCHCALLOUTRESULT_NOTEEvent e)
         {
-			if (this.w != null)
+			if (this._SYDAVIA_EVENT_BATCHCALLOUTRESULT_NOTE != null)
 			{
-				this.w(sender, e);
+				this._SYDAVIA_EVENT_BATCHCALLOUTRESULT_NOTE(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_LOGIN_RET(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_LOGIN_RETEvent e)
         {
-			if (this.x != null)
+			if (this._SYDAVIA_EVENT_LOGIN_RET != null)
 			{
-				this.x(sender, e);
+				this._SYDAVIA_EVENT_LOGIN_RET(sender, e);
 			}
         }
         
@@ -843,65 +843,65 @@ namespace AxWelbeNor
         /// </summary>
         internal void RaiseOnSYDAVIA_EVENT_DISCONNECT_NOTE(object sender, System.EventArgs e)
         {
-			if (this.y != null)
+			if (this._SYDAVIA_EVENT_DISCONNECT_NOTE != null)
 			{
-				this.y(sender, e);
+				this._SYDAVIA_EVENT_DISCONNECT_NOTE(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_SKILLINFO(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_SKILLINFOEvent e)
         {
-			if (this.z != null)
+			if (this._SYDAVIA_EVENT_SKILLINFO != null)
 			{
-				this.z(sender, e);
+				this._SYDAVIA_EVENT_SKILLINFO(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_GROUPINFO(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_GROUPINFOEvent e)
         {
-			if (this.aa != null)
+			if (this._SYDAVIA_EVENT_GROUPINFO != null)
 			{
-				this.aa(sender, e);
+				this._SYDAVIA_EVENT_GROUPINFO(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_QUEUEINFO(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_QUEUEINFOEvent e)
         {
-			if (this.ab != null)
+			if (this._SYDAVIA_EVENT_QUEUEINFO != null)
 			{
-				this.ab(sender, e);
+				this._SYDAVIA_EVENT_QUEUEINFO(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_LOGOUT_RET(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_LOGOUT_RETEvent e)
         {
-			if (this.ac != null)
+			if (this._SYDAVIA_EVENT_LOGOUT_RET != null)
 			{
-				this.ac(sender, e);
+				this._SYDAVIA_EVENT_LOGOUT_RET(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_SIGNIN_RET(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_SIGNIN_RETEvent e)
         {
-			if (this.ad != null)
+			if (this._SYDAVIA_EVENT_SIGNIN_RET != null)
 			{
-				this.ad(sender, e);
+				this._SYDAVIA_EVENT_SIGNIN_RET(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_SIGNOUT_RET(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_SIGNOUT_RETEvent e)
         {
-			if (this.ae != null)
+			if (this._SYDAVIA_EVENT_SIGNOUT_RET != null)
 			{
-				this.ae(sender, e);
+				this._SYDAVIA_EVENT_SIGNOUT_RET(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_AGENTINFO(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTINFOEvent e)
         {
-			if (this.af != null)
+			if (this._SYDAVIA_EVENT_AGENTINFO != null)
 			{
-				this.af(sender, e);
+				this._SYDAVIA_EVENT_AGENTINFO(sender, e);
 			}
         }
         
@@ -911,73 +911,73 @@ namespace AxWelbeNor
         /// </summary>
         internal void RaiseOnSYDAVIA_EVENT_ANSWERCALL_RET(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_ANSWERCALL_RETEvent e)
         {
-			if (this.ag != null)
+			if (this._SYDAVIA_EVENT_ANSWERCALL_RET != null)
 			{
-				this.ag(sender, e);
+				this._SYDAVIA_EVENT_ANSWERCALL_RET(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_RELEASECALL_RET(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_RELEASECALL_RETEvent e)
         {
-			if (this.ah != null)
+			if (this._SYDAVIA_EVENT_RELEASECALL_RET != null)
 			{
-				this.ah(sender, e);
+				this._SYDAVIA_EVENT_RELEASECALL_RET(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_HOLDCALL_RET(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_HOLDCALL_RETEvent e)
         {
-			if (this.ai != null)
+			if (this._SYDAVIA_EVENT_HOLDCALL_RET != null)
 			{
-				this.ai(sender, e);
+				this._SYDAVIA_EVENT_HOLDCALL_RET(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_RETRIEVEHOLD_RET(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_RETRIEVEHOLD_RETEvent e)
         {
-			if (this.aj != null)
+			if (this._SYDAVIA_EVENT_RETRIEVEHOLD_RET != null)
 			{
-				this.aj(sender, e);
+				this._SYDAVIA_EVENT_RETRIEVEHOLD_RET(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_CONNECTHOLD_RET(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_CONNECTHOLD_RETEvent e)
         {
-			if (this.ak != null)
+			if (this._SYDAVIA_EVENT_CONNECTHOLD_RET != null)
 			{
-				this.ak(sender, e);
+				this._SYDAVIA_EVENT_CONNECTHOLD_RET(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_CALLAGENT_RET(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_CALLAGENT_RETEvent e)
         {
-			if (this.al != null)
+			if (this._SYDAVIA_EVENT_CALLAGENT_RET != null)
 			{
-				this.al(sender, e);
+				this._SYDAVIA_EVENT_CALLAGENT_RET(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_CALLOUT_RET(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_CALLOUT_RETEvent e)
         {
-			if (this.am != null)
+			if (this._SYDAVIA_EVENT_CALLOUT_RET != null)
 			{
-				this.am(sender, e);
+				this._SYDAVIA_EVENT_CALLOUT_RET(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_CONFCALL_RET(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_CONFCALL_RETEvent e)
         {
-			if (this.an != null)
+			if (this._SYDAVIA_EVENT_CONFCALL_RET != null)
 			{
-				this.an(sender, e);
+				this._SYDAVIA_EVENT_CONFCALL_RET(sender, e);
 			}
         }
         
         internal void RaiseOnSYDAVIA_EVENT_JOINCONF_RET(object sender, AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_JOINCONF_RETEvent e)
         {
-			if (this.ao != null)
+			if (this._SYDAVIA_EVENT_JOINCONF_RET != null)
 			{
-				this.ao(sender, e);
+				this._SYDAVIA_EVENT_JOINCONF_RET(sender, e);
 			}
         }
     }
