@@ -8543,10 +8543,10 @@ namespace POS.BaseData
                 {
                     // A fresh null local forces GetSetting to read the file (or write the
                     // default). The result is then kept in the table rather than in a field.
-                    string str = null;
-                    string str2 = GetSetting(ref str, name, defaultValue);
-                    _table.Rows.Add(new object[] { name, str2 });
-                    return str2;
+                    string cached = null;
+                    string setting = GetSetting(ref cached, name, defaultValue);
+                    _table.Rows.Add(new object[] { name, setting });
+                    return setting;
                 }
                 return row["Value"].ToString();
             }

@@ -39,12 +39,12 @@ namespace SQLServerDAL
                     DataRow drIo = stockIo.Rows.Find(Convert.ToInt32(pkId));
                     drIo["UserPKID"] = userPkID;
                     drIo["Qty"] = Convert.ToInt32(drIo["Qty"]) + qty;
-                    decimal num = Convert.ToDecimal(drIo["Amount"]) + amount;
+                    decimal newAmount = Convert.ToDecimal(drIo["Amount"]) + amount;
                     // FY8 is kept as the new Amount minus FY9. For example, Amount 100 plus 20
                     // gives 120, and with FY9 at 30, FY8 becomes 90.
-                    decimal num2 = num - Convert.ToDecimal(drIo["FY9"]);
-                    drIo["Amount"] = num;
-                    drIo["FY8"] = num2;
+                    decimal otherPay = newAmount - Convert.ToDecimal(drIo["FY9"]);
+                    drIo["Amount"] = newAmount;
+                    drIo["FY8"] = otherPay;
                     drIo["ChangeDate"] = time;
                 }
                 sql = "select * from StockIOD where PKID in (" + pkIdIn + ")";
