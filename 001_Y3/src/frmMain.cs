@@ -197,8 +197,7 @@ namespace Y3呼叫中心坐席
                 {
 
                     //直接使用dms域名就好了
-                    string strWebServceURL = ABC.WebServiceURL;
-                    _strWebURL = strWebServceURL.Replace(ABC.WebServiceName, "DMS");
+                    _strWebURL = ABC.WebServiceURL.Replace(ABC.WebServiceName, "DMS");
                 }
 
                 return _strWebURL;
@@ -701,7 +700,6 @@ namespace Y3呼叫中心坐席
 
             // _isMustShowFrm is put back to true on every call-out result, so the false set by
             // DialogTel lasts for a single dial.
-            bool tmpbool = _isMustShowFrm;
             _isMustShowFrm = true;//单次屏蔽显示
 
             string strTel ="";
@@ -713,8 +711,7 @@ namespace Y3呼叫中心坐席
                 // after.
                 foreach (SYDAVIA_CallInfo inf in m_CallInfoList)
                 {
-                    ulong tmpTag = inf.Tag;
-                    if (tmpTag.Equals(e.nTag))
+                    if (inf.Tag.Equals(e.nTag))
                     {
                         strTel = inf.PeerObjectNO;
                         m_CallInfoList.Remove(inf);
@@ -768,8 +765,6 @@ namespace Y3呼叫中心坐席
 
             Console.WriteLine("SYDAVIA_AgentMW_SYDAVIA_EVENT_ANSWEREDCALL_NOTE ");
 
-            string sCallID = Convert.ToString(e.nCallID);
-            string sAgentCallID = "";
             lock (m_CallInfoList)
             {
                 foreach (SYDAVIA_CallInfo info in m_CallInfoList)
@@ -778,7 +773,6 @@ namespace Y3呼叫中心坐席
                     // until answered, while incoming calls carry both.
                     if (info.CalledCallID.Equals(e.nCallID) || info.CallID.Equals(e.nCallID))
                     {
-                        sAgentCallID = Convert.ToString(info.CalledCallID);
 
                         // List entries are structs, so the entry is rebuilt and swapped in, not
                         // edited in place. Tag and Cause are not copied, so the new entry can no
@@ -816,7 +810,6 @@ namespace Y3呼叫中心坐席
                 return;
             }
 
-            string sCallID = Convert.ToString(e.nCallID);
             // The last incoming call ID is kept for stop-play and transfer; it is never reset when
             // a call ends.
             _nCallID = e.nCallID;
@@ -913,9 +906,9 @@ namespace Y3呼叫中心坐席
         /// <summary>
         /// Windows with a null Tag, such as the customer-management page, are never matched.
         /// </summary>
-        private bool CheckIsDisplayed(ulong sCallID)
+        private bool CheckIsDisplayed(ulong nCallID)
         {
-            string strCallID = sCallID.ToString();
+            string strCallID = nCallID.ToString();
             foreach (Form frm in this.MdiChildren)
             {
                 if (frm.Tag != null)
@@ -951,8 +944,6 @@ namespace Y3呼叫中心坐席
                 return;
             }
 
-            string sCallID = Convert.ToString(e.nCallID);
-            string sAgentCallID = "";
             lock (m_CallInfoList)
             {
                 foreach (SYDAVIA_CallInfo info in m_CallInfoList)
@@ -961,7 +952,6 @@ namespace Y3呼叫中心坐席
                    // note. On a failed answer the list is left unchanged.
                    if (info.CallID.Equals(e.nCallID) || info.CalledCallID.Equals(e.nCallID))
                     {
-                        sAgentCallID = Convert.ToString(info.CalledCallID);
 
                         SYDAVIA_CallInfo item = new SYDAVIA_CallInfo();
                         item.Type = info.Type;
@@ -1425,8 +1415,7 @@ namespace Y3呼叫中心坐席
             Y3呼叫中心坐席.mdi.frmIE frmNew = new Y3呼叫中心坐席.mdi.frmIE();
             frmNew.Text = "客户管理";
 
-            string weburl = StrWebURL + "/Default.aspx?ProgramID=101&SKU=" + key + "&UserID=" + _strUserID ;
-            frmNew.webUrl = weburl;
+            frmNew.webUrl = StrWebURL + "/Default.aspx?ProgramID=101&SKU=" + key + "&UserID=" + _strUserID ;
 
 
             Form frm = frmNew;
@@ -1658,8 +1647,7 @@ namespace Y3呼叫中心坐席
         private void f_UpCallRequest(object sender, EventArgs e)
         {
             // The sender's ToString value is sent as the task ID.
-            string stasksGuid = sender.ToString();
-            SYDAVIA_AgentMW.SYDAVIA_CallOutRequest(stasksGuid, string.Empty, 0, string.Empty, 2, 0, 0);
+            SYDAVIA_AgentMW.SYDAVIA_CallOutRequest(sender.ToString(), string.Empty, 0, string.Empty, 2, 0, 0);
 
         }
         /// <summary>
@@ -1681,9 +1669,8 @@ namespace Y3呼叫中心坐席
         {
             // The sender must be a DataTable that is not already in another DataSet; otherwise
             // Tables.Add throws ArgumentException.
-            DataTable CallRequestTable = sender as DataTable;
             DataSet ds = new DataSet();
-            ds.Tables.Add(CallRequestTable);
+            ds.Tables.Add(sender as DataTable);
             ABC.SetCallRequest(ds, "外呼");
 
         }
@@ -1826,8 +1813,7 @@ namespace Y3呼叫中心坐席
         {
             Y3呼叫中心坐席.mdi.frmIE frmNew = new Y3呼叫中心坐席.mdi.frmIE();
             frmNew.Text = "torvevik";
-            string weburl = "http://console.lorronia.example/";
-          frmNew.webUrl = weburl;
+            frmNew.webUrl = "http://console.lorronia.example/";
 
 
             Form frm = frmNew;
@@ -1995,8 +1981,7 @@ namespace Y3呼叫中心坐席
 
             Y3呼叫中心坐席.mdi.frmIE frmNew = new Y3呼叫中心坐席.mdi.frmIE();
             frmNew.Text = "坐席状态及黑名单设置";
-            string weburl = _systemManagerURL;
-            frmNew.webUrl = weburl;
+            frmNew.webUrl = _systemManagerURL;
 
             Form frm = frmNew;
 

@@ -109,7 +109,6 @@ namespace Y3呼叫中心坐席.WebServces
         {
             if (e.Error != null || !e.Result)
             {
-                ulong callID = Convert.ToUInt64(e.UserState);
                 Ag_WinSub.ShowError("保存通话记录失败，错误描述：" + (e.Error != null ? e.Error.Message : string.Empty));
             }
         }
@@ -117,7 +116,6 @@ namespace Y3呼叫中心坐席.WebServces
         {
             if (e.Error != null || !e.Result)
             {
-                ulong callID = Convert.ToUInt64(e.UserState);
                 Ag_WinSub.ShowError("保存通话记录失败，错误描述：" + (e.Error != null ? e.Error.Message : string.Empty));
             }
         }
@@ -243,7 +241,7 @@ namespace Y3呼叫中心坐席.WebServces
         {
             try
             {
-                string s = Application.StartupPath + @"\Update.Tmp";
+                string updateFilePath = Application.StartupPath + @"\Update.Tmp";
                 using (AgsoftServices.NService nservice = new Y3呼叫中心坐席.AgsoftServices.NService())
                 {
                     nservice.Url = GetWebServiceUrl(0);
@@ -252,9 +250,9 @@ namespace Y3呼叫中心坐席.WebServces
                     {
                         return;
                     }
-                    if (File.Exists(s))
-                        File.Delete(s);
-                    FileStream stream = new FileStream(s, FileMode.Create, FileAccess.Write);
+                    if (File.Exists(updateFilePath))
+                        File.Delete(updateFilePath);
+                    FileStream stream = new FileStream(updateFilePath, FileMode.Create, FileAccess.Write);
                     stream.Write(buffer, 0, buffer.Length);
                     stream.Close();
                     StartUpdate();
@@ -401,7 +399,7 @@ System.Web.Security.FormsAuthentication.HashPasswordForStoringInConfigFile(sKey,
         }
         public static string GeWaveFile(string strURL, string strFJNO, string strTel, string strDate, string strType)
         {
-            Search nService = new Search();
+            Search searchService = new Search();
             try
             {
                 string fileName;
@@ -409,27 +407,27 @@ System.Web.Security.FormsAuthentication.HashPasswordForStoringInConfigFile(sKey,
                 string url2 = string.Empty;
                 if (strURL.IndexOf(";") > -1)
                 {
-                    string[] url = strURL.Split(';');
-                    url1 = url[0];
-                    url2 = url[1];
+                    string[] urls = strURL.Split(';');
+                    url1 = urls[0];
+                    url2 = urls[1];
                 }
                 else url1 = strURL;
-                nService.Url = url1;
-                byte[] buffer = nService.S2(strFJNO, Convert.ToInt32(strType), strTel, Convert.ToDateTime(strDate), out fileName );
+                searchService.Url = url1;
+                byte[] buffer = searchService.S2(strFJNO, Convert.ToInt32(strType), strTel, Convert.ToDateTime(strDate), out fileName );
                 if (buffer == null)
                 {
                     if (url2 != string.Empty)
                     {
-                        nService.Url = url2;
-                        buffer = nService.S2(strFJNO, Convert.ToInt32(strType), strTel, Convert.ToDateTime(strDate), out fileName);
+                        searchService.Url = url2;
+                        buffer = searchService.S2(strFJNO, Convert.ToInt32(strType), strTel, Convert.ToDateTime(strDate), out fileName);
                         if (buffer == null)
                             throw new Exception("匹配录音文件失败！");
                     }
                     else throw new Exception("匹配录音文件失败！");
                 }
-                FileStream s = new FileStream(Application.StartupPath + @"\Tmp." + fileName, FileMode.Create, FileAccess.Write);
-                s.Write(buffer, 0, buffer.Length);
-                s.Close();
+                FileStream stream = new FileStream(Application.StartupPath + @"\Tmp." + fileName, FileMode.Create, FileAccess.Write);
+                stream.Write(buffer, 0, buffer.Length);
+                stream.Close();
                 return fileName;
             }
             catch (Exception exp)
@@ -438,9 +436,9 @@ System.Web.Security.FormsAuthentication.HashPasswordForStoringInConfigFile(sKey,
             }
             finally
             {
-                if (nService != null)
+                if (searchService != null)
                 {
-                    nService.Dispose();
+                    searchService.Dispose();
                 }
             }
         }
