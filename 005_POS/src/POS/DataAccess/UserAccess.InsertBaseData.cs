@@ -174,13 +174,13 @@ namespace POS.DataAccess
                                     // column set. Every dt1[...] below must name a column of
                                     // DBO.Name, or the assignment throws ArgumentException.
                                     table1 = db.Fill(this.dsCommand.SelectCommand.Connection, "Select * From #" + dt.TableName, dt.TableName);
-                                    // The flags here have mixed meanings. isTELNull, isBeginPoint
-                                    // and isCreateDate are true when the column is missing, while
+                                    // The flags here have mixed meanings. isTELNull, lacksBeginPoint
+                                    // and lacksCreateDate are true when the column is missing, while
                                     // isDatabaseNO is true when it is present. Read each use below
                                     // with that in mind.
                                     bool isTELNull = dt.Columns["TEL"] == null; //电话字段
-                                    bool isBeginPoint = dt.Columns["BeginPoint"] == null;//期初积分
-                                    bool isCreateDate = dt.Columns["CreateDate"] == null;
+                                    bool lacksBeginPoint = dt.Columns["BeginPoint"] == null;//期初积分
+                                    bool lacksCreateDate = dt.Columns["CreateDate"] == null;
                                     bool isDatabaseNO = dt.Columns["DatabaseNO"] != null;
                                     #region
                                     //中转往总部
@@ -223,14 +223,14 @@ namespace POS.DataAccess
                                             dt1["Sexual"] = dr["Sexual"];
                                         }
                                         // A missing BeginPoint column gives 0.
-                                        dt1["BeginPoint"] = isBeginPoint ? 0 : dr["BeginPoint"];
+                                        dt1["BeginPoint"] = lacksBeginPoint ? 0 : dr["BeginPoint"];
                                         // CreateDate falls back to the incoming ChangeDate, not to
                                         // dt1["ChangeDate"]. So on the server, a row without
                                         // CreateDate keeps the sender's time while its ChangeDate
                                         // becomes now. Example: sender ChangeDate 09:00, imported
                                         // on the server at 10:00, gives ChangeDate 10:00 and
                                         // CreateDate 09:00.
-                                        dt1["CreateDate"] = isCreateDate ? dr["ChangeDate"] : dr["CreateDate"];
+                                        dt1["CreateDate"] = lacksCreateDate ? dr["ChangeDate"] : dr["CreateDate"];
                                         // A missing DatabaseNO column gives 1.
                                         dt1["DatabaseNO"] = isDatabaseNO ? dr["DatabaseNO"] : 1;
                                         table1.Rows.Add(dt1);

@@ -22,7 +22,7 @@ namespace POS.DataAccess
         public bool InsertOperateData(DataSet data, bool isServer)
         {
 
-            bool result = true;
+            bool saveTableData = true;
             // Every temporary table created below is a session-level "#" table. It exists only
             // while this connection stays open, so the Select Into, the Fill, the Save and the key
             // statement for a table must all run on this one open connection.
@@ -55,7 +55,7 @@ namespace POS.DataAccess
                     // Reset per table. Only Operate, OtherBranchData and DBdefault set it to
                     // false, which skips Save for their empty tableData. Those three tables write
                     // through parameterised statements instead.
-                    result = true;
+                    saveTableData = true;
                     // Reset per table, so a statement built for one table never runs again for the
                     // next. An empty string means no statement is run after Save.
                     sql = string.Empty;
@@ -105,7 +105,7 @@ namespace POS.DataAccess
                             }
                             // The statements above are the whole write for this table, so Save is
                             // skipped.
-                            result = false;
+                            saveTableData = false;
                             break;
                         case "OtherBranchData":
                             if (table.Rows.Count == 0) break;
@@ -123,7 +123,7 @@ namespace POS.DataAccess
                             // Records the server's ServerDOtherBranchData as the local
                             // DownOtherBranchData and stamps the local time.
                             sql += "Update DBO.DBdefault Set DownOtherBranchData=@OtherBranchDate ,ServerDOtherBranchData=getdate() Where BranchID=@BranchID And DatabaseNO=@DatabaseNO ";
-                            result = false;
+                            saveTableData = false;
                             break;
                         case "Bal":
                             // "Where 1=0" copies only the column layout of the DBO table into an
@@ -160,8 +160,7 @@ namespace POS.DataAccess
                             this.dsCommand.SelectCommand.CommandText = "Select * Into #" + table.TableName + " From DBO." + table.TableName + " Where 1=0";
                             this.dsCommand.SelectCommand.ExecuteNonQuery();
                             tableData = dt.Fill(this.dsCommand.SelectCommand.Connection, "Select * From #" + table.TableName, table.TableName);
-                            // hasPKID1 tests for the DatabaseNO column, not PKID1.
-                            bool hasPKID1 = table.Columns["DatabaseNO"] != null;
+                            bool hasStockIODatabaseNO = table.Columns["DatabaseNO"] != null;
                             bool hasCustomIOType = table.Columns["CustomIOType"] != null;
                             bool hasInBranchID = table.Columns["InBranchID"] != null;
                             bool hasPrintFlag = table.Columns["PrintFlag"] != null;
@@ -197,7 +196,7 @@ namespace POS.DataAccess
                                 dr["PrintFlag"] = hasPrintFlag ? r["PrintFlag"] : 0;
                                 dr["EmployeePKID"] = hasPrintFlag ? r["EmployeePKID"] : DBNull.Value;
                                 dr["ToStockPKID"] = r["ToStockPKID"];
-                                if (hasPKID1)
+                                if (hasStockIODatabaseNO)
                                 {
                                     dr["DatabaseNO"] = r["DatabaseNO"];
                                 }
@@ -553,9 +552,9 @@ namespace POS.DataAccess
                             tableData = dt.Fill(this.dsCommand.SelectCommand.Connection, "Select * From #" + table.TableName, table.TableName);
                             // 判断是否含有这个字段
 
-                            bool hasTEL = table.Columns["TEL"] == null;
-                            bool hasBeginPoint = table.Columns["BeginPoint"] == null;
-                            bool hasCreateDate = table.Columns["CreateDate"] == null;
+                            bool lacksTEL = table.Columns["TEL"] == null;
+                            bool lacksBeginPoint = table.Columns["BeginPoint"] == null;
+                            bool lacksCreateDate = table.Columns["CreateDate"] == null;
                             // hasDatabaseNO is declared in the BaseRoleBranch section. All
                             // sections of this switch share one scope, so it is reassigned here,
                             // and again in FinanceDetail, rather than redeclared.
@@ -583,7 +582,7 @@ namespace POS.DataAccess
                                 {
                                     dr["ChangeDate"] = DateTime.Now;
                                 }
-                                if (hasTEL)
+                                if (lacksTEL)
                                 {
                                     dr["BornDate"] = dr["TEL"] = dr["Sexual"] = DBNull.Value;
 
@@ -595,11 +594,11 @@ namespace POS.DataAccess
                                     dr["Sexual"] = r["Sexual"];
                                 }
                                 // BeginPoint is 0 when the sender lacks it.
-                                dr["BeginPoint"] = hasBeginPoint ? 0 : r["BeginPoint"];
+                                dr["BeginPoint"] = lacksBeginPoint ? 0 : r["BeginPoint"];
                                 // Without CreateDate, the sender's own ChangeDate is used. This is
                                 // taken from the incoming row, not from the server-stamped
                                 // ChangeDate set above.
-                                dr["CreateDate"] = hasCreateDate ? r["ChangeDate"] : r["CreateDate"];
+                                dr["CreateDate"] = lacksCreateDate ? r["ChangeDate"] : r["CreateDate"];
                                 dr["DatabaseNO"] = hasDatabaseNO ? r["DatabaseNO"] : 1;
                                 tableData.Rows.Add(dr);
                             }
@@ -686,7 +685,7 @@ namespace POS.DataAccess
                             // True when ExtendPKID is missing. In that case ExtendPKID and
                             // EmployeePKID are both null, and EmployeePKID is read only when
                             // ExtendPKID is present.
-                            bool hasExtendPKID = table.Columns["ExtendPKID"] == null;
+                            bool lacksExtendPKID = table.Columns["ExtendPKID"] == null;
                             foreach (DataRow r in table.Rows)
                             {
                                 DataRow dr = tableData.NewRow();
@@ -704,7 +703,7 @@ namespace POS.DataAccess
                                 dr["SpeciallyFlag"] = r["SpeciallyFlag"];
                                 dr["ReturnFlag"] = r["ReturnFlag"];
                                 dr["DefaultPrice"] = r["DefaultPrice"];
-                                if (hasExtendPKID)
+                                if (lacksExtendPKID)
                                 {
                                     dr["ExtendPKID"] = dr["EmployeePKID"] = DBNull.Value;
                                 }
@@ -879,7 +878,7 @@ namespace POS.DataAccess
                             this.dsCommand.SelectCommand.Parameters.Clear();
                             // The update has already been run, so Save is skipped for the empty
                             // tableData.
-                            result = false;
+                            saveTableData = false;
                             break;
                         case "OAMessage":
                             this.dsCommand.SelectCommand.CommandText = "Select * Into #" + table.TableName + " From DBO." + table.TableName + " Where 1=0";
@@ -995,7 +994,7 @@ namespace POS.DataAccess
                             tableData = dt.Fill(this.dsCommand.SelectCommand.Connection, "Select * From #" + table.TableName, table.TableName);
                             // True when the sender has no ExtendPKID column, which then becomes
                             // null.
-                            bool hasExtendPKID2 = table.Columns["ExtendPKID"] == null;
+                            bool lacksExtendPKID2 = table.Columns["ExtendPKID"] == null;
                             bool hasIsAllowUseVIP = table.Columns["IsAllowUseVIP"] != null;
                             foreach (DataRow r in table.Rows)
                             {
@@ -1014,7 +1013,7 @@ namespace POS.DataAccess
                                 dr["StopFlag"] = r["StopFlag"];
                                 dr["UserPKID"] = r["UserPKID"];
                                 dr["ChangeDate"] = r["ChangeDate"];
-                                dr["ExtendPKID"] = hasExtendPKID2 ? DBNull.Value : r["ExtendPKID"];
+                                dr["ExtendPKID"] = lacksExtendPKID2 ? DBNull.Value : r["ExtendPKID"];
                                 // IsAllowUseVIP is 0 when the sender lacks it.
                                 dr["IsAllowUseVIP"] = hasIsAllowUseVIP ? r["IsAllowUseVIP"] : 0;
                                 tableData.Rows.Add(dr);
@@ -1369,7 +1368,7 @@ namespace POS.DataAccess
                     // Save runs before the statement built from the key columns. When every
                     // incoming row is skipped, as with the "8-" branches in BaseBranch, Save and
                     // the statement still run on an empty tableData.
-                    if (result) tableData.Ag_DataTable.Save();
+                    if (saveTableData) tableData.Ag_DataTable.Save();
                     // DBdefault leaves sql empty because it already ran its own update. Every case
                     // that reaches this point with sql set runs it on the same connection as the
                     // temporary table.
@@ -1389,7 +1388,7 @@ namespace POS.DataAccess
                     }
                 }
                 // Always returns true once the loop ends. A failure shows up only as an exception,
-                // and the per-table result flag never reaches the caller.
+                // and the per-table saveTableData flag never reaches the caller.
                 return true;
             }
             catch (Exception erro)
