@@ -458,8 +458,7 @@ namespace POS.DataAccess
 
 		public void UpdateRetailRemark(object oBranchID, string strRemark1, string strRemark2, bool isHaveInAmount,bool isHaveOutAmount,string RetailCashType)
 		{
-			Ag_DataTable dtGetTable = new Ag_DataTable();
-			AgTable t= dtGetTable.Fill(dsCommand.SelectCommand.Connection,"Select * From DBO.DBdefault Where BranchID='"+ oBranchID.ToString().Replace("'","''") +"' ","DBdefault");
+			AgTable t= new Ag_DataTable().Fill(dsCommand.SelectCommand.Connection,"Select * From DBO.DBdefault Where BranchID='"+ oBranchID.ToString().Replace("'","''") +"' ","DBdefault");
 			{
 				foreach(DataRow row in t.Rows)
 				{

@@ -73,11 +73,11 @@ namespace POS.DataAccess
                     try
                     {
                         //按ZXNO查找相应的业务员ID
-                        string straID = Ag_DBFunction.Get_FirstFldFromDB(DBSetting.SqlConnection1,
+                        string seatUserID = Ag_DBFunction.Get_FirstFldFromDB(DBSetting.SqlConnection1,
                             "Select UserID From SWBaseUser Where StopFlag=0 And FJNO=@strZXNO", true, new string[] { "@strZXNO" }, new string[] { strZXNO });
-                        if (straID != string.Empty)
+                        if (seatUserID != string.Empty)
                         {
-                            strUserID = straID;
+                            strUserID = seatUserID;
                         }
                     }
                     catch
@@ -230,9 +230,9 @@ And DoneFlag=0 And Type=0
         /// </summary>
         public string GetNCallID(string uniqueKey)
         {
-            string updateCmd = "Select nCallID from SWTelList Where PKID=(select SWTelId from SWTelExtraList where UniqueKey=@UniqueKey)";
+            string selectSql = "Select nCallID from SWTelList Where PKID=(select SWTelId from SWTelExtraList where UniqueKey=@UniqueKey)";
 
-            return Ag_DBFunction.Get_FirstFldFromDB(dsCommand.SelectCommand.Connection, updateCmd, true, new string[] { "@UniqueKey" }, new string[] { uniqueKey });
+            return Ag_DBFunction.Get_FirstFldFromDB(dsCommand.SelectCommand.Connection, selectSql, true, new string[] { "@UniqueKey" }, new string[] { uniqueKey });
         }
 
 
@@ -244,19 +244,19 @@ And DoneFlag=0 And Type=0
         public void InsertTelList(DataSet data, string strUserPKID)
         {
 
-            InsertTelList_();
+            MoveTelListTmp();
 
             // "Where 1=0" loads only the schema, giving empty tables that the Save calls below
             // write back as inserts.
-            AgTable dt111 = new Ag_DataTable().Fill(dsCommand.SelectCommand.Connection, "Select * From SWTelListTmp Where 1=0", "SWTelListTmp");
+            AgTable telListTmp = new Ag_DataTable().Fill(dsCommand.SelectCommand.Connection, "Select * From SWTelListTmp Where 1=0", "SWTelListTmp");
             //插入进入记录呼叫
-            AgTable dt222 = new Ag_DataTable().Fill(dsCommand.SelectCommand.Connection, "Select * From SWTelInList Where 1=0", "SWTelInList");
+            AgTable telInList = new Ag_DataTable().Fill(dsCommand.SelectCommand.Connection, "Select * From SWTelInList Where 1=0", "SWTelInList");
 
             List<string> clueCallIDs = new List<string>();
             foreach (DataRow dr in data.Tables[0].Rows)
             {
 
-                DataRow newdr = dt111.NewRow();
+                DataRow newdr = telListTmp.NewRow();
                 newdr["Tel"] = dr["Tel"];
                 newdr["Type"] = dr["Type"];
                 newdr["WorkDate"] = dr["WorkDate"];
@@ -264,13 +264,13 @@ And DoneFlag=0 And Type=0
                 if (dr["ZXNO"].ToString() != string.Empty)
                 {
                     //按ZXNO查找相应的业务员ID
-                    string straID = Ag_DBFunction.Get_FirstFldFromDB(dsCommand.SelectCommand.Connection, "select userPKID from swbaseuser Where FJNO=@FJNO ", false, new string[] { "@FJNO" }, new string[] { dr["ZXNO"].ToString() });
+                    string seatUserPKID = Ag_DBFunction.Get_FirstFldFromDB(dsCommand.SelectCommand.Connection, "select userPKID from swbaseuser Where FJNO=@FJNO ", false, new string[] { "@FJNO" }, new string[] { dr["ZXNO"].ToString() });
                     // A seat bound to a known user overrides the caller's user and clears
-                    // IsComputer, so the ownership rules by branch number in InsertTelList_ skip
+                    // IsComputer, so the ownership rules by branch number in MoveTelListTmp skip
                     // this row.
-                    if (straID != string.Empty)
+                    if (seatUserPKID != string.Empty)
                     {
-                        newdr["UserPKID"] = straID;
+                        newdr["UserPKID"] = seatUserPKID;
                         newdr["IsComputer"] = 0;
                     }
                     else
@@ -295,7 +295,7 @@ And DoneFlag=0 And Type=0
                     newdr["BJTel"] = dr["BJTel"];
                 }
 
-                dt111.Rows.Add(newdr);
+                telListTmp.Rows.Add(newdr);
 
                 int iType = Convert.ToInt32(dr["Type"]);
                 //打进的电话
@@ -308,11 +308,11 @@ And DoneFlag=0 And Type=0
 
                         if (!Ag_DBFunction.IfHaveDataInDb(dsCommand.SelectCommand.Connection, getCmd, false, new string[] { "@nCallID" }, new string[] { dr["nCallID"].ToString() }))
                         {
-                            DataRow dr2 = dt222.NewRow();
+                            DataRow dr2 = telInList.NewRow();
                             dr2["Tel"] = dr["Tel1"];
                             dr2["BJTel"] = dr["BJTel"];
                             dr2["ChangeDate"] = dr["WorkDate"];
-                            dt222.Rows.Add(dr2);
+                            telInList.Rows.Add(dr2);
                             //自动生成线索 由每一次接听生成线索
                             if (0 == iType || 1 == iType )
                             {
@@ -329,13 +329,13 @@ And DoneFlag=0 And Type=0
                 }
             }
 
-            dt111.Ag_DataTable.Save();
+            telListTmp.Ag_DataTable.Save();
 
-            dt222.Ag_DataTable.Save();
+            telInList.Ag_DataTable.Save();
 
             // The second flush moves the rows just saved. It must come before InsertClueTelNum,
             // which finds nothing for call IDs that are still only in the temp table.
-            InsertTelList_();
+            MoveTelListTmp();
 
 
             if (clueCallIDs.Count > 0)
@@ -348,7 +348,7 @@ And DoneFlag=0 And Type=0
         /// <summary>
         /// 将临时通话记录转入通话记录表
         /// </summary>
-        private void InsertTelList_()
+        private void MoveTelListTmp()
         {
             dsCommand.SelectCommand.Parameters.Clear();
             if (dsCommand.SelectCommand.Connection.State != ConnectionState.Open)
@@ -515,21 +515,21 @@ Delete A FROM [SWTelListTmp] A Where A.nCallID>0 And Exists (Select * From SWTel
 
         public void SaveOutTel(DataSet data, string strIVRName)
         {
-            AgTable dt111 = new Ag_DataTable().Fill(dsCommand.SelectCommand.Connection, "Select * From SWOutTel Where 1=0", "SWOutTel");
+            AgTable outTelTable = new Ag_DataTable().Fill(dsCommand.SelectCommand.Connection, "Select * From SWOutTel Where 1=0", "SWOutTel");
 
             foreach (DataRow dr in data.Tables[0].Rows)
             {
 
-                DataRow newdr = dt111.NewRow();
+                DataRow newdr = outTelTable.NewRow();
                 // Numbers are stored encrypted. Anything reading SWOutTel.Tel must decrypt it
                 // first.
                 newdr["Tel"] = Agsoft.WinApp.Common.Security.encrypt(dr["Tel"].ToString());
                 newdr["IVRName"] = strIVRName;
-                dt111.Rows.Add(newdr);
+                outTelTable.Rows.Add(newdr);
 
             }
 
-            dt111.Ag_DataTable.Save();
+            outTelTable.Ag_DataTable.Save();
 
         }
 
@@ -639,10 +639,10 @@ Delete A FROM [SWTelListTmp] A Where A.nCallID>0 And Exists (Select * From SWTel
                 try
                 {
                     //按ZXNO查找相应的业务员ID
-                    string straID = Ag_DBFunction.Get_FirstFldFromDB(DBSetting.SqlConnection1, "Select UserID From SWBaseUser Where StopFlag=0 And FJNO=@strZXNO", true, new string[] { "@strZXNO" }, new string[] { strZXNO });
-                    if (straID != string.Empty)
+                    string seatUserID = Ag_DBFunction.Get_FirstFldFromDB(DBSetting.SqlConnection1, "Select UserID From SWBaseUser Where StopFlag=0 And FJNO=@strZXNO", true, new string[] { "@strZXNO" }, new string[] { strZXNO });
+                    if (seatUserID != string.Empty)
                     {
-                        strUserID = straID;
+                        strUserID = seatUserID;
                     }
                 }
                 catch
@@ -784,7 +784,7 @@ where b.Moblie = @BJTel and a.StartDate<@Date and  a.EndDate > @Date"
                 // A task ID that is not numeric throws here. An empty one is stored as task 0.
                 dsCommand.SelectCommand.Parameters.Add("@TaskId", SqlDbType.Int).Value = string.IsNullOrEmpty(taskId) ? 0 : Convert.ToInt32(taskId);
                 dsCommand.SelectCommand.Parameters.Add("@AddTime", SqlDbType.DateTime).Value = date;
-                dsCommand.SelectCommand.Parameters.Add("@ClueDataType", SqlDbType.Int).Value = 3;
+                dsCommand.SelectCommand.Parameters.Add("@ClueDataType", SqlDbType.Int).Value = (int)ClueDataType.进线生成;
                 dsCommand.SelectCommand.Parameters.Add("@nCallID", SqlDbType.VarChar).Value = nCallID;
                 dsCommand.SelectCommand.ExecuteNonQuery();
             }

@@ -29,32 +29,31 @@ namespace POS.DataAccess
         /// <param name="CIndex"></param>
         public void SaveConfig(int ConfigID, string ConfigName, string ConfigRemarks, String ConfigValue, int Type, String DefaultValue, int PConfigID, int PIndex, int CIndex)
         {
-             Agsoft.DB.Common.Ag_DataTable dtt = new Agsoft.DB.Common.Ag_DataTable();
-            Agsoft.DB.Common.AgTable dtAllConfig = dtt.Fill(dsCommand.SelectCommand.Connection, "Select * From PubConfig Where ConfigID=" + ConfigID.ToString(), "PubConfig");
-            DataRow r;
-            bool flag = false;
+            Agsoft.DB.Common.AgTable dtAllConfig = new Agsoft.DB.Common.Ag_DataTable().Fill(dsCommand.SelectCommand.Connection, "Select * From PubConfig Where ConfigID=" + ConfigID.ToString(), "PubConfig");
+            DataRow row;
+            bool isNewRow = false;
             if (dtAllConfig.Rows.Count == 0)
             {
-                flag = true;
-                r = dtAllConfig.NewRow();
-                r["ConfigID"] = ConfigID;
+                isNewRow = true;
+                row = dtAllConfig.NewRow();
+                row["ConfigID"] = ConfigID;
             }
             else
             {
-                r = dtAllConfig.Rows[0];
+                row = dtAllConfig.Rows[0];
             }
 
-            r["ConfigName"] = ConfigName;
-            r["ConfigRemarks"] = ConfigRemarks;
-            r["ConfigValue"] = ConfigValue;
-            r["Type"] = Type;
-            r["DefaultValue"] = DefaultValue;
-            r["PConfigID"] = PConfigID;
-            r["PIndex"] = PIndex;
-            r["CIndex"] = CIndex;
-            if (flag)
+            row["ConfigName"] = ConfigName;
+            row["ConfigRemarks"] = ConfigRemarks;
+            row["ConfigValue"] = ConfigValue;
+            row["Type"] = Type;
+            row["DefaultValue"] = DefaultValue;
+            row["PConfigID"] = PConfigID;
+            row["PIndex"] = PIndex;
+            row["CIndex"] = CIndex;
+            if (isNewRow)
             {
-                dtAllConfig.Rows.Add(r);
+                dtAllConfig.Rows.Add(row);
             }
             dtAllConfig.Ag_DataTable.Save();
         }
@@ -74,15 +73,14 @@ namespace POS.DataAccess
             }
 
             dsCommand.SelectCommand.ExecuteNonQuery();
-            Agsoft.DB.Common.Ag_DataTable asd = new Agsoft.DB.Common.Ag_DataTable();
-            Agsoft.DB.Common.AgTable dtAllConfig = asd.Fill(dsCommand.SelectCommand.Connection, "Select * From Base_WX_List", "Base_WX_List");
-            dtAllConfig.PrimaryKey = new DataColumn[] { dtAllConfig.Columns["WeiXin"] };
+            Agsoft.DB.Common.AgTable wxList = new Agsoft.DB.Common.Ag_DataTable().Fill(dsCommand.SelectCommand.Connection, "Select * From Base_WX_List", "Base_WX_List");
+            wxList.PrimaryKey = new DataColumn[] { wxList.Columns["WeiXin"] };
             foreach (dynamic item in list)
             {
-                DataRow dr = dtAllConfig.Rows.Find(item.ad_wechat_nober);
+                DataRow dr = wxList.Rows.Find(item.ad_wechat_nober);
                 if (null == dr)
                 {
-                    dr = dtAllConfig.NewRow();
+                    dr = wxList.NewRow();
                     dr["WeiXin"] = item.ad_wechat_nober;
                     dr["FinishedQty"] = 0;
                 }
@@ -92,11 +90,11 @@ namespace POS.DataAccess
                 dr["ChangeDate"] = DateTime.Now;
                 if (dr.RowState == DataRowState.Detached)
                 {
-                    dtAllConfig.Rows.Add(dr);
+                    wxList.Rows.Add(dr);
                 }
             }
 
-            foreach (DataRow item in dtAllConfig.Select("APPID='" + strAPPID + "'"))
+            foreach (DataRow item in wxList.Select("APPID='" + strAPPID + "'"))
             {
                 if (item.RowState == DataRowState.Unchanged)
                 {
@@ -104,7 +102,7 @@ namespace POS.DataAccess
                 }
             }
 
-            dtAllConfig.Ag_DataTable.Save();
+            wxList.Ag_DataTable.Save();
 
         }
 
@@ -267,8 +265,7 @@ Group By B.WXName";
             strPKID = string.Join(",", (strPKID ?? string.Empty).Split(',').Select(id => id.Trim().Trim('\'')).Where(id => id.Length > 0).Select(id => long.Parse(id).ToString()).ToArray());
             //合并订单
             string strSQL = "Select PKID,BranchID,DescID,DSFDescID,ToBranchID,EmployeePKID,IsDSHK,KDID,StateID,Qty,FY6,FY8,FY9,Amount,IOCategoryFlag,ThirdPlatformId,UserPKID,ChangeDate From StockIO Where PKID in (" + strPKID + ") Order By IsDSHK desc";//选择第一个订单做为主订单
-            Agsoft.DB.Common.Ag_DataTable asd = new Agsoft.DB.Common.Ag_DataTable();
-            Agsoft.DB.Common.AgTable dtStockIO = asd.Fill(dsCommand.SelectCommand.Connection, strSQL, "StockIO");
+            Agsoft.DB.Common.AgTable dtStockIO = new Agsoft.DB.Common.Ag_DataTable().Fill(dsCommand.SelectCommand.Connection, strSQL, "StockIO");
             int iStateId = -1;
             int kdId = 0;
             int thirdPlatformId = 0;
@@ -304,11 +301,9 @@ Group By B.WXName";
             }
 
             strSQL = "select C.*,B.PKID as PKID1,D.GoodsDesc from StockIO A inner join StockIOD B on A.PKID = B.PKID inner join StockIODD c on C.PKID = B.PKID1 INNER JOIN BaseGoods D on D.GoodsID=C.GoodsID where A.PKID in (" + strPKID + ")";
-            Agsoft.DB.Common.Ag_DataTable asdstockiodd = new Agsoft.DB.Common.Ag_DataTable();
-            Agsoft.DB.Common.AgTable dtStockIODD = asdstockiodd.Fill(dsCommand.SelectCommand.Connection, strSQL, "StockIODD");
+            Agsoft.DB.Common.AgTable dtStockIODD = new Agsoft.DB.Common.Ag_DataTable().Fill(dsCommand.SelectCommand.Connection, strSQL, "StockIODD");
             //订单处理记录
-            Agsoft.DB.Common.Ag_DataTable asdmregeorder = new Agsoft.DB.Common.Ag_DataTable();
-            Agsoft.DB.Common.AgTable dtMergeOrder = asdmregeorder.Fill(dsCommand.SelectCommand.Connection, "select * from StockIOMergeOrder where 1=0", "StockIODD");
+            Agsoft.DB.Common.AgTable dtMergeOrder = new Agsoft.DB.Common.Ag_DataTable().Fill(dsCommand.SelectCommand.Connection, "select * from StockIOMergeOrder where 1=0", "StockIODD");
             string strDescID = dtStockIO.Rows[0]["DescID"].ToString();//主单单号
             dtStockIO.PrimaryKey = new DataColumn[] { dtStockIO.Columns["DescID"] };
             var drMasterStockIO = dtStockIO.Rows.Find(strDescID);
@@ -344,17 +339,17 @@ Group By B.WXName";
                     }
                     strRecord += ",订单详情";
 
-                    var dss = dtStockIODD.Select("PKID1 = " + drStockIO["PKID"]?.ToString());
-                    if (dss.Length == 0)//判断有没有订单详情如果没就报错
+                    var orderLines = dtStockIODD.Select("PKID1 = " + drStockIO["PKID"]?.ToString());
+                    if (orderLines.Length == 0)//判断有没有订单详情如果没就报错
                     {
                         throw new Exception(string.Format("订单{0}没有详细货品", drStockIO["DescID"]));
                     }
-                    foreach (var item in dss)
+                    foreach (var item in orderLines)
                     {
                         strRecord += ("款号" + item["GoodsDesc"].ToString() + string.Format("({0}),数量{1}", item["GoodsID"].ToString(), item["Qty"]));
                     }
 
-                    strNodeStockIODD = strNodeStockIODD + dss[0]["PKID"]?.ToString() + ",";
+                    strNodeStockIODD = strNodeStockIODD + orderLines[0]["PKID"]?.ToString() + ",";
                 }
 
                 if (!string.IsNullOrWhiteSpace(drStockIO["DSFDescID"].ToString()))//如果单号含有第三方订单则添加到历史记录中
@@ -378,69 +373,64 @@ Group By B.WXName";
             strRecord += ("合并到订单" + strDescID);
             //进行合并
             strNodeStockIODD = strNodeStockIODD.TrimEnd(',');
-            Agsoft.DB.Common.Ag_DataTable asdstockiod = new Agsoft.DB.Common.Ag_DataTable();
-            Agsoft.DB.Common.AgTable Dt1 = asdstockiod.Fill(dsCommand.SelectCommand.Connection, "select * from StockIOD where PKID=" + iMasterPKID.ToString(), "StockIODD");
+            Agsoft.DB.Common.AgTable Dt1 = new Agsoft.DB.Common.Ag_DataTable().Fill(dsCommand.SelectCommand.Connection, "select * from StockIOD where PKID=" + iMasterPKID.ToString(), "StockIODD");
             Dt1.PrimaryKey = new DataColumn[] { Dt1.Columns["PKID"] };
             var dr1 = Dt1.Rows.Find(iMasterPKID);
-            int _PKID1 = 0;
+            int masterDetailPKID = 0;
             if (dr1 != null)
             {
                 dr1["Qty"] = drMasterStockIO["Qty"];
                 dr1["Amount"] = drMasterStockIO["Amount"];
-                _PKID1 = Convert.ToInt32(dr1["PKID1"]);
+                masterDetailPKID = Convert.ToInt32(dr1["PKID1"]);
             }
 
-            Agsoft.DB.Common.Ag_DataTable asdstockiodd2 = new Agsoft.DB.Common.Ag_DataTable();
-            Agsoft.DB.Common.AgTable Dt2 = asdstockiodd2.Fill(dsCommand.SelectCommand.Connection, "select * from StockIODD where PKID=" + _PKID1.ToString(), "StockIODD");
+            Agsoft.DB.Common.AgTable Dt2 = new Agsoft.DB.Common.Ag_DataTable().Fill(dsCommand.SelectCommand.Connection, "select * from StockIODD where PKID=" + masterDetailPKID.ToString(), "StockIODD");
             Dt2.PrimaryKey = new DataColumn[] { Dt2.Columns["GoodsID"], Dt2.Columns["ColorID"], Dt2.Columns["SizeID"] };
-            foreach (DataRow dr1s in dtStockIODD.Rows)//进行合并
+            foreach (DataRow line in dtStockIODD.Rows)//进行合并
             {
-                if (Convert.ToInt32(dr1s["PKID"]) != _PKID1)
+                if (Convert.ToInt32(line["PKID"]) != masterDetailPKID)
                 {
-                    var drss = Dt2.Rows.Find(new object[] { dr1s["GoodsID"], dr1s["ColorID"], dr1s["SizeID"] });
-                    if (drss == null)
+                    var masterLine = Dt2.Rows.Find(new object[] { line["GoodsID"], line["ColorID"], line["SizeID"] });
+                    if (masterLine == null)
                     {
-                        DataRow dr2s = Dt2.NewRow();
-                        dr2s["PKID"] = _PKID1;
-                        dr2s["BranchID"] = "BranchZB";
-                        dr2s["BrandID"] = "Z";
-                        dr2s["GoodsID"] = dr1s["GoodsID"];
-                        dr2s["ColorID"] = dr1s["ColorID"];
-                        dr2s["SizeID"] = dr1s["SizeID"];
-                        dr2s["Qty"] = dr1s["Qty"];
-                        dr2s["Discount"] = 0;
-                        dr2s["Price"] = dr1s["Price"];
-                        dr2s["Amount"] = dr1s["Amount"];
-                        dr2s["DefaultPrice"] = dr1s["DefaultPrice"];
-                        Dt2.Rows.Add(dr2s);
+                        DataRow newLine = Dt2.NewRow();
+                        newLine["PKID"] = masterDetailPKID;
+                        newLine["BranchID"] = "BranchZB";
+                        newLine["BrandID"] = "Z";
+                        newLine["GoodsID"] = line["GoodsID"];
+                        newLine["ColorID"] = line["ColorID"];
+                        newLine["SizeID"] = line["SizeID"];
+                        newLine["Qty"] = line["Qty"];
+                        newLine["Discount"] = 0;
+                        newLine["Price"] = line["Price"];
+                        newLine["Amount"] = line["Amount"];
+                        newLine["DefaultPrice"] = line["DefaultPrice"];
+                        Dt2.Rows.Add(newLine);
                     }
                     else
                     {
-                        drss["Qty"] = Convert.ToInt32(drss["Qty"]) + Convert.ToInt32(dr1s["Qty"]);
-                        drss["Amount"] = Convert.ToDecimal(drss["Amount"]) + Convert.ToDecimal(dr1s["Amount"]);
+                        masterLine["Qty"] = Convert.ToInt32(masterLine["Qty"]) + Convert.ToInt32(line["Qty"]);
+                        masterLine["Amount"] = Convert.ToDecimal(masterLine["Amount"]) + Convert.ToDecimal(line["Amount"]);
                     }
                 }
             }
 
-            Agsoft.DB.Common.Ag_DataTable asdsd = new Agsoft.DB.Common.Ag_DataTable();
-            Agsoft.DB.Common.AgTable dt =  asdsd.Fill(dsCommand.SelectCommand.Connection, "select * from StockIOD where PKID1 in (" + strNodeStockIODD + ")", "StockIOD");
-            Agsoft.DB.Common.Ag_DataTable aggsdd = new Agsoft.DB.Common.Ag_DataTable();
-            Agsoft.DB.Common.AgTable dt2 = aggsdd.Fill(dsCommand.SelectCommand.Connection, "select * from StockIODD where PKID in (" + strNodeStockIODD + ")", "StockIODD");
-            Agsoft.DB.Common.Ag_DataTable Dt112 = new Agsoft.DB.Common.Ag_DataTable();
-            Agsoft.DB.Common.AgTable Dt11 = Dt112.Fill(dsCommand.SelectCommand.Connection, "select * from SWBranchRemarks where 1 = 0", "SWBranchRemarks");
-            DataRow dr3 = Dt11.NewRow();
-            dr3["Type"] = "合并订单";
-            dr3["Type1"] = "合并订单提醒";
-            dr3["Tital"] = "合并订单管理";
-            dr3["Remarks"] = strRecord;
-            dr3["TipUserPKID"] = drMasterStockIO["EmployeePKID"].ToString();
-            dr3["UserPKID"] = strUserPKID;
-            dr3["IsTip"] = 1;
-            dr3["TipDateTime"] = DateTime.Now;
-            dr3["RemarksType"] = 0;
-            dr3["BranchID"] = drMasterStockIO["ToBranchID"].ToString();
-            dr3["ChangeDate"] = DateTime.Now;
-            Dt11.Rows.Add(dr3);
+            Agsoft.DB.Common.AgTable dt =  new Agsoft.DB.Common.Ag_DataTable().Fill(dsCommand.SelectCommand.Connection, "select * from StockIOD where PKID1 in (" + strNodeStockIODD + ")", "StockIOD");
+            Agsoft.DB.Common.AgTable dt2 = new Agsoft.DB.Common.Ag_DataTable().Fill(dsCommand.SelectCommand.Connection, "select * from StockIODD where PKID in (" + strNodeStockIODD + ")", "StockIODD");
+            Agsoft.DB.Common.AgTable remarksTable = new Agsoft.DB.Common.Ag_DataTable().Fill(dsCommand.SelectCommand.Connection, "select * from SWBranchRemarks where 1 = 0", "SWBranchRemarks");
+            DataRow remarkRow = remarksTable.NewRow();
+            remarkRow["Type"] = "合并订单";
+            remarkRow["Type1"] = "合并订单提醒";
+            remarkRow["Tital"] = "合并订单管理";
+            remarkRow["Remarks"] = strRecord;
+            remarkRow["TipUserPKID"] = drMasterStockIO["EmployeePKID"].ToString();
+            remarkRow["UserPKID"] = strUserPKID;
+            remarkRow["IsTip"] = 1;
+            remarkRow["TipDateTime"] = DateTime.Now;
+            remarkRow["RemarksType"] = 0;
+            remarkRow["BranchID"] = drMasterStockIO["ToBranchID"].ToString();
+            remarkRow["ChangeDate"] = DateTime.Now;
+            remarksTable.Rows.Add(remarkRow);
             if (ConnectionState.Open != dsCommand.SelectCommand.Connection.State)
             {
                 dsCommand.SelectCommand.Connection.Open();
@@ -462,7 +452,7 @@ Group By B.WXName";
                     drDelete.Delete();
                 }
                 dt2.Ag_DataTable.Save(trans);
-                Dt11.Ag_DataTable.Save(trans);
+                remarksTable.Ag_DataTable.Save(trans);
                 dtMergeOrder.Ag_DataTable.Save(trans);
                 trans.Commit();
                 return true;
