@@ -11,14 +11,14 @@ namespace POS.DataAccess
     public partial class UserAccess : IDisposable
     {
         /// <summary>
-        /// 生成分机构数据到데이터베이스
+        /// 生成分机构数据到数据库
         /// </summary>
         public void CreateBranchData(object oBranchID, int databaseNO, Boolean isUpdateBal, Boolean isStockIO)
         {
             DateTime date;
-            using (DBSetting d = new DBSetting())
+            using (DBSetting dbSetting = new DBSetting())
             {
-                date = d.DbNow;
+                date = dbSetting.DbNow;
             }
             dsCommand.SelectCommand.Parameters.Clear();
             dsCommand.SelectCommand.Parameters.Add("@Date", date);
@@ -214,7 +214,7 @@ namespace POS.DataAccess
         /// </summary>
         public DateTime GetLastDelDataDateTime(object oBranchID, int databaseNO)
         {
-            DataSet ds = (DataSet)GetDBDefault(oBranchID, databaseNO);
+            DataSet ds = GetDBDefault(oBranchID, databaseNO);
 
             return Convert.ToDateTime(ds.Tables["DBdefault"].Rows[0]["DelDataDate"]);
         }
@@ -226,9 +226,9 @@ namespace POS.DataAccess
                 if (ca.GetPKID(DBSetting.BranchID, CommonAccess.PKIDType.属性_不能删除结算日期之后的数据) == 1)
                 {
                     {
-                        int intValue = ca.GetPKID(DBSetting.BranchID, CommonAccess.PKIDType.结算日期);
+                        int settlementDays = ca.GetPKID(DBSetting.BranchID, CommonAccess.PKIDType.结算日期);
                         DateTime dt = new DateTime(2006, 1, 1);
-                        dt = dt.AddDays(intValue);
+                        dt = dt.AddDays(settlementDays);
                         if (dt.Ticks < endDate.Ticks)
                         {
                             endDate = dt;

@@ -52,15 +52,15 @@ namespace POS.DataAccess
                     AgTable tmpData = new AgTable();
                     isSave = true;
                     DateTime dtMax;
-                    object Obj;
+                    object maxChangeDate;
                     switch (dt.TableName)
                     {
                         case "PubHelp":
                             dsCommand.SelectCommand.CommandText = "Select Max(ChangeDate) From " + dt.TableName;
-                            Obj = dsCommand.SelectCommand.ExecuteScalar();
-                            if (Obj != null && DBNull.Value != Obj)
+                            maxChangeDate = dsCommand.SelectCommand.ExecuteScalar();
+                            if (maxChangeDate != null && DBNull.Value != maxChangeDate)
                             {
-                                dtMax = Convert.ToDateTime(Obj);
+                                dtMax = Convert.ToDateTime(maxChangeDate);
                             }
                             else
                             { dtMax = DateTime.MinValue; }
@@ -97,10 +97,10 @@ namespace POS.DataAccess
                             break;
                         case "PubProgram":
                             dsCommand.SelectCommand.CommandText = "Select Max(ChangeDate) From " + dt.TableName;
-                            Obj = dsCommand.SelectCommand.ExecuteScalar();
-                            if (Obj != null && DBNull.Value != Obj)
+                            maxChangeDate = dsCommand.SelectCommand.ExecuteScalar();
+                            if (maxChangeDate != null && DBNull.Value != maxChangeDate)
                             {
-                                dtMax = Convert.ToDateTime(Obj);
+                                dtMax = Convert.ToDateTime(maxChangeDate);
                             }
                             else
                             { dtMax = DateTime.MinValue; }
@@ -136,10 +136,10 @@ namespace POS.DataAccess
                             break;
                         case "PubProgramAndHelp":
                             dsCommand.SelectCommand.CommandText = "Select Max(ChangeDate) From " + dt.TableName;
-                            Obj = dsCommand.SelectCommand.ExecuteScalar();
-                            if (Obj != null && DBNull.Value != Obj)
+                            maxChangeDate = dsCommand.SelectCommand.ExecuteScalar();
+                            if (maxChangeDate != null && DBNull.Value != maxChangeDate)
                             {
-                                dtMax = Convert.ToDateTime(Obj);
+                                dtMax = Convert.ToDateTime(maxChangeDate);
                             }
                             else
                             { dtMax = DateTime.MinValue; }
@@ -173,10 +173,10 @@ namespace POS.DataAccess
                             break;
                         case "PubProgramRef":
                             dsCommand.SelectCommand.CommandText = "Select Max(ChangeDate) From " + dt.TableName;
-                            Obj = dsCommand.SelectCommand.ExecuteScalar();
-                            if (Obj != null && DBNull.Value != Obj)
+                            maxChangeDate = dsCommand.SelectCommand.ExecuteScalar();
+                            if (maxChangeDate != null && DBNull.Value != maxChangeDate)
                             {
-                                dtMax = Convert.ToDateTime(Obj);
+                                dtMax = Convert.ToDateTime(maxChangeDate);
                             }
                             else
                             { dtMax = DateTime.MinValue; }
@@ -403,20 +403,20 @@ namespace POS.DataAccess
                 // The date is passed as 'yyyy-MM-dd' text and compared by SQL Server against
                 // WorkDate.
                 dsCommand.SelectCommand.Parameters["@WorkDate"].Value = endDate.ToString("yyyy-MM-dd");
-                string[] str = new string[100];
+                string[] keepSteps = new string[100];
                 int j = 0;
                 // Each step copies the rows to keep into a temp table, truncates the real table,
                 // and loads the kept rows back. Child tables run before their parents because the
                 // keep filter joins back to the parent, so the parent still has to hold every row
                 // while the child is filtered. Retail and RetailD follow the same rule.
-                str[j++] = @"Select C.* Into #TmpStockIODD From StockIO A
+                keepSteps[j++] = @"Select C.* Into #TmpStockIODD From StockIO A
 							Inner Join StockIOD B On A.BranchID=B.BranchID And A.PKID=B.PKID
 							Inner Join StockIODD C On B.BranchID=C.BranchID And B.PKID1=C.PKID
 							Where A.DoneFlag=0 Or A.WorkDate>@WorkDate
 							TRUNCATE Table StockIODD
 							Insert StockIODD Select * From #TmpStockIODD
 							Drop Table #TmpStockIODD";
-                str[j++] = @"Select B.* Into #TmpStockIOD From StockIO A
+                keepSteps[j++] = @"Select B.* Into #TmpStockIOD From StockIO A
 							Inner Join StockIOD B On A.BranchID=B.BranchID And A.PKID=B.PKID
 							Where A.DoneFlag=0 Or A.WorkDate>@WorkDate
 							TRUNCATE Table StockIOD
@@ -424,27 +424,27 @@ namespace POS.DataAccess
 							Drop Table #TmpStockIOD";
                 // Stock documents with DoneFlag=0 are kept whatever their date. Retail rows are
                 // kept only by date.
-                str[j++] = @"Select * Into #TmpStockIO From StockIO Where DoneFlag=0 Or WorkDate>@WorkDate
+                keepSteps[j++] = @"Select * Into #TmpStockIO From StockIO Where DoneFlag=0 Or WorkDate>@WorkDate
 							TRUNCATE Table StockIO
 							Insert StockIO Select * From #TmpStockIO
 							Drop Table #TmpStockIO";
-                str[j++] = @"Select * Into #TmpRetailDib From RetailDib Where WorkDate>@WorkDate
+                keepSteps[j++] = @"Select * Into #TmpRetailDib From RetailDib Where WorkDate>@WorkDate
 							TRUNCATE Table RetailDib
 							Insert RetailDib Select * From #TmpRetailDib
 							Drop Table #TmpRetailDib";
-                str[j++] = @"Select B.* Into #TmpRetailD From Retail A
+                keepSteps[j++] = @"Select B.* Into #TmpRetailD From Retail A
 							Inner Join RetailD B On A.BranchID=B.BranchID And A.PKID=B.PKID
 							Where A.WorkDate>@WorkDate
 							TRUNCATE Table RetailD
 							Insert RetailD Select * From #TmpRetailD
 							Drop Table #TmpRetailD";
-                str[j++] = @"Select * Into #TmpRetail From Retail Where WorkDate>@WorkDate
+                keepSteps[j++] = @"Select * Into #TmpRetail From Retail Where WorkDate>@WorkDate
 							TRUNCATE Table Retail
 							Insert Retail Select * From #TmpRetail
 							Drop Table #TmpRetail";
                 for (int i = 0; i < j; i++)
                 {
-                    dsCommand.SelectCommand.CommandText = str[i];
+                    dsCommand.SelectCommand.CommandText = keepSteps[i];
                     dsCommand.SelectCommand.ExecuteNonQuery();
                 }
                 // TRUNCATE in SQL Server is part of the transaction, so a failure in any step
@@ -557,9 +557,9 @@ namespace POS.DataAccess
                 dsCommand.SelectCommand.Transaction = trans;
                 // The return value is the total row count reported by every statement in the
                 // batch, including the SELECT INTO and the update, not only the deleted rows.
-                int i = dsCommand.SelectCommand.ExecuteNonQuery();
+                int affectedRows = dsCommand.SelectCommand.ExecuteNonQuery();
                 trans.Commit();
-                return i;
+                return affectedRows;
             }
             catch (Exception ex)
             {

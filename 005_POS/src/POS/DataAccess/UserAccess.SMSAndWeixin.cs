@@ -168,7 +168,7 @@ namespace POS.DataAccess
             {
                 this.dsCommand.SelectCommand.Connection.Open();
             }
-            return Convert.ToInt32(this.dsCommand.SelectCommand.ExecuteNonQuery());
+            return this.dsCommand.SelectCommand.ExecuteNonQuery();
         }
 
         /// <summary>
@@ -190,7 +190,7 @@ namespace POS.DataAccess
             {
                 this.dsCommand.SelectCommand.Connection.Open();
             }
-            return Convert.ToInt32(this.dsCommand.SelectCommand.ExecuteNonQuery());
+            return this.dsCommand.SelectCommand.ExecuteNonQuery();
         }
 
         /// <summary>
@@ -237,7 +237,7 @@ namespace POS.DataAccess
             {
                 this.dsCommand.SelectCommand.Connection.Open();
             }
-            return Convert.ToInt32(this.dsCommand.SelectCommand.ExecuteNonQuery());
+            return this.dsCommand.SelectCommand.ExecuteNonQuery();
         }
 
 
@@ -293,7 +293,7 @@ namespace POS.DataAccess
             }
             dsCommand.SelectCommand.ExecuteNonQuery();
 
-            System.Security.Cryptography.RandomNumberGenerator r = System.Security.Cryptography.RandomNumberGenerator.Create();
+            System.Security.Cryptography.RandomNumberGenerator rng = System.Security.Cryptography.RandomNumberGenerator.Create();
             for (int i = 1; i <= qtyMax; i++)
             {
                 if (!Agsoft.DB.Common.Ag_DBFunction.IfHaveDataInDb(DBSetting.SqlConnection1, "Select * From SWSMSUser2 Where SMSUserID=" + i.ToString(), true))
@@ -302,7 +302,7 @@ namespace POS.DataAccess
                     dsCommand.SelectCommand.Parameters.Clear();
                     dsCommand.SelectCommand.Parameters.Add("@SMSUserID", i.ToString());
                     byte[] randomBytes = new byte[4];
-                    r.GetBytes(randomBytes);
+                    rng.GetBytes(randomBytes);
                     string strUserID = (111111 + (int)(BitConverter.ToUInt32(randomBytes, 0) % 888888)).ToString();
                     dsCommand.SelectCommand.Parameters.Add("@UserID", strUserID);
                     dsCommand.SelectCommand.Parameters.Add("@Password", RetailAccess.GetMD5_32(strUserID + "12345678" + strUserID));
@@ -601,9 +601,9 @@ update BaseBranchWX set WXName2=@WXName2 where WXName2=WXName and WXName=@WXName
             {
                 dsCommand.SelectCommand.Connection.Open();
             }
-            object o = dsCommand.SelectCommand.ExecuteScalar();
-            if (o == System.DBNull.Value || o == null) return null;
-            return (Byte[])o;
+            object image = dsCommand.SelectCommand.ExecuteScalar();
+            if (image == System.DBNull.Value || image == null) return null;
+            return (Byte[])image;
         }
         #endregion
 
@@ -657,9 +657,9 @@ update BaseBranchWX set WXName2=@WXName2 where WXName2=WXName and WXName=@WXName
             {
                 dsCommand.SelectCommand.Connection.Open();
             }
-            object o = dsCommand.SelectCommand.ExecuteScalar();
-            if (o == System.DBNull.Value || o == null) return null;
-            return (Byte[])o;
+            object image = dsCommand.SelectCommand.ExecuteScalar();
+            if (image == System.DBNull.Value || image == null) return null;
+            return (Byte[])image;
         }
         #endregion
     }

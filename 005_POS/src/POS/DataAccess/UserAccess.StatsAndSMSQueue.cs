@@ -518,7 +518,7 @@ B.GoodsID,B.GoodsDesc
             // The 1=0 condition returns no rows, only the SWMsgPic columns, so the new row gets
             // the right schema.
             AgTable dt = new Ag_DataTable().Fill(this.dsCommand.SelectCommand.Connection, "Select * From SWMsgPic Where 1=0", "SWMsgPic");
-            DataRow row = ((DataTable)dt).NewRow();
+            DataRow row = dt.NewRow();
             row["SJM"] = strSJM;
             // DBNull values are skipped, so those columns keep the table's default.
             if (oTxt != DBNull.Value)
@@ -530,7 +530,7 @@ B.GoodsID,B.GoodsDesc
                 row["PIC"] = oPic;
             }
             row["PKID"] = oPKID;
-            ((DataTable)dt).Rows.Add(row);
+            dt.Rows.Add(row);
             dt.Ag_DataTable.Save();
         }
 
@@ -665,18 +665,18 @@ Else
             this.dsCommand.SelectCommand.CommandText = "Select (Case When MTSendDate<DateAdd(Minute,-3,GetDate()) Then 0 Else IsUpdateFinance End)AS N From DBDefault";
             if (this.dsCommand.SelectCommand.Connection.State != ConnectionState.Open)
                 this.dsCommand.SelectCommand.Connection.Open();
-            object o = this.dsCommand.SelectCommand.ExecuteScalar();
+            object isUpdateFinance = this.dsCommand.SelectCommand.ExecuteScalar();
             // This is true only when a row came back and its value is "0". If DBDefault has no
             // rows, the result is false and nothing is updated.
-            bool b = o != null && o.ToString() == "0";
-            if (b)
+            bool acquired = isUpdateFinance != null && isUpdateFinance.ToString() == "0";
+            if (acquired)
             {
                 // There is no Where clause, so every DBDefault row is marked. Setting MTSendDate
                 // to now starts a new 3-minute window, during which other callers get false.
                 this.dsCommand.SelectCommand.CommandText = "Update DBDefault Set IsUpdateFinance=1,MTSendDate=GetDate() ";
                 this.dsCommand.SelectCommand.ExecuteNonQuery();
             }
-            return b;
+            return acquired;
         }
 
         public void SetEndTranffic()

@@ -467,10 +467,9 @@ Group By B.WXName";
         #region 电话外线
         public int InsertThirdTelTelList(string strTel, TelType type, string strUserID, bool isNX, bool isComputer, string strZXNO, DateTime workDate, string nCallID, string strBJ, int secs, string strBranchID)
         {
-            int iResult = 1;
             if (Agsoft.DB.Common.Ag_DBFunction.IfHaveDataInDb(DBSetting.SqlConnection1, "Select Tel From SWTelList Where nCallID=@nCallID And ZXNO=@ZXNO", true, new string[] { "@nCallID", "@ZXNO" }, new string[] { nCallID, strZXNO }))
             {
-                return iResult;
+                return 1;
             }
 
             string strSQL = @"Insert SWTelList (Tel,Type,UserPKID,isNX,isComputer,ZXNO,WorkDate,nCallID,BJTel,Secs,BranchID)
@@ -528,10 +527,6 @@ Group By B.WXName";
         /// </summary>
         public static object BranchOfCompany = "BranchZB";
 
-        /// <summary>
-        /// 登录人部门ID长度
-        /// </summary>
-        private static string branchID10Length = string.Empty;
         /// <summary>
         /// 客户统计类型
         /// </summary>

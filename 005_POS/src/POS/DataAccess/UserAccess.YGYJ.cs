@@ -84,23 +84,23 @@ Group By C.EmployeeDesc)InLine On A.EmployeeDesc=InLine.EmployeeDesc
             List<object> classSValues = new List<object>();
             if (strClassS != null && strClassS.Length > 0)
             {
-                string strCustType = string.Empty;
+                string employeeParamNames = string.Empty;
                 foreach (var item in strClassS)
                 {
                     // A null element throws on ToString before any SQL runs.
                     DBSetting.CheckInputString(item.ToString());
                     // The parameter index is taken from the list count before Add, so the names
                     // line up with the loop that binds @ClassS0, @ClassS1 and so on.
-                    strCustType += "@ClassS" + classSValues.Count + ",";
+                    employeeParamNames += "@ClassS" + classSValues.Count + ",";
                     classSValues.Add(item.ToString());
                 }
 
                 // This drops the trailing comma. The loop ran at least once here, so the string is
                 // not empty.
-                strCustType = strCustType.Remove(strCustType.Length - 1, 1);
+                employeeParamNames = employeeParamNames.Remove(employeeParamNames.Length - 1, 1);
                 // The employee filter applies only to the shipment side. Employees outside the
                 // list still appear through the lead side, with null shipment columns.
-                strSql = strSql.Replace("And Employee.Class=''", "And Employee.EmployeePKID In (" + strCustType + ") ");
+                strSql = strSql.Replace("And Employee.Class=''", "And Employee.EmployeePKID In (" + employeeParamNames + ") ");
             }
             else
             {
@@ -229,16 +229,16 @@ Group By C.EmployeeDesc,B.Custom2)InLine On A.EmployeeDesc=InLine.EmployeeDesc A
             List<object> classSValues = new List<object>();
             if (strClassS != null && strClassS.Length > 0)
             {
-                string strCustType = string.Empty;
+                string employeeParamNames = string.Empty;
                 foreach (var item in strClassS)
                 {
                     DBSetting.CheckInputString(item.ToString());
-                    strCustType += "@ClassS" + classSValues.Count + ",";
+                    employeeParamNames += "@ClassS" + classSValues.Count + ",";
                     classSValues.Add(item.ToString());
                 }
 
-                strCustType = strCustType.Remove(strCustType.Length - 1, 1);
-                strSql = strSql.Replace("And Employee.Class=''", "And Employee.EmployeePKID In (" + strCustType + ") ");
+                employeeParamNames = employeeParamNames.Remove(employeeParamNames.Length - 1, 1);
+                strSql = strSql.Replace("And Employee.Class=''", "And Employee.EmployeePKID In (" + employeeParamNames + ") ");
             }
             else
             {
@@ -356,16 +356,16 @@ Drop Table #Tmp2
             List<object> classSValues = new List<object>();
             if (strClassS != null && strClassS.Length > 0)
             {
-                string strCustType = string.Empty;
+                string employeeParamNames = string.Empty;
                 foreach (var item in strClassS)
                 {
                     DBSetting.CheckInputString(item.ToString());
-                    strCustType += "@ClassS" + classSValues.Count + ",";
+                    employeeParamNames += "@ClassS" + classSValues.Count + ",";
                     classSValues.Add(item.ToString());
                 }
 
-                strCustType = strCustType.Remove(strCustType.Length - 1, 1);
-                strSql = strSql.Replace("And Employee.Class=''", "And Employee.EmployeePKID In (" + strCustType + ") ");
+                employeeParamNames = employeeParamNames.Remove(employeeParamNames.Length - 1, 1);
+                strSql = strSql.Replace("And Employee.Class=''", "And Employee.EmployeePKID In (" + employeeParamNames + ") ");
             }
             else
             {
@@ -483,16 +483,16 @@ Group By C.EmployeeDesc,DatePart(Month,A.ChangeDate))InLine On A.EmployeeDesc=In
             List<object> classSValues = new List<object>();
             if (strClassS != null && strClassS.Length > 0)
             {
-                string strCustType = string.Empty;
+                string employeeParamNames = string.Empty;
                 foreach (var item in strClassS)
                 {
                     DBSetting.CheckInputString(item.ToString());
-                    strCustType += "@ClassS" + classSValues.Count + ",";
+                    employeeParamNames += "@ClassS" + classSValues.Count + ",";
                     classSValues.Add(item.ToString());
                 }
 
-                strCustType = strCustType.Remove(strCustType.Length - 1, 1);
-                strSql = strSql.Replace("And Employee.Class=''", "And Employee.EmployeePKID In (" + strCustType + ") ");
+                employeeParamNames = employeeParamNames.Remove(employeeParamNames.Length - 1, 1);
+                strSql = strSql.Replace("And Employee.Class=''", "And Employee.EmployeePKID In (" + employeeParamNames + ") ");
             }
             else
             {

@@ -17,11 +17,11 @@ namespace POS.DataAccess
         public DataSet GetBaseData(object BranchID, int DatabaseNO, DateTime startDate, ref DateTime endDate, bool isServer)
         {
             DateTime time;
-            using (DBSetting a = new DBSetting())
+            using (DBSetting dbSetting = new DBSetting())
             {
                 // endDate is overwritten with the database clock and returned through ref, so the
                 // caller can pass it as the next startDate and windows line up without gaps.
-                endDate = time = a.DbNow;
+                endDate = time = dbSetting.DbNow;
             }
             var ds = new DataSet("BaseDataSet");
 

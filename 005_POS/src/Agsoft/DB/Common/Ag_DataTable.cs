@@ -48,9 +48,9 @@ namespace Agsoft.DB.Common
         /// </summary>
         public static void Fill(SqlConnection conn, DataTable target, string selectSql)
         {
-            using (SqlDataAdapter a = new SqlDataAdapter(selectSql, conn))
+            using (SqlDataAdapter dataAdapter = new SqlDataAdapter(selectSql, conn))
             {
-                a.Fill(target);
+                dataAdapter.Fill(target);
             }
         }
 
