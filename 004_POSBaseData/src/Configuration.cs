@@ -1505,13 +1505,13 @@ namespace POS.BaseData
                         {
                             // Full-width commas are normalised, then blank items are dropped. For
                             // example, "A01，A02, ,A03" becomes "'A01','A02','A03'", a quoted list.
-                            string[] strArray = _Stock.Replace("，", ",").Split(new char[] { ',' });
+                            string[] stockCodes = _Stock.Replace("，", ",").Split(new char[] { ',' });
                             _Stock = string.Empty;
-                            foreach (string str in strArray)
+                            foreach (string stockCode in stockCodes)
                             {
-                                if (str.Trim() != string.Empty)
+                                if (stockCode.Trim() != string.Empty)
                                 {
-                                    _Stock = _Stock + "'" + str.Trim() + "'" + ",";
+                                    _Stock = _Stock + "'" + stockCode.Trim() + "'" + ",";
                                 }
                             }
                             // Removes the trailing comma left by the loop. An all-blank list ends

@@ -125,64 +125,64 @@ namespace Model
         public static string nextNumber(string basenumber, string lei)
         {
             string newnumber = "";
-            int i = 1;
+            int carry = 1;
             int number;
-            char[] a;
-            a = basenumber.ToCharArray();
+            char[] digits;
+            digits = basenumber.ToCharArray();
             for (int j = basenumber.Length - 1; j >= 0; j--)
             {
-                if (a[j] == '9' && i == 1)
+                if (digits[j] == '9' && carry == 1)
                 {
-                    i = 1;
+                    carry = 1;
                     newnumber = "0" + newnumber;
                 }
-                else if (i == 1)
+                else if (carry == 1)
                 {
-                    if (a[j] >= '0' && a[j] < '9')
+                    if (digits[j] >= '0' && digits[j] < '9')
                     {
-                        number = int.Parse(a[j].ToString());
-                        number = i + number;
-                        i = 0;
+                        number = int.Parse(digits[j].ToString());
+                        number = carry + number;
+                        carry = 0;
                         newnumber = number.ToString() + newnumber;
                     }
                     else
                     {
-                        i = 0;
+                        carry = 0;
                         try
                         {
-                            int number1 = int.Parse(a[j].ToString());
+                            int.Parse(digits[j].ToString());
                         }
                         catch (Exception ex)
                         {
-                            string f1 = "";
+                            string zeros = "";
                             for (int m = 0; m < newnumber.Length; m++)
-                                f1 = f1 + "0";
-                            if (newnumber == f1)
+                                zeros = zeros + "0";
+                            if (newnumber == zeros)
                             {
                                 newnumber = "1" + newnumber;
                             }
                         }
-                        newnumber = a[j].ToString() + newnumber;
+                        newnumber = digits[j].ToString() + newnumber;
                     }
                 }
                 else
                 {
-                    i = 0;
+                    carry = 0;
                     try
                     {
-                        int number1 = int.Parse(a[j].ToString());
+                        int.Parse(digits[j].ToString());
                     }
                     catch (Exception ex)
                     {
-                        string f1 = "";
+                        string zeros = "";
                         for (int m = 0; m < newnumber.Length; m++)
-                            f1 = f1 + "0";
-                        if (newnumber == f1)
+                            zeros = zeros + "0";
+                        if (newnumber == zeros)
                         {
                             newnumber = "1" + newnumber;
                         }
                     }
-                    newnumber = a[j].ToString() + newnumber;
+                    newnumber = digits[j].ToString() + newnumber;
                 }
 
             }
@@ -416,7 +416,6 @@ namespace Model
                     throw new Exception("单号已审核，不能再保存订单的详细记录");
                 }
 
-                decimal otherPay = Convert.ToDecimal(dtStockIO.Rows[0]["FY8"]);
                 decimal payFees = Convert.ToDecimal(dtStockIO.Rows[0]["FY9"]);
 
                 int isDshk = Convert.ToInt32(dtStockIO.Rows[0]["IsDSHK"]);
@@ -435,7 +434,7 @@ namespace Model
                     actualSalesAmount = amount;
                 }
 
-                int maxPkId = Convert.ToInt32(stockDac.GetMaxPkId());
+                int maxPkId = stockDac.GetMaxPkId();
 
                 //如果是发货则要确认是否修改
                 if (stateId == (int)Stock.ClientOrderStatus.发货 && isOrgCursion == 1)
@@ -732,7 +731,7 @@ namespace Model
                         next = stockDac.IsExistDescID(descId);
                     }
                 }
-                int maxPKId = Convert.ToInt32(stockDac.GetMaxPkId());
+                int maxPKId = stockDac.GetMaxPkId();
 
                 stockDac.CopyStock(typeAfter, pkId, descId, dataType, maxPKId, branchId, isYjRate, stockPkId, adminID);
             }
@@ -956,11 +955,11 @@ namespace Model
             int yOrT = -1;
             if (isJh == true && isTh == false)
             {
-                yOrT = 0;   //进货
+                yOrT = (int)OrderType.进货;   //进货
             }
             if (isJh == false && isTh == true)
             {
-                yOrT = 1;   //退供应商
+                yOrT = (int)OrderType.退供应商;   //退供应商
             }
 
             using (SQLServerDAL.StockAccess stockDac = new SQLServerDAL.StockAccess())
@@ -1392,14 +1391,14 @@ namespace Model
 
                     if (sureStateId == (int)Stock.ClientOrderStatus.发货 || sureStateId == (int)Stock.ClientOrderStatus.入仓)
                     {
-                        int type = 1;
-                        int inOrOut1 = 1;
+                        int doneFlag = 1;
+                        int ioSignFlag = 1;
                         if (sureStateId == (int)Stock.ClientOrderStatus.发货)
                         {
-                            inOrOut1 = 0;
+                            ioSignFlag = 0;
                         }
 
-                        stockDac.OperateBal(pkId, sureStateId, stateId, "确认", type, inOrOut1, thetime, adminID, 0);
+                        stockDac.OperateBal(pkId, sureStateId, stateId, "确认", doneFlag, ioSignFlag, thetime, adminID, 0);
                     }
                     else
                     {
@@ -1452,15 +1451,15 @@ namespace Model
 
                 if (withdrawId == (int)Stock.ClientOrderStatus.批准 || withdrawId == (int)Stock.ClientOrderStatus.退货)
                 {
-                    int type = 1;
-                    int inOrOut1 = 0;
+                    int doneFlag = 1;
+                    int ioSignFlag = 0;
                     if (withdrawId == (int)Stock.ClientOrderStatus.批准)
                     {
-                        inOrOut1 = 1;
-                        type = 0;
+                        ioSignFlag = 1;
+                        doneFlag = 0;
                     }
 
-                    stockDac.OperateBal(pkId, withdrawId, nowStateId, "撤回", type, inOrOut1, thetime, adminID, 0);
+                    stockDac.OperateBal(pkId, withdrawId, nowStateId, "撤回", doneFlag, ioSignFlag, thetime, adminID, 0);
                 }
                 else
                 {
@@ -1648,8 +1647,7 @@ namespace Model
 
             using (SQLServerDAL.StockAccess stockDac = new SQLServerDAL.StockAccess())
             {
-                int type = 2;
-                return stockDac.GetChListByWhereAcs4(type, remark, employeeId, stockPkId, descId,
+                return stockDac.GetChListByWhereAcs4((int)OrderType.出货, remark, employeeId, stockPkId, descId,
                     startDate, endDate, orderState, isPrintFalg, isPrintExpress, showTop,
                     kdId, zffsId, kdDesc, isAttWorkDate, attWorkDate1, attWorkDate2, isCf, zdType, orderby, meiTi, kdDescr, DSFDescID, Inspection, warehousesend, warehousenotsend, goodDesc, orderLabel);
             }
@@ -2010,8 +2008,7 @@ namespace Model
 
             using (SQLServerDAL.StockAccess stockDac = new SQLServerDAL.StockAccess())
             {
-                int type = 2;
-                return stockDac.GetChStockSearchAcs4(type, descId, employeeId, stockPkId, goodsId, goodsIdList,
+                return stockDac.GetChStockSearchAcs4((int)OrderType.出货, descId, employeeId, stockPkId, goodsId, goodsIdList,
                     kdId, startDate, endDate, dateType, orderState, branchId, kdDesc, isBranch, isDescId, isCf, zdType, showType, isTh, isOrder, orderStartDate, orderEndDate, meiTi);
             }
         }
@@ -2167,8 +2164,7 @@ namespace Model
 
             using (SQLServerDAL.StockAccess stockDac = new SQLServerDAL.StockAccess())
             {
-                int type = 2;
-                return stockDac.GetChSearchAcs4(type, remark, employeeId, stockPkId, descId,
+                return stockDac.GetChSearchAcs4((int)OrderType.出货, remark, employeeId, stockPkId, descId,
                     typeStartDate, typeEndDate, dateType, orderState, isPrintFalg, isPrintExpress, showTop,
                     kdId, zffsId, kdDesc, isAssign, assignStartDate, assignEndDate, specificDate, isCf, zdProduct, isOrder, orderStartDate, orderEndDate, isReceive, receiveStartDate, receiveEndDate, zdType, meiTi);
             }
@@ -2723,7 +2719,7 @@ namespace Model
                         next = stockDac.IsExistDescID(descId);
                     }
                 }
-                int maxPKId = Convert.ToInt32(stockDac.GetMaxPkId());
+                int maxPKId = stockDac.GetMaxPkId();
 
                 stockDac.CopyKc(typeAfter, dtKc, descId, dataType, maxPKId, branchId, stockPkId, totalNum, totalAmount, isYjRate, adminID);
             }
@@ -3902,7 +3898,7 @@ namespace Model
             using (SQLServerDAL.StockAccess stockDac = new SQLServerDAL.StockAccess())
             {
                 string orderTypeName = Stock.OrderType.盘差.ToString();
-                return stockDac.saveStockKcAcs(list, orderTypeName, 5, stockinfo, adminID);
+                return stockDac.saveStockKcAcs(list, orderTypeName, (int)Stock.OrderType.盘差, stockinfo, adminID);
             }
         }
 

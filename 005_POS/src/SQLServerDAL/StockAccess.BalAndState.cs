@@ -59,7 +59,7 @@ namespace SQLServerDAL
             int checkOldClient = 0;
             // Only state 30 sets IsOldClient. The lookup runs before the transaction and on the
             // plain connection.
-            if (sureStateId == 30)
+            if (sureStateId == (int)OrderState.发货)
             {
                 sql = "select PKID,BranchID,EmployeePKID,ToBranchID from StockIO where PKID=" + pkId.ToString();
                 AgTable staffTable = new Ag_DataTable().Fill(_sc, sql, "StockIO");
@@ -97,7 +97,7 @@ namespace SQLServerDAL
                 stockTable.Rows[0]["UserPKID"] = userPkID;
                 stockTable.Rows[0]["DataBaseNO"] = 8;
                 stockTable.Rows[0]["isTuisong"] = 0;
-                if (sureStateId == 30)
+                if (sureStateId == (int)OrderState.发货)
                 {
                     stockTable.Rows[0]["IsOldClient"] = checkOldClient;
                 }
@@ -243,13 +243,13 @@ namespace SQLServerDAL
         /// <param name="userPkID"></param>
         public void WithdrawState(int pkId, int withdrawId, int nowStateId, DateTime time, int isReturn, string userPkID, int isnewDescID)
         {
-            int num = 0;
-            // The batch number is read outside the transaction, then used as num + 1 for the
+            int lastBatchId = 0;
+            // The batch number is read outside the transaction, then used as lastBatchId + 1 for the
             // history row.
             string maxBatchID = Ag_DBFunction.Get_FirstFldFromDB(_sc, "select MAX(BatchID) from StockIOState where PKID=" + pkId.ToString(), false);
             if (!GongGong.IsNullOrEmpty(maxBatchID))
             {
-                num = Convert.ToInt32(maxBatchID);
+                lastBatchId = Convert.ToInt32(maxBatchID);
             }
             if (_sc.State != ConnectionState.Open)
             {
@@ -273,7 +273,7 @@ namespace SQLServerDAL
                 // Withdrawing to state 10 with isnewDescID set gives the order a new number by
                 // appending "A" (for example "X1001" becomes "X1001A"). It also clears the print
                 // and waybill fields that belonged to the old number.
-                if (isnewDescID == 1 && withdrawId == 10)
+                if (isnewDescID == 1 && withdrawId == (int)OrderState.确认)
                 {
                     stockTable.Rows[0]["DescID"] = stockTable.Rows[0]["DescID"]?.ToString() + "A";
                     stockTable.Rows[0]["PrintSingle"] = 0;
@@ -281,7 +281,7 @@ namespace SQLServerDAL
                     stockTable.Rows[0]["childorder"] = "";
                     stockTable.Rows[0]["origincode"] = "";
                 }
-                if (withdrawId == 10)
+                if (withdrawId == (int)OrderState.确认)
                 {
                     // The check marker goes back to "00" only when either check step is enabled in
                     // configuration.
@@ -304,7 +304,7 @@ namespace SQLServerDAL
                 DataRow row = stockTable.Ag_DataTable.NewRow();
                 row["BranchID"] = "BranchZB";
                 row["PKID"] = pkId;
-                row["BatchID"] = num + 1;
+                row["BatchID"] = lastBatchId + 1;
                 row["StateID"] = withdrawId;
                 row["UserPKID"] = userPkID;
                 row["WorkDate"] = time;

@@ -446,10 +446,10 @@ namespace SQLServerDAL
 
             // The next history batch is MAX(BatchID)+1. A document with no history has a null MAX,
             // so it starts at batch 1. This read runs before the transaction begins.
-            string ss = Ag_DBFunction.Get_FirstFldFromDB(_sc, "select MAX(BatchID) from StockIOState where PKID=" + pkId.ToString(), false);
-            if (!Public.GongGong.IsNullOrEmpty(ss))
+            string maxBatchID = Ag_DBFunction.Get_FirstFldFromDB(_sc, "select MAX(BatchID) from StockIOState where PKID=" + pkId.ToString(), false);
+            if (!Public.GongGong.IsNullOrEmpty(maxBatchID))
             {
-                batchId = Convert.ToInt32(ss);
+                batchId = Convert.ToInt32(maxBatchID);
             }
             // The connection is opened only when it is not already open, so an open connection
             // from the caller is reused and is never closed here.
@@ -504,7 +504,7 @@ namespace SQLServerDAL
                 // Only state 40 updates the receiving branch. Its QSDate is set to the current
                 // clock time, not the time passed in. A branch missing from BaseBranch is skipped,
                 // and the save then writes nothing.
-                if (stateId == 40)//当物流状态已签收时，修改对应渠道的起始日期
+                if (stateId == (int)OrderState.收货)//当物流状态已签收时，修改对应渠道的起始日期
                 {
                     sqlstr = "select BranchID,QSDate from BaseBranch where BranchID='" + branchId.Replace("'", "''") + "'";
                     ta = new Ag_DataTable().Fill(_sc, sqlstr, "BaseBranch", trans);

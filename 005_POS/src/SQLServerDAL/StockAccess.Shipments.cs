@@ -145,95 +145,95 @@ namespace SQLServerDAL
         public DataTable GetChSearchAcs4(int type, string remark, string employeeId, string stockPkId, string descId, DateTime typeStartDate,
             DateTime typeEndDate, int dateType, string orderState, int isPrintFalg, int isPrintExpress, int showTop, string kdId, string zffsId, string kdDesc, bool isAssign, DateTime assignStartDate, DateTime assignEndDate, bool specificDate, bool isCf, string zdProduct, bool isOrder, DateTime orderStartDate, DateTime orderEndDate, bool isReceive, DateTime receiveStartDate, DateTime receiveEndDate, string zdType, string meiTi)
         {
-            string time = " where IOCategoryFlag=" + type.ToString();
+            string whereSql = " where IOCategoryFlag=" + type.ToString();
 
             if (dateType > 0)
             {
-                time += " and A.PKID in (select PKID from StockIOState D where D.StateID=" + dateType.ToString()
+                whereSql += " and A.PKID in (select PKID from StockIOState D where D.StateID=" + dateType.ToString()
                      + " and D.WorkDate>='" + typeStartDate.ToString("yyyy-MM-dd HH:mm:ss") + "'";
                 if (!specificDate)
-                    time += "  and D.WorkDate<'" + typeEndDate.AddDays(1).ToString("yyyy-MM-dd") + "'";
+                    whereSql += "  and D.WorkDate<'" + typeEndDate.AddDays(1).ToString("yyyy-MM-dd") + "'";
                 else
-                    time += " and D.WorkDate<'" + typeEndDate.AddMinutes(1).ToString("yyyy-MM-dd HH:mm:ss") + "'";
-                time += " and D.StopFlag=0)";
+                    whereSql += " and D.WorkDate<'" + typeEndDate.AddMinutes(1).ToString("yyyy-MM-dd HH:mm:ss") + "'";
+                whereSql += " and D.StopFlag=0)";
             }
             else
             {
-                time += " and A.WorkDate>='" + typeStartDate.ToString("yyyy-MM-dd HH:mm:ss") + "'";
+                whereSql += " and A.WorkDate>='" + typeStartDate.ToString("yyyy-MM-dd HH:mm:ss") + "'";
                 if (!specificDate)
-                    time += " and A.WorkDate<'" + typeEndDate.AddDays(1).ToString("yyyy-MM-dd") + "'";
+                    whereSql += " and A.WorkDate<'" + typeEndDate.AddDays(1).ToString("yyyy-MM-dd") + "'";
                 else
-                    time += " and A.WorkDate<'" + typeEndDate.AddMinutes(1).ToString("yyyy-MM-dd HH:mm:ss") + "'";
+                    whereSql += " and A.WorkDate<'" + typeEndDate.AddMinutes(1).ToString("yyyy-MM-dd HH:mm:ss") + "'";
             }
 
             if (!Public.GongGong.IsNullOrEmpty(remark))
-                time += " and A.Remarks like '%" + EscapeSqlLiteral(remark) + "%'";
+                whereSql += " and A.Remarks like '%" + EscapeSqlLiteral(remark) + "%'";
 
             if (!Public.GongGong.IsNullOrEmpty(employeeId))
-                time += " and A.EmployeePKID in (" + employeeId + ")";
+                whereSql += " and A.EmployeePKID in (" + employeeId + ")";
 
             if (!Public.GongGong.IsNullOrEmpty(stockPkId))
-                time += " and A.StockPKID in (" + stockPkId + ")";
+                whereSql += " and A.StockPKID in (" + stockPkId + ")";
 
             if (!Public.GongGong.IsNullOrEmpty(descId))
-                time += " and A.DescID in (" + descId + ")";
+                whereSql += " and A.DescID in (" + descId + ")";
 
             if (!Public.GongGong.IsNullOrEmpty(orderState))
-                time += " and A.StateID in (" + orderState + ")";
+                whereSql += " and A.StateID in (" + orderState + ")";
 
             if (isPrintFalg == 0)
-                time += " and A.PrintFlag=" + isPrintFalg.ToString();
+                whereSql += " and A.PrintFlag=" + isPrintFalg.ToString();
 
             if (isPrintExpress == 0)
-                time += " and (A.KDDesc='' or A.KDDesc is null)";
+                whereSql += " and (A.KDDesc='' or A.KDDesc is null)";
 
             if (!Public.GongGong.IsNullOrEmpty(kdId))
-                time += " and A.KDID in (" + kdId + ")";
+                whereSql += " and A.KDID in (" + kdId + ")";
 
             if (!Public.GongGong.IsNullOrEmpty(zffsId))
-                time += " and A.ZFFSID in (" + zffsId + ")";
+                whereSql += " and A.ZFFSID in (" + zffsId + ")";
 
             if (!Public.GongGong.IsNullOrEmpty(zdType))
-                time += " and A.CustomIOType in (" + zdType + ")";
+                whereSql += " and A.CustomIOType in (" + zdType + ")";
 
             if (!Public.GongGong.IsNullOrEmpty(kdDesc))
             {
                 if (kdDesc.IndexOf(',') > -1)
                 {
-                    time += " and A.KDDesc in (" + kdDesc + ")";
+                    whereSql += " and A.KDDesc in (" + kdDesc + ")";
                 }
                 else
                 {
-                    time += " and A.KDDesc like '%" + EscapeSqlLiteral(kdDesc) + "%'";
+                    whereSql += " and A.KDDesc like '%" + EscapeSqlLiteral(kdDesc) + "%'";
                 }
             }
 
             //指定分配时间
             if (isAssign)
-                time += " and A.ToBranchID in (select BranchID from BaseBranch where CreateDate>='"
+                whereSql += " and A.ToBranchID in (select BranchID from BaseBranch where CreateDate>='"
                     + assignStartDate.ToString("yyyy-MM-dd") + "' and CreateDate<'" + assignEndDate.AddDays(1).ToString("yyyy-MM-dd") + "')";
 
 
             //指定订单类型
             if (!GongGong.IsNullOrEmpty(zdProduct))
             {
-                time += " and A.OrderType in (" + zdProduct + ")";
+                whereSql += " and A.OrderType in (" + zdProduct + ")";
             }
 
             //指定媒体
             if (!Public.GongGong.IsNullOrEmpty(meiTi))
-                time += " and A.PlanID in (" + meiTi + ")";
+                whereSql += " and A.PlanID in (" + meiTi + ")";
 
             //指定做订单时间
             if (isOrder)
             {
-                time += " and A.WorkDate>='"
+                whereSql += " and A.WorkDate>='"
                   + orderStartDate.ToString("yyyy-MM-dd") + "' and A.WorkDate<'" + orderEndDate.AddDays(1).ToString("yyyy-MM-dd") + "'";
             }
 
 
             string tmp = "tmp" + new Random().Next(10000, 99999).ToString();
-            string sql = "select * into #" + tmp + " from (select * from StockIO A " + time + ") a ";
+            string sql = "select * into #" + tmp + " from (select * from StockIO A " + whereSql + ") a ";
             sql += "if exists (select * from tempdb..sysobjects where id=object_id('tempdb..#tmp')) \tdrop table #tmp \r\n                         if exists (select * from tempdb..sysobjects where id=object_id('tempdb..#tmp2')) \tdrop table #tmp2";
             if (isCf)
             {
@@ -312,7 +312,7 @@ namespace SQLServerDAL
         {
             string strSql = "select PKID,BranchID,KdDescr,UserPKID,ChangeDate from StockIO where PKID='" + pkId.ToString() + "'";
             AgTable agTable = new Ag_DataTable().Fill(_sc, strSql, "StockIO");
-            DataTable dt = (DataTable)agTable;
+            DataTable dt = agTable;
             dt.PrimaryKey = new DataColumn[] { dt.Columns["PKID"] };
             DataRow dr = dt.Rows.Find(pkId);
             dr["KdDescr"] = kdDescR;
@@ -477,8 +477,8 @@ namespace SQLServerDAL
         {
             string strSql = "select PKID,BranchID,PrintFlag,ChangeDate,UserPKID from StockIO where PKID=" + pkId.ToString();
             AgTable agTable = new Ag_DataTable().Fill(_sc, strSql, "StockIO");
-            ((DataTable)agTable).Rows[0]["PrintFlag"] = 1;
-            ((DataTable)agTable).Rows[0]["userPkID"] = userPkID;
+            agTable.Rows[0]["PrintFlag"] = 1;
+            agTable.Rows[0]["userPkID"] = userPkID;
             agTable.Ag_DataTable.Save();
         }
 
@@ -486,12 +486,12 @@ namespace SQLServerDAL
         {
             string strSql = "select PKID,BranchID,PrintFlag,PrintSingle,KDDesc,childorder,ChangeDate,UserPKID from StockIO where PKID=" + pkId.ToString();
             AgTable agTable = new Ag_DataTable().Fill(_sc, strSql, "StockIO");
-            ((DataTable)agTable).Rows[0]["PrintFlag"] = 0;
-            ((DataTable)agTable).Rows[0]["PrintSingle"] = 0;
-            ((DataTable)agTable).Rows[0]["KDDesc"] = "";
-            ((DataTable)agTable).Rows[0]["childorder"] = "";
-            ((DataTable)agTable).Rows[0]["ChangeDate"] = theTime;
-            ((DataTable)agTable).Rows[0]["userPkID"] = userPkID;
+            agTable.Rows[0]["PrintFlag"] = 0;
+            agTable.Rows[0]["PrintSingle"] = 0;
+            agTable.Rows[0]["KDDesc"] = "";
+            agTable.Rows[0]["childorder"] = "";
+            agTable.Rows[0]["ChangeDate"] = theTime;
+            agTable.Rows[0]["userPkID"] = userPkID;
             agTable.Ag_DataTable.Save();
         }
 

@@ -151,7 +151,7 @@ namespace SQLServerDAL
                                 if (stateID > 20 && printSingle == 2)
                                 {
                                     //写日志记录
-                                    using (MsgAccess msgAccess = new MsgAccess()) msgAccess.InsertWeblogAcs(8, "订单" + DescID + "状态错误，云仓发货的已取消，但该订单已确认到发货状态以后");
+                                    using (MsgAccess msgAccess = new MsgAccess()) msgAccess.InsertWeblogAcs((int)DRAVILOR.Crm.Infrastructure.WebLogType.金桥, "订单" + DescID + "状态错误，云仓发货的已取消，但该订单已确认到发货状态以后");
                                 }
 
                                 if (Convert.ToInt32(drStockIO["PrintSingle"]) != 0)
@@ -261,12 +261,12 @@ namespace SQLServerDAL
                                 batchID = GetMaxBatchID(pkid);
                                 for (int i = 0; i < Apilist.Count; i++)
                                 {
-                                    if (Convert.ToInt32(Apilist[i]) == (int)OrderState.发货)
+                                    if (Apilist[i] == (int)OrderState.发货)
                                     {
-                                        int isEmpty = 1;
-                                        if (Convert.ToInt32(Apilist[i]) == (int)OrderState.发货)
-                                        { isEmpty = 0; }
-                                        OperateBal(pkid, (int)OrderState.发货, stateID, "确认", 1, isEmpty, DateTime.Now, userPkID, batchID);
+                                        int ioSignFlag = 1;
+                                        if (Apilist[i] == (int)OrderState.发货)
+                                        { ioSignFlag = 0; }
+                                        OperateBal(pkid, (int)OrderState.发货, stateID, "确认", 1, ioSignFlag, DateTime.Now, userPkID, batchID);
                                         batchID++;
                                     }
                                     else
@@ -285,7 +285,7 @@ namespace SQLServerDAL
 
                                             dr1["StateID"] = ApiID;
                                             dr1["UserPKID"] = userPkID;
-                                            if (Convert.ToInt32(Apilist[i]) < (int)OrderState.发货)
+                                            if (Apilist[i] < (int)OrderState.发货)
                                             {
                                                 dr1["WorkDate"] = DateTime.Now.AddMinutes(-2);
                                                 dr1["ChangeDate"] = DateTime.Now.AddMinutes(-2);
