@@ -24,11 +24,11 @@ namespace BackEnd.Tests
             {
                 var sink = Multicaster(host);
                 var seen = new System.Collections.Generic.List<string>();
-                // accessor event raised from .6.cs (storage x)
+                // accessor event raised from AxSYDAVIA_AgentMW.MethodsSinkAndRaisers.cs (field _SYDAVIA_EVENT_LOGIN_RET)
                 host.SYDAVIA_EVENT_LOGIN_RET += (s, e) => seen.Add("login " + e.sAgentName + " " + e.nVDNID);
-                // accessor event raised from AxInterop.WelbeNor.cs (storage ci)
+                // accessor event raised from AxInterop.WelbeNor.cs (field _SYDAVIA_EVENT_SETBUSY_RET)
                 host.SYDAVIA_EVENT_SETBUSY_RET += (s, e) => seen.Add("busy " + e.nResult);
-                // field-like event raised from .6.cs
+                // field-like event raised from AxSYDAVIA_AgentMW.MethodsSinkAndRaisers.cs
                 host.SYDAVIA_EVENT_SELFSTATUSUPDATE_NOTE += (s, e) => seen.Add("self " + e.nStatus);
                 // field-like event raised from AxInterop.WelbeNor.cs
                 host.SYDAVIA_EVENT_INCOMINGCALL_NOTE += (s, e) => seen.Add("in " + e.sCaller + " " + e.nCallID);
@@ -52,10 +52,10 @@ namespace BackEnd.Tests
             {
                 var sink = Multicaster(host);
                 int calls = 0;
-                AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_CALLOUT_RETEventHandler h = (s, e) => calls++;
-                host.SYDAVIA_EVENT_CALLOUT_RET += h;
+                AxWelbeNor._DKFPC_AgentMWEvents_SYDAVIA_EVENT_CALLOUT_RETEventHandler handler = (s, e) => calls++;
+                host.SYDAVIA_EVENT_CALLOUT_RET += handler;
                 sink.SYDAVIA_EVENT_CALLOUT_RET(0, 1, 2, 3, 4);
-                host.SYDAVIA_EVENT_CALLOUT_RET -= h;
+                host.SYDAVIA_EVENT_CALLOUT_RET -= handler;
                 sink.SYDAVIA_EVENT_CALLOUT_RET(0, 1, 2, 3, 4);
                 Assert.Equal(1, calls);
             }

@@ -266,11 +266,11 @@ namespace BackEnd.Tests
                 Assert.Equal("空闲[已签入]", agent.Status);
 
                 // a refused request leaves the button in the state it was asked to leave
-                var control = new AxSYDAVIA_AgentMWEventMulticaster(agent.Control);
-                control.SYDAVIA_EVENT_SETIDLE_RET(2);
+                var sink = new AxSYDAVIA_AgentMWEventMulticaster(agent.Control);
+                sink.SYDAVIA_EVENT_SETIDLE_RET(2);
                 Pump();
                 Assert.Equal("1", button.Tag);
-                control.SYDAVIA_EVENT_SETBUSY_RET(2);
+                sink.SYDAVIA_EVENT_SETBUSY_RET(2);
                 Pump();
                 Assert.Equal("0", button.Tag);
                 Assert.Equal(new[] { "免打扰操作失败！错误代码：请先登录分机！", "取消免打扰失败！", "设置免打扰失败！" }, agent.Boxes);

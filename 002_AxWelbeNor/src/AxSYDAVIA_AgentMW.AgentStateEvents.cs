@@ -31,42 +31,42 @@ namespace AxWelbeNor
             {
                 // This is only a starting snapshot. It can be out of date by the time the swap is
                 // tried, and the retry loop below handles that.
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CCSRECORD_NOTEEventHandler e = this._SYDAVIA_EVENT_CCSRECORD_NOTE;
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CCSRECORD_NOTEEventHandler a;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CCSRECORD_NOTEEventHandler current = this._SYDAVIA_EVENT_CCSRECORD_NOTE;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CCSRECORD_NOTEEventHandler previous;
                 do
                 {
-                    a = e;
-                    // Combine returns a new list and leaves a unchanged, which lets the retry
-                    // start again from a list nobody has modified. If a is null the result is
-                    // value. If value is null the result is a, so the swap writes back what was
+                    previous = current;
+                    // Combine returns a new list and leaves previous unchanged, which lets the retry
+                    // start again from a list nobody has modified. If previous is null the result is
+                    // value. If value is null the result is previous, so the swap writes back what was
                     // already there. Adding the same handler twice puts it in the list twice, and
                     // it then runs twice.
-                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CCSRECORD_NOTEEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_CCSRECORD_NOTEEventHandler) System.Delegate.Combine(a, value);
-                    // CompareExchange writes b only if _SYDAVIA_EVENT_CCSRECORD_NOTE still holds the snapshot a, and it
+                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CCSRECORD_NOTEEventHandler updated = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_CCSRECORD_NOTEEventHandler) System.Delegate.Combine(previous, value);
+                    // CompareExchange writes updated only if _SYDAVIA_EVENT_CCSRECORD_NOTE still holds the snapshot previous, and it
                     // always returns what _SYDAVIA_EVENT_CCSRECORD_NOTE held just before the call. If another thread changed
                     // _SYDAVIA_EVENT_CCSRECORD_NOTE after the read, nothing is written. The returned value then becomes the
                     // new snapshot and the loop tries again, so neither thread's change is lost.
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_CCSRECORD_NOTEEventHandler>(ref this._SYDAVIA_EVENT_CCSRECORD_NOTE, b, a);
-                }while ((object)e != (object)a);
+                    current = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_CCSRECORD_NOTEEventHandler>(ref this._SYDAVIA_EVENT_CCSRECORD_NOTE, updated, previous);
+                }while ((object)current != (object)previous);
             }
             remove
             {
                 // The remove side re-reads _SYDAVIA_EVENT_CCSRECORD_NOTE rather than sharing anything with add. Each accessor
                 // call is self-contained.
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CCSRECORD_NOTEEventHandler e = this._SYDAVIA_EVENT_CCSRECORD_NOTE;
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CCSRECORD_NOTEEventHandler a;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CCSRECORD_NOTEEventHandler current = this._SYDAVIA_EVENT_CCSRECORD_NOTE;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CCSRECORD_NOTEEventHandler previous;
                 do
                 {
-                    a = e;
+                    previous = current;
                     // Remove takes out the last occurrence of value only. A handler added twice
-                    // needs two removals. If value is not in the list, Remove returns a, so the
+                    // needs two removals. If value is not in the list, Remove returns previous, so the
                     // swap succeeds without changing anything and no exception is raised. Removing
                     // the only handler leaves _SYDAVIA_EVENT_CCSRECORD_NOTE null.
-                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CCSRECORD_NOTEEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_CCSRECORD_NOTEEventHandler) System.Delegate.Remove(a, value);
+                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_CCSRECORD_NOTEEventHandler updated = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_CCSRECORD_NOTEEventHandler) System.Delegate.Remove(previous, value);
                     // This follows the same compare-and-retry rule as the add accessor, so an add
                     // and a remove that run at the same moment both take effect.
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_CCSRECORD_NOTEEventHandler>(ref this._SYDAVIA_EVENT_CCSRECORD_NOTE, b, a);
-                }while ((object)e != (object)a);
+                    current = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_CCSRECORD_NOTEEventHandler>(ref this._SYDAVIA_EVENT_CCSRECORD_NOTE, updated, previous);
+                }while ((object)current != (object)previous);
             }
         }
         /// <summary>
@@ -78,28 +78,28 @@ namespace AxWelbeNor
         {
             add
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GET_CCSRECORD_RETEventHandler e = this._SYDAVIA_EVENT_GET_CCSRECORD_RET;
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GET_CCSRECORD_RETEventHandler a;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GET_CCSRECORD_RETEventHandler current = this._SYDAVIA_EVENT_GET_CCSRECORD_RET;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GET_CCSRECORD_RETEventHandler previous;
                 do
                 {
-                    a = e;
-                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GET_CCSRECORD_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_GET_CCSRECORD_RETEventHandler) System.Delegate.Combine(a, value);
+                    previous = current;
+                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GET_CCSRECORD_RETEventHandler updated = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_GET_CCSRECORD_RETEventHandler) System.Delegate.Combine(previous, value);
                     // The field named in the ref argument must be the same one read at the top of
                     // the accessor. If they differed, the comparison would never match and the
                     // loop would spin forever.
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_GET_CCSRECORD_RETEventHandler>(ref this._SYDAVIA_EVENT_GET_CCSRECORD_RET, b, a);
-                }while ((object)e != (object)a);
+                    current = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_GET_CCSRECORD_RETEventHandler>(ref this._SYDAVIA_EVENT_GET_CCSRECORD_RET, updated, previous);
+                }while ((object)current != (object)previous);
             }
             remove
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GET_CCSRECORD_RETEventHandler e = this._SYDAVIA_EVENT_GET_CCSRECORD_RET;
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GET_CCSRECORD_RETEventHandler a;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GET_CCSRECORD_RETEventHandler current = this._SYDAVIA_EVENT_GET_CCSRECORD_RET;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GET_CCSRECORD_RETEventHandler previous;
                 do
                 {
-                    a = e;
-                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GET_CCSRECORD_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_GET_CCSRECORD_RETEventHandler) System.Delegate.Remove(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_GET_CCSRECORD_RETEventHandler>(ref this._SYDAVIA_EVENT_GET_CCSRECORD_RET, b, a);
-                }while ((object)e != (object)a);
+                    previous = current;
+                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_GET_CCSRECORD_RETEventHandler updated = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_GET_CCSRECORD_RETEventHandler) System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_GET_CCSRECORD_RETEventHandler>(ref this._SYDAVIA_EVENT_GET_CCSRECORD_RET, updated, previous);
+                }while ((object)current != (object)previous);
             }
         }
         /// <summary>
@@ -109,25 +109,25 @@ namespace AxWelbeNor
         {
             add
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_BEGINMUTE_RETEventHandler e = this._SYDAVIA_EVENT_BEGINMUTE_RET;
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_BEGINMUTE_RETEventHandler a;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_BEGINMUTE_RETEventHandler current = this._SYDAVIA_EVENT_BEGINMUTE_RET;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_BEGINMUTE_RETEventHandler previous;
                 do
                 {
-                    a = e;
-                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_BEGINMUTE_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_BEGINMUTE_RETEventHandler) System.Delegate.Combine(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_BEGINMUTE_RETEventHandler>(ref this._SYDAVIA_EVENT_BEGINMUTE_RET, b, a);
-                }while ((object)e != (object)a);
+                    previous = current;
+                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_BEGINMUTE_RETEventHandler updated = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_BEGINMUTE_RETEventHandler) System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_BEGINMUTE_RETEventHandler>(ref this._SYDAVIA_EVENT_BEGINMUTE_RET, updated, previous);
+                }while ((object)current != (object)previous);
             }
             remove
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_BEGINMUTE_RETEventHandler e = this._SYDAVIA_EVENT_BEGINMUTE_RET;
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_BEGINMUTE_RETEventHandler a;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_BEGINMUTE_RETEventHandler current = this._SYDAVIA_EVENT_BEGINMUTE_RET;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_BEGINMUTE_RETEventHandler previous;
                 do
                 {
-                    a = e;
-                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_BEGINMUTE_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_BEGINMUTE_RETEventHandler) System.Delegate.Remove(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_BEGINMUTE_RETEventHandler>(ref this._SYDAVIA_EVENT_BEGINMUTE_RET, b, a);
-                }while ((object)e != (object)a);
+                    previous = current;
+                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_BEGINMUTE_RETEventHandler updated = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_BEGINMUTE_RETEventHandler) System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_BEGINMUTE_RETEventHandler>(ref this._SYDAVIA_EVENT_BEGINMUTE_RET, updated, previous);
+                }while ((object)current != (object)previous);
             }
         }
         /// <summary>
@@ -137,25 +137,25 @@ namespace AxWelbeNor
         {
             add
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_ENDMUTE_RETEventHandler e = this._SYDAVIA_EVENT_ENDMUTE_RET;
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_ENDMUTE_RETEventHandler a;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_ENDMUTE_RETEventHandler current = this._SYDAVIA_EVENT_ENDMUTE_RET;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_ENDMUTE_RETEventHandler previous;
                 do
                 {
-                    a = e;
-                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_ENDMUTE_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_ENDMUTE_RETEventHandler) System.Delegate.Combine(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_ENDMUTE_RETEventHandler>(ref this._SYDAVIA_EVENT_ENDMUTE_RET, b, a);
-                }while ((object)e != (object)a);
+                    previous = current;
+                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_ENDMUTE_RETEventHandler updated = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_ENDMUTE_RETEventHandler) System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_ENDMUTE_RETEventHandler>(ref this._SYDAVIA_EVENT_ENDMUTE_RET, updated, previous);
+                }while ((object)current != (object)previous);
             }
             remove
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_ENDMUTE_RETEventHandler e = this._SYDAVIA_EVENT_ENDMUTE_RET;
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_ENDMUTE_RETEventHandler a;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_ENDMUTE_RETEventHandler current = this._SYDAVIA_EVENT_ENDMUTE_RET;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_ENDMUTE_RETEventHandler previous;
                 do
                 {
-                    a = e;
-                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_ENDMUTE_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_ENDMUTE_RETEventHandler) System.Delegate.Remove(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_ENDMUTE_RETEventHandler>(ref this._SYDAVIA_EVENT_ENDMUTE_RET, b, a);
-                }while ((object)e != (object)a);
+                    previous = current;
+                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_ENDMUTE_RETEventHandler updated = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_ENDMUTE_RETEventHandler) System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_ENDMUTE_RETEventHandler>(ref this._SYDAVIA_EVENT_ENDMUTE_RET, updated, previous);
+                }while ((object)current != (object)previous);
             }
         }
         /// <summary>
@@ -165,25 +165,25 @@ namespace AxWelbeNor
         {
             add
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETBUSY_RETEventHandler e = this._SYDAVIA_EVENT_SETBUSY_RET;
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETBUSY_RETEventHandler a;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETBUSY_RETEventHandler current = this._SYDAVIA_EVENT_SETBUSY_RET;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETBUSY_RETEventHandler previous;
                 do
                 {
-                    a = e;
-                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETBUSY_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETBUSY_RETEventHandler) System.Delegate.Combine(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETBUSY_RETEventHandler>(ref this._SYDAVIA_EVENT_SETBUSY_RET, b, a);
-                }while ((object)e != (object)a);
+                    previous = current;
+                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETBUSY_RETEventHandler updated = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETBUSY_RETEventHandler) System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETBUSY_RETEventHandler>(ref this._SYDAVIA_EVENT_SETBUSY_RET, updated, previous);
+                }while ((object)current != (object)previous);
             }
             remove
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETBUSY_RETEventHandler e = this._SYDAVIA_EVENT_SETBUSY_RET;
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETBUSY_RETEventHandler a;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETBUSY_RETEventHandler current = this._SYDAVIA_EVENT_SETBUSY_RET;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETBUSY_RETEventHandler previous;
                 do
                 {
-                    a = e;
-                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETBUSY_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETBUSY_RETEventHandler) System.Delegate.Remove(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETBUSY_RETEventHandler>(ref this._SYDAVIA_EVENT_SETBUSY_RET, b, a);
-                }while ((object)e != (object)a);
+                    previous = current;
+                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETBUSY_RETEventHandler updated = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETBUSY_RETEventHandler) System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETBUSY_RETEventHandler>(ref this._SYDAVIA_EVENT_SETBUSY_RET, updated, previous);
+                }while ((object)current != (object)previous);
             }
         }
         /// <summary>
@@ -193,25 +193,25 @@ namespace AxWelbeNor
         {
             add
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETIDLE_RETEventHandler e = this._SYDAVIA_EVENT_SETIDLE_RET;
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETIDLE_RETEventHandler a;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETIDLE_RETEventHandler current = this._SYDAVIA_EVENT_SETIDLE_RET;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETIDLE_RETEventHandler previous;
                 do
                 {
-                    a = e;
-                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETIDLE_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETIDLE_RETEventHandler) System.Delegate.Combine(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETIDLE_RETEventHandler>(ref this._SYDAVIA_EVENT_SETIDLE_RET, b, a);
-                }while ((object)e != (object)a);
+                    previous = current;
+                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETIDLE_RETEventHandler updated = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETIDLE_RETEventHandler) System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETIDLE_RETEventHandler>(ref this._SYDAVIA_EVENT_SETIDLE_RET, updated, previous);
+                }while ((object)current != (object)previous);
             }
             remove
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETIDLE_RETEventHandler e = this._SYDAVIA_EVENT_SETIDLE_RET;
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETIDLE_RETEventHandler a;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETIDLE_RETEventHandler current = this._SYDAVIA_EVENT_SETIDLE_RET;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETIDLE_RETEventHandler previous;
                 do
                 {
-                    a = e;
-                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETIDLE_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETIDLE_RETEventHandler) System.Delegate.Remove(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETIDLE_RETEventHandler>(ref this._SYDAVIA_EVENT_SETIDLE_RET, b, a);
-                }while ((object)e != (object)a);
+                    previous = current;
+                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETIDLE_RETEventHandler updated = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETIDLE_RETEventHandler) System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_SETIDLE_RETEventHandler>(ref this._SYDAVIA_EVENT_SETIDLE_RET, updated, previous);
+                }while ((object)current != (object)previous);
             }
         }
         /// <summary>
@@ -221,25 +221,25 @@ namespace AxWelbeNor
         {
             add
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTREST_RETEventHandler e = this._SYDAVIA_EVENT_REQUESTREST_RET;
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTREST_RETEventHandler a;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTREST_RETEventHandler current = this._SYDAVIA_EVENT_REQUESTREST_RET;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTREST_RETEventHandler previous;
                 do
                 {
-                    a = e;
-                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTREST_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTREST_RETEventHandler) System.Delegate.Combine(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTREST_RETEventHandler>(ref this._SYDAVIA_EVENT_REQUESTREST_RET, b, a);
-                }while ((object)e != (object)a);
+                    previous = current;
+                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTREST_RETEventHandler updated = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTREST_RETEventHandler) System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTREST_RETEventHandler>(ref this._SYDAVIA_EVENT_REQUESTREST_RET, updated, previous);
+                }while ((object)current != (object)previous);
             }
             remove
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTREST_RETEventHandler e = this._SYDAVIA_EVENT_REQUESTREST_RET;
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTREST_RETEventHandler a;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTREST_RETEventHandler current = this._SYDAVIA_EVENT_REQUESTREST_RET;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTREST_RETEventHandler previous;
                 do
                 {
-                    a = e;
-                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTREST_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTREST_RETEventHandler) System.Delegate.Remove(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTREST_RETEventHandler>(ref this._SYDAVIA_EVENT_REQUESTREST_RET, b, a);
-                }while ((object)e != (object)a);
+                    previous = current;
+                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTREST_RETEventHandler updated = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTREST_RETEventHandler) System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTREST_RETEventHandler>(ref this._SYDAVIA_EVENT_REQUESTREST_RET, updated, previous);
+                }while ((object)current != (object)previous);
             }
         }
         /// <summary>
@@ -249,25 +249,25 @@ namespace AxWelbeNor
         {
             add
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTACW_RETEventHandler e = this._SYDAVIA_EVENT_REQUESTACW_RET;
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTACW_RETEventHandler a;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTACW_RETEventHandler current = this._SYDAVIA_EVENT_REQUESTACW_RET;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTACW_RETEventHandler previous;
                 do
                 {
-                    a = e;
-                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTACW_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTACW_RETEventHandler) System.Delegate.Combine(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTACW_RETEventHandler>(ref this._SYDAVIA_EVENT_REQUESTACW_RET, b, a);
-                }while ((object)e != (object)a);
+                    previous = current;
+                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTACW_RETEventHandler updated = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTACW_RETEventHandler) System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTACW_RETEventHandler>(ref this._SYDAVIA_EVENT_REQUESTACW_RET, updated, previous);
+                }while ((object)current != (object)previous);
             }
             remove
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTACW_RETEventHandler e = this._SYDAVIA_EVENT_REQUESTACW_RET;
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTACW_RETEventHandler a;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTACW_RETEventHandler current = this._SYDAVIA_EVENT_REQUESTACW_RET;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTACW_RETEventHandler previous;
                 do
                 {
-                    a = e;
-                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTACW_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTACW_RETEventHandler) System.Delegate.Remove(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTACW_RETEventHandler>(ref this._SYDAVIA_EVENT_REQUESTACW_RET, b, a);
-                }while ((object)e != (object)a);
+                    previous = current;
+                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTACW_RETEventHandler updated = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTACW_RETEventHandler) System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_REQUESTACW_RETEventHandler>(ref this._SYDAVIA_EVENT_REQUESTACW_RET, updated, previous);
+                }while ((object)current != (object)previous);
             }
         }
         /// <summary>
@@ -277,25 +277,25 @@ namespace AxWelbeNor
         {
             add
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTSTATUSINFO_RETEventHandler e = this._SYDAVIA_EVENT_AGENTSTATUSINFO_RET;
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTSTATUSINFO_RETEventHandler a;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTSTATUSINFO_RETEventHandler current = this._SYDAVIA_EVENT_AGENTSTATUSINFO_RET;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTSTATUSINFO_RETEventHandler previous;
                 do
                 {
-                    a = e;
-                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTSTATUSINFO_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTSTATUSINFO_RETEventHandler) System.Delegate.Combine(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTSTATUSINFO_RETEventHandler>(ref this._SYDAVIA_EVENT_AGENTSTATUSINFO_RET, b, a);
-                }while ((object)e != (object)a);
+                    previous = current;
+                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTSTATUSINFO_RETEventHandler updated = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTSTATUSINFO_RETEventHandler) System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTSTATUSINFO_RETEventHandler>(ref this._SYDAVIA_EVENT_AGENTSTATUSINFO_RET, updated, previous);
+                }while ((object)current != (object)previous);
             }
             remove
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTSTATUSINFO_RETEventHandler e = this._SYDAVIA_EVENT_AGENTSTATUSINFO_RET;
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTSTATUSINFO_RETEventHandler a;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTSTATUSINFO_RETEventHandler current = this._SYDAVIA_EVENT_AGENTSTATUSINFO_RET;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTSTATUSINFO_RETEventHandler previous;
                 do
                 {
-                    a = e;
-                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTSTATUSINFO_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTSTATUSINFO_RETEventHandler) System.Delegate.Remove(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTSTATUSINFO_RETEventHandler>(ref this._SYDAVIA_EVENT_AGENTSTATUSINFO_RET, b, a);
-                }while ((object)e != (object)a);
+                    previous = current;
+                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTSTATUSINFO_RETEventHandler updated = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTSTATUSINFO_RETEventHandler) System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_AGENTSTATUSINFO_RETEventHandler>(ref this._SYDAVIA_EVENT_AGENTSTATUSINFO_RET, updated, previous);
+                }while ((object)current != (object)previous);
             }
         }
         /// <summary>
@@ -305,25 +305,25 @@ namespace AxWelbeNor
         {
             add
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEINSERT_RETEventHandler e = this._SYDAVIA_EVENT_FORCEINSERT_RET;
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEINSERT_RETEventHandler a;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEINSERT_RETEventHandler current = this._SYDAVIA_EVENT_FORCEINSERT_RET;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEINSERT_RETEventHandler previous;
                 do
                 {
-                    a = e;
-                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEINSERT_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEINSERT_RETEventHandler) System.Delegate.Combine(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEINSERT_RETEventHandler>(ref this._SYDAVIA_EVENT_FORCEINSERT_RET, b, a);
-                }while ((object)e != (object)a);
+                    previous = current;
+                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEINSERT_RETEventHandler updated = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEINSERT_RETEventHandler) System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEINSERT_RETEventHandler>(ref this._SYDAVIA_EVENT_FORCEINSERT_RET, updated, previous);
+                }while ((object)current != (object)previous);
             }
             remove
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEINSERT_RETEventHandler e = this._SYDAVIA_EVENT_FORCEINSERT_RET;
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEINSERT_RETEventHandler a;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEINSERT_RETEventHandler current = this._SYDAVIA_EVENT_FORCEINSERT_RET;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEINSERT_RETEventHandler previous;
                 do
                 {
-                    a = e;
-                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEINSERT_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEINSERT_RETEventHandler) System.Delegate.Remove(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEINSERT_RETEventHandler>(ref this._SYDAVIA_EVENT_FORCEINSERT_RET, b, a);
-                }while ((object)e != (object)a);
+                    previous = current;
+                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEINSERT_RETEventHandler updated = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEINSERT_RETEventHandler) System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEINSERT_RETEventHandler>(ref this._SYDAVIA_EVENT_FORCEINSERT_RET, updated, previous);
+                }while ((object)current != (object)previous);
             }
         }
         /// <summary>
@@ -333,25 +333,25 @@ namespace AxWelbeNor
         {
             add
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_MONITORAGENT_RETEventHandler e = this._SYDAVIA_EVENT_MONITORAGENT_RET;
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_MONITORAGENT_RETEventHandler a;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_MONITORAGENT_RETEventHandler current = this._SYDAVIA_EVENT_MONITORAGENT_RET;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_MONITORAGENT_RETEventHandler previous;
                 do
                 {
-                    a = e;
-                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_MONITORAGENT_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_MONITORAGENT_RETEventHandler) System.Delegate.Combine(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_MONITORAGENT_RETEventHandler>(ref this._SYDAVIA_EVENT_MONITORAGENT_RET, b, a);
-                }while ((object)e != (object)a);
+                    previous = current;
+                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_MONITORAGENT_RETEventHandler updated = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_MONITORAGENT_RETEventHandler) System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_MONITORAGENT_RETEventHandler>(ref this._SYDAVIA_EVENT_MONITORAGENT_RET, updated, previous);
+                }while ((object)current != (object)previous);
             }
             remove
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_MONITORAGENT_RETEventHandler e = this._SYDAVIA_EVENT_MONITORAGENT_RET;
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_MONITORAGENT_RETEventHandler a;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_MONITORAGENT_RETEventHandler current = this._SYDAVIA_EVENT_MONITORAGENT_RET;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_MONITORAGENT_RETEventHandler previous;
                 do
                 {
-                    a = e;
-                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_MONITORAGENT_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_MONITORAGENT_RETEventHandler) System.Delegate.Remove(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_MONITORAGENT_RETEventHandler>(ref this._SYDAVIA_EVENT_MONITORAGENT_RET, b, a);
-                }while ((object)e != (object)a);
+                    previous = current;
+                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_MONITORAGENT_RETEventHandler updated = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_MONITORAGENT_RETEventHandler) System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_MONITORAGENT_RETEventHandler>(ref this._SYDAVIA_EVENT_MONITORAGENT_RET, updated, previous);
+                }while ((object)current != (object)previous);
             }
         }
         /// <summary>
@@ -361,25 +361,25 @@ namespace AxWelbeNor
         {
             add
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCERELEASE_RETEventHandler e = this._SYDAVIA_EVENT_FORCERELEASE_RET;
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCERELEASE_RETEventHandler a;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCERELEASE_RETEventHandler current = this._SYDAVIA_EVENT_FORCERELEASE_RET;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCERELEASE_RETEventHandler previous;
                 do
                 {
-                    a = e;
-                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCERELEASE_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCERELEASE_RETEventHandler) System.Delegate.Combine(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCERELEASE_RETEventHandler>(ref this._SYDAVIA_EVENT_FORCERELEASE_RET, b, a);
-                }while ((object)e != (object)a);
+                    previous = current;
+                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCERELEASE_RETEventHandler updated = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCERELEASE_RETEventHandler) System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCERELEASE_RETEventHandler>(ref this._SYDAVIA_EVENT_FORCERELEASE_RET, updated, previous);
+                }while ((object)current != (object)previous);
             }
             remove
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCERELEASE_RETEventHandler e = this._SYDAVIA_EVENT_FORCERELEASE_RET;
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCERELEASE_RETEventHandler a;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCERELEASE_RETEventHandler current = this._SYDAVIA_EVENT_FORCERELEASE_RET;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCERELEASE_RETEventHandler previous;
                 do
                 {
-                    a = e;
-                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCERELEASE_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCERELEASE_RETEventHandler) System.Delegate.Remove(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCERELEASE_RETEventHandler>(ref this._SYDAVIA_EVENT_FORCERELEASE_RET, b, a);
-                }while ((object)e != (object)a);
+                    previous = current;
+                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCERELEASE_RETEventHandler updated = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCERELEASE_RETEventHandler) System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCERELEASE_RETEventHandler>(ref this._SYDAVIA_EVENT_FORCERELEASE_RET, updated, previous);
+                }while ((object)current != (object)previous);
             }
         }
         /// <summary>
@@ -389,25 +389,25 @@ namespace AxWelbeNor
         {
             add
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCELOGOUT_RETEventHandler e = this._SYDAVIA_EVENT_FORCELOGOUT_RET;
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCELOGOUT_RETEventHandler a;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCELOGOUT_RETEventHandler current = this._SYDAVIA_EVENT_FORCELOGOUT_RET;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCELOGOUT_RETEventHandler previous;
                 do
                 {
-                    a = e;
-                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCELOGOUT_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCELOGOUT_RETEventHandler) System.Delegate.Combine(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCELOGOUT_RETEventHandler>(ref this._SYDAVIA_EVENT_FORCELOGOUT_RET, b, a);
-                }while ((object)e != (object)a);
+                    previous = current;
+                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCELOGOUT_RETEventHandler updated = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCELOGOUT_RETEventHandler) System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCELOGOUT_RETEventHandler>(ref this._SYDAVIA_EVENT_FORCELOGOUT_RET, updated, previous);
+                }while ((object)current != (object)previous);
             }
             remove
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCELOGOUT_RETEventHandler e = this._SYDAVIA_EVENT_FORCELOGOUT_RET;
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCELOGOUT_RETEventHandler a;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCELOGOUT_RETEventHandler current = this._SYDAVIA_EVENT_FORCELOGOUT_RET;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCELOGOUT_RETEventHandler previous;
                 do
                 {
-                    a = e;
-                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCELOGOUT_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCELOGOUT_RETEventHandler) System.Delegate.Remove(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCELOGOUT_RETEventHandler>(ref this._SYDAVIA_EVENT_FORCELOGOUT_RET, b, a);
-                }while ((object)e != (object)a);
+                    previous = current;
+                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCELOGOUT_RETEventHandler updated = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCELOGOUT_RETEventHandler) System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCELOGOUT_RETEventHandler>(ref this._SYDAVIA_EVENT_FORCELOGOUT_RET, updated, previous);
+                }while ((object)current != (object)previous);
             }
         }
         /// <summary>
@@ -417,25 +417,25 @@ namespace AxWelbeNor
         {
             add
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEIDLE_RETEventHandler e = this._SYDAVIA_EVENT_FORCEIDLE_RET;
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEIDLE_RETEventHandler a;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEIDLE_RETEventHandler current = this._SYDAVIA_EVENT_FORCEIDLE_RET;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEIDLE_RETEventHandler previous;
                 do
                 {
-                    a = e;
-                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEIDLE_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEIDLE_RETEventHandler) System.Delegate.Combine(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEIDLE_RETEventHandler>(ref this._SYDAVIA_EVENT_FORCEIDLE_RET, b, a);
-                }while ((object)e != (object)a);
+                    previous = current;
+                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEIDLE_RETEventHandler updated = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEIDLE_RETEventHandler) System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEIDLE_RETEventHandler>(ref this._SYDAVIA_EVENT_FORCEIDLE_RET, updated, previous);
+                }while ((object)current != (object)previous);
             }
             remove
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEIDLE_RETEventHandler e = this._SYDAVIA_EVENT_FORCEIDLE_RET;
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEIDLE_RETEventHandler a;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEIDLE_RETEventHandler current = this._SYDAVIA_EVENT_FORCEIDLE_RET;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEIDLE_RETEventHandler previous;
                 do
                 {
-                    a = e;
-                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEIDLE_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEIDLE_RETEventHandler) System.Delegate.Remove(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEIDLE_RETEventHandler>(ref this._SYDAVIA_EVENT_FORCEIDLE_RET, b, a);
-                }while ((object)e != (object)a);
+                    previous = current;
+                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEIDLE_RETEventHandler updated = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEIDLE_RETEventHandler) System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEIDLE_RETEventHandler>(ref this._SYDAVIA_EVENT_FORCEIDLE_RET, updated, previous);
+                }while ((object)current != (object)previous);
             }
         }
         /// <summary>
@@ -445,25 +445,25 @@ namespace AxWelbeNor
         {
             add
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_RETEventHandler e = this._SYDAVIA_EVENT_FORCEBUSY_RET;
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_RETEventHandler a;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_RETEventHandler current = this._SYDAVIA_EVENT_FORCEBUSY_RET;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_RETEventHandler previous;
                 do
                 {
-                    a = e;
-                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_RETEventHandler) System.Delegate.Combine(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_RETEventHandler>(ref this._SYDAVIA_EVENT_FORCEBUSY_RET, b, a);
-                }while ((object)e != (object)a);
+                    previous = current;
+                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_RETEventHandler updated = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_RETEventHandler) System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_RETEventHandler>(ref this._SYDAVIA_EVENT_FORCEBUSY_RET, updated, previous);
+                }while ((object)current != (object)previous);
             }
             remove
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_RETEventHandler e = this._SYDAVIA_EVENT_FORCEBUSY_RET;
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_RETEventHandler a;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_RETEventHandler current = this._SYDAVIA_EVENT_FORCEBUSY_RET;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_RETEventHandler previous;
                 do
                 {
-                    a = e;
-                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_RETEventHandler) System.Delegate.Remove(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_RETEventHandler>(ref this._SYDAVIA_EVENT_FORCEBUSY_RET, b, a);
-                }while ((object)e != (object)a);
+                    previous = current;
+                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_RETEventHandler updated = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_RETEventHandler) System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBUSY_RETEventHandler>(ref this._SYDAVIA_EVENT_FORCEBUSY_RET, updated, previous);
+                }while ((object)current != (object)previous);
             }
         }
         /// <summary>
@@ -473,25 +473,25 @@ namespace AxWelbeNor
         {
             add
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBLOCK_RETEventHandler e = this._SYDAVIA_EVENT_FORCEBLOCK_RET;
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBLOCK_RETEventHandler a;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBLOCK_RETEventHandler current = this._SYDAVIA_EVENT_FORCEBLOCK_RET;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBLOCK_RETEventHandler previous;
                 do
                 {
-                    a = e;
-                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBLOCK_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBLOCK_RETEventHandler) System.Delegate.Combine(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBLOCK_RETEventHandler>(ref this._SYDAVIA_EVENT_FORCEBLOCK_RET, b, a);
-                }while ((object)e != (object)a);
+                    previous = current;
+                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBLOCK_RETEventHandler updated = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBLOCK_RETEventHandler) System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBLOCK_RETEventHandler>(ref this._SYDAVIA_EVENT_FORCEBLOCK_RET, updated, previous);
+                }while ((object)current != (object)previous);
             }
             remove
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBLOCK_RETEventHandler e = this._SYDAVIA_EVENT_FORCEBLOCK_RET;
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBLOCK_RETEventHandler a;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBLOCK_RETEventHandler current = this._SYDAVIA_EVENT_FORCEBLOCK_RET;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBLOCK_RETEventHandler previous;
                 do
                 {
-                    a = e;
-                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBLOCK_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBLOCK_RETEventHandler) System.Delegate.Remove(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBLOCK_RETEventHandler>(ref this._SYDAVIA_EVENT_FORCEBLOCK_RET, b, a);
-                }while ((object)e != (object)a);
+                    previous = current;
+                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBLOCK_RETEventHandler updated = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBLOCK_RETEventHandler) System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_FORCEBLOCK_RETEventHandler>(ref this._SYDAVIA_EVENT_FORCEBLOCK_RET, updated, previous);
+                }while ((object)current != (object)previous);
             }
         }
         /// <summary>
@@ -502,25 +502,25 @@ namespace AxWelbeNor
         {
             add
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_APPROVEREST_RETEventHandler e = this._SYDAVIA_EVENT_APPROVEREST_RET;
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_APPROVEREST_RETEventHandler a;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_APPROVEREST_RETEventHandler current = this._SYDAVIA_EVENT_APPROVEREST_RET;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_APPROVEREST_RETEventHandler previous;
                 do
                 {
-                    a = e;
-                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_APPROVEREST_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_APPROVEREST_RETEventHandler) System.Delegate.Combine(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_APPROVEREST_RETEventHandler>(ref this._SYDAVIA_EVENT_APPROVEREST_RET, b, a);
-                }while ((object)e != (object)a);
+                    previous = current;
+                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_APPROVEREST_RETEventHandler updated = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_APPROVEREST_RETEventHandler) System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_APPROVEREST_RETEventHandler>(ref this._SYDAVIA_EVENT_APPROVEREST_RET, updated, previous);
+                }while ((object)current != (object)previous);
             }
             remove
             {
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_APPROVEREST_RETEventHandler e = this._SYDAVIA_EVENT_APPROVEREST_RET;
-                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_APPROVEREST_RETEventHandler a;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_APPROVEREST_RETEventHandler current = this._SYDAVIA_EVENT_APPROVEREST_RET;
+                _DKFPC_AgentMWEvents_SYDAVIA_EVENT_APPROVEREST_RETEventHandler previous;
                 do
                 {
-                    a = e;
-                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_APPROVEREST_RETEventHandler b = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_APPROVEREST_RETEventHandler) System.Delegate.Remove(a, value);
-                    e = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_APPROVEREST_RETEventHandler>(ref this._SYDAVIA_EVENT_APPROVEREST_RET, b, a);
-                }while ((object)e != (object)a);
+                    previous = current;
+                    _DKFPC_AgentMWEvents_SYDAVIA_EVENT_APPROVEREST_RETEventHandler updated = (_DKFPC_AgentMWEvents_SYDAVIA_EVENT_APPROVEREST_RETEventHandler) System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<_DKFPC_AgentMWEvents_SYDAVIA_EVENT_APPROVEREST_RETEventHandler>(ref this._SYDAVIA_EVENT_APPROVEREST_RET, updated, previous);
+                }while ((object)current != (object)previous);
             }
         }
     }

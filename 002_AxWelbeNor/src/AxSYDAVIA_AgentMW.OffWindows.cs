@@ -36,8 +36,7 @@ namespace AxWelbeNor
             Guid events = typeof(WelbeNor._DKFPC_AgentMWEvents).GUID;
             IConnectionPoint point;
             ((IConnectionPointContainer)this.ocx).FindConnectionPoint(ref events, out point);
-            int connection;
-            point.Advise(this.eventMulticaster, out connection);
+            point.Advise(this.eventMulticaster, out _);
         }
     }
 }

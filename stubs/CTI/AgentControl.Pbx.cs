@@ -116,8 +116,7 @@ namespace CTI
         /// </summary>
         public void AgentOffline(string workNO)
         {
-            var a = agents.Find(x => x.WorkNO == workNO);
-            agents.Remove(a);
+            agents.Remove(agents.Find(x => x.WorkNO == workNO));
             if (loggedIn) Raise(e => e.SYDAVIA_EVENT_AGENT0FFLINE_NOTE(0, workNO));
         }
     }

@@ -39,9 +39,9 @@ namespace CTI
         }
 
         // Posts one event to every sink; nothing is delivered once the control is stopped.
-        void Raise(Action<_DKFPC_AgentMWEvents> e)
+        void Raise(Action<_DKFPC_AgentMWEvents> notify)
         {
-            ui.BeginInvoke((MethodInvoker)(() => { if (started) foreach (var sink in sinks) e(sink); }));
+            ui.BeginInvoke((MethodInvoker)(() => { if (started) foreach (var sink in sinks) notify(sink); }));
         }
 
         void SetStatus(uint s)
